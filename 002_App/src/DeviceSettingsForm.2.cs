@@ -1,0 +1,184 @@
+namespace App {
+    using System;
+    using System.Windows.Forms;
+    
+    public partial class DeviceSettingsForm : Form {
+        private void OnTickMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (((int)(e.Button) == ConstantTable.GetInt(55736))) {
+                dragMode = ConstantTable.GetInt(55740);
+                maxLimit = DecimalMultiply.Multiply(stepUpDown.Value, upperLimit);
+                // Runs one tick at once so the press moves the value without waiting a full timer
+                // interval.
+                OnTimerTick(null, EventArgsHolder.Args);
+            }
+        }
+
+        private void OnRateMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (((int)(e.Button) == ConstantTable.GetInt(55744))) {
+                dragMode = ConstantTable.GetInt(55748);
+                // Same as the other button but negated, so the two buttons nudge in opposite
+                // directions by one step times the limit.
+                maxLimit = DecimalNegate.Negate(DecimalMultiply.Multiply(stepUpDown.Value, upperLimit));
+                OnTimerTick(null, EventArgsHolder.Args);
+            }
+        }
+
+        private void OnLowerMinMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (((int)(e.Button) == ConstantTable.GetInt(55752))) {
+                // Sets the delta directly rather than adding to it, and refreshes the overlay only
+                // while lastEnabled holds.
+                baseValue = new decimal(ConstantTable.GetInt(55756));
+                if (lastEnabled) {
+                    overlay.UpdateDisplay();
+                }
+            }
+        }
+
+        private void OnLowerMaxMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (((int)(e.Button) == ConstantTable.GetInt(55760))) {
+                baseValue = new decimal(ConstantTable.GetInt(55764));
+                if (lastEnabled) {
+                    overlay.UpdateDisplay();
+                }
+            }
+        }
+
+        private void OnUpperMinMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (((int)(e.Button) == ConstantTable.GetInt(55768))) {
+                maxLimit = new decimal(ConstantTable.GetInt(55772));
+                if (lastEnabled) {
+                    overlay.UpdateDisplay();
+                }
+            }
+        }
+
+        private void OnUpperMaxMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (((int)(e.Button) == ConstantTable.GetInt(55776))) {
+                maxLimit = new decimal(ConstantTable.GetInt(55780));
+                if (lastEnabled) {
+                    overlay.UpdateDisplay();
+                }
+            }
+        }
+
+        private void OnTimerTick(object sender, System.EventArgs e) {
+            // A hidden window ignores ticks, so a running timer cannot change values nobody can
+            // see.
+            if ((this.Visible == false)) {
+                return;
+            }
+            // Nothing happens unless at least one of the two deltas differs from its idle value.
+            if (((DecimalInequality.IsNotEqual(baseValue, new decimal(ConstantTable.GetInt(55784))) 
+                        || DecimalInequality.IsNotEqual(maxLimit, new decimal(ConstantTable.GetInt(55788)))))) {
+                bool shouldApply = ((byte)(ConstantTable.GetInt(55792)) != 0);
+                bool notify = (ConstantTable.GetInt(55796) != 0);
+                // Integer division: this is how many timer ticks fit in the configured period, so
+                // later thresholds follow the timer interval.
+                int ticksPerPeriod = (ConstantTable.GetInt(55800) / refreshTimer.Interval);
+                // A zero counter takes a separate path that refreshes the device session, resets
+                // the modified flag and picks its own apply and notify flags.
+                if ((dragMode == 0)) {
+                    Native.DeviceSession.Refresh();
+                    overlay.IsModified = (ConstantTable.GetInt(55804) != 0);
+                    shouldApply = ((byte)(ConstantTable.GetInt(55808)) != 0);
+                    notify = (ConstantTable.GetInt(55812) != 0);
+                }
+                else {
+                    if ((dragMode < (ticksPerPeriod / ConstantTable.GetInt(55816)))) {
+                        shouldApply = ((byte)(ConstantTable.GetInt(55820)) != 0);
+                    }
+                    else {
+                        // Once past that early window, only ticks where the scaled hold count
+                        // divides evenly by the modulus apply, so the hold counter, not the timer
+                        // rate, decides which ticks move the values.
+                        if (((((dragMode * ConstantTable.GetInt(55824)) / ticksPerPeriod) 
+                                        % ConstantTable.GetInt(55828)) 
+                                    == 0)) {
+                            shouldApply = ((byte)(ConstantTable.GetInt(55832)) != 0);
+                        }
+                    }
+                }
+                // The counter advances on every tick, applied or not, so the hold length keeps
+                // counting between applied ticks.
+                dragMode = (dragMode + ConstantTable.GetInt(55836));
+                if (shouldApply) {
+                    AdjustFirstValue(baseValue, notify);
+                    AdjustSecondValue(maxLimit, notify);
+                }
+            }
+        }
+
+        private void AdjustFirstValue(decimal delta, bool notify) {
+            if ((DecimalEquality.IsEqual(delta, new decimal(ConstantTable.GetInt(55840), ConstantTable.GetInt(55844), ConstantTable.GetInt(55848), (ConstantTable.GetInt(55852) != 0), ((byte)(ConstantTable.GetInt(55856))))))) {
+                return;
+            }
+            decimal newValue = DecimalAdd.Add(maxFirstInput.Value, delta);
+            // The lower bound applies to the sum with firstInput; the result is set so that sum
+            // lands exactly on the bound.
+            if ((DecimalLessThan.IsLessThan(DecimalAdd.Add(newValue, firstInput.Value), new decimal(ConstantTable.GetInt(55860), ConstantTable.GetInt(55864), ConstantTable.GetInt(55868), (ConstantTable.GetInt(55872) != 0), ((byte)(ConstantTable.GetInt(55876))))))) {
+                newValue = DecimalSubtract.Subtract(new decimal(ConstantTable.GetInt(55880), ConstantTable.GetInt(55884), ConstantTable.GetInt(55888), (ConstantTable.GetInt(55892) != 0), ((byte)(ConstantTable.GetInt(55896)))), firstInput.Value);
+            }
+            else {
+                // The upper bound applies to the offset alone, not to the sum.
+                if ((DecimalGreaterComparer.IsGreater(newValue, new decimal(ConstantTable.GetInt(55900), ConstantTable.GetInt(55904), ConstantTable.GetInt(55908), (ConstantTable.GetInt(55912) != 0), ((byte)(ConstantTable.GetInt(55916))))))) {
+                    newValue = new decimal(ConstantTable.GetInt(55920), ConstantTable.GetInt(55924), ConstantTable.GetInt(55928), (ConstantTable.GetInt(55932) != 0), ((byte)(ConstantTable.GetInt(55936))));
+                }
+            }
+            // Writes and applies only on a real change, so a value held at a bound does not call
+            // ApplySettings again on every tick.
+            if ((DecimalInequality.IsNotEqual(maxFirstInput.Value, newValue))) {
+                Native.SetNumericValue(maxFirstInput, newValue);
+                ApplySettings(notify);
+            }
+        }
+
+        private void AdjustSecondValue(decimal delta, bool notify) {
+            if ((DecimalEquality.IsEqual(delta, new decimal(ConstantTable.GetInt(55940), ConstantTable.GetInt(55944), ConstantTable.GetInt(55948), (ConstantTable.GetInt(55952) != 0), ((byte)(ConstantTable.GetInt(55956))))))) {
+                return;
+            }
+            decimal newValue = DecimalAdd.Add(maxSecondInput.Value, delta);
+            // Same clamping as the first value, measured against secondInput.
+            if ((DecimalLessThan.IsLessThan(DecimalAdd.Add(newValue, secondInput.Value), new decimal(ConstantTable.GetInt(55960), ConstantTable.GetInt(55964), ConstantTable.GetInt(55968), (ConstantTable.GetInt(55972) != 0), ((byte)(ConstantTable.GetInt(55976))))))) {
+                newValue = DecimalSubtract.Subtract(new decimal(ConstantTable.GetInt(55980), ConstantTable.GetInt(55984), ConstantTable.GetInt(55988), (ConstantTable.GetInt(55992) != 0), ((byte)(ConstantTable.GetInt(55996)))), secondInput.Value);
+            }
+            else {
+                if ((DecimalGreaterComparer.IsGreater(newValue, new decimal(ConstantTable.GetInt(56000), ConstantTable.GetInt(56004), ConstantTable.GetInt(56008), (ConstantTable.GetInt(56012) != 0), ((byte)(ConstantTable.GetInt(56016))))))) {
+                    newValue = new decimal(ConstantTable.GetInt(56020), ConstantTable.GetInt(56024), ConstantTable.GetInt(56028), (ConstantTable.GetInt(56032) != 0), ((byte)(ConstantTable.GetInt(56036))));
+                }
+            }
+            if ((DecimalInequality.IsNotEqual(maxSecondInput.Value, newValue))) {
+                Native.SetNumericValue(maxSecondInput, newValue);
+                ApplySettings(notify);
+            }
+        }
+
+        private void ResetFirstValue(object sender, System.EventArgs e) {
+            // The offset becomes (constant minus firstInput) divided by the divisor, which depends
+            // only on firstInput and not on the current offset.
+            Native.SetNumericValue(maxFirstInput, DecimalDivision.Divide(DecimalSubtract.Subtract(new decimal(ConstantTable.GetInt(56040), ConstantTable.GetInt(56044), ConstantTable.GetInt(56048), (ConstantTable.GetInt(56052) != 0), ((byte)(ConstantTable.GetInt(56056)))), 
+                                firstInput.Value), new decimal(ConstantTable.GetInt(56060), ConstantTable.GetInt(56064), ConstantTable.GetInt(56068), (ConstantTable.GetInt(56072) != 0), ((byte)(ConstantTable.GetInt(56076))))));
+        }
+
+        private void ResetSecondValue(object sender, System.EventArgs e) {
+            Native.SetNumericValue(maxSecondInput, DecimalDivision.Divide(DecimalSubtract.Subtract(new decimal(ConstantTable.GetInt(56080), ConstantTable.GetInt(56084), ConstantTable.GetInt(56088), (ConstantTable.GetInt(56092) != 0), ((byte)(ConstantTable.GetInt(56096)))), 
+                                secondInput.Value), new decimal(ConstantTable.GetInt(56100), ConstantTable.GetInt(56104), ConstantTable.GetInt(56108), (ConstantTable.GetInt(56112) != 0), ((byte)(ConstantTable.GetInt(56116))))));
+        }
+
+        private void UpdateStatus(object sender, System.EventArgs e) {
+            // The early return keeps the second text from overwriting the first when the step
+            // matches the constant.
+            if ((DecimalEquality.IsEqual(stepUpDown.Value, new decimal(ConstantTable.GetInt(56120))))) {
+                statusLabel.Text = StringTable.GetText(77838);
+                return;
+            }
+            statusLabel.Text = StringTable.GetText(77849);
+        }
+
+        protected override void Dispose(bool disposing) {
+            if ((disposing && (components != null))) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
