@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace App
 {
-	internal static class Native
+	internal static partial class Native
 	{
 		/// <summary>
 		/// Holds the last message text for callers; nothing in this class writes it.

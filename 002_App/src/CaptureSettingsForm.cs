@@ -15,6 +15,7 @@ namespace App
         private Native.NativeMethods.CaptureOptions m_recVidCapConfData;
         private Native.NativeMethods.CaptureOptions m_recVidCapDefData;
         private bool m_bUpdating, m_bLoading, m_bRefreshPending;
+        private bool m_bLoaded;
         private uint m_uiPreviewTimerid;
         private float m_flCameraAngle;
         private bool m_blRefreshOnMouseMove;
@@ -90,6 +91,7 @@ namespace App
             // Cancel and Reset write back. Only m_recVidCapConfData is edited while the dialog is
             // open.
             m_recVidCapDefData=(Native.NativeMethods.CaptureOptions)Marshal.PtrToStructure(pVidCapConfData,typeof(Native.NativeMethods.CaptureOptions));
+            m_bLoaded=true;
             // Both guards are set while the controls are filled, so the ValueChanged handlers
             // fired by the assignments below do not write partial values back to the native
             // options.
@@ -431,7 +433,7 @@ namespace App
             // The change bit is ORed in on every apply, so it stays set after the first one. Only
             // Reset clears the bit, and it does so on the snapshot.
             m_recVidCapConfData.Flags=(byte)(m_recVidCapConfData.Flags|ConstantTable.GetInt(45064));
-            Native.NativeMethods.SetCaptureOptions(m_ptrX2Instance,ref m_recVidCapConfData);
+            if(m_bLoaded) Native.NativeMethods.SetCaptureOptions(m_ptrX2Instance,ref m_recVidCapConfData);
         }
         private void CaptureSettingsForm_Load(object sender,EventArgs e)
         {
@@ -454,7 +456,7 @@ namespace App
         {
             // Cancel writes back the unedited snapshot from load time and discards all live edits
             // already pushed by ApplyVidCapConf.
-            Native.NativeMethods.SetCaptureOptions(m_ptrX2Instance,ref m_recVidCapDefData);
+            if(m_bLoaded) Native.NativeMethods.SetCaptureOptions(m_ptrX2Instance,ref m_recVidCapDefData);
             KillPreviewTimer();
             DialogResult=(DialogResult)ConstantTable.GetInt(45072);
             Hide();
@@ -463,7 +465,7 @@ namespace App
         {
             // Reset clears flag bits in the snapshot before restoring it.
             m_recVidCapDefData.Flags=(byte)(m_recVidCapDefData.Flags&ConstantTable.GetInt(45076));
-            Native.NativeMethods.SetCaptureOptions(m_ptrX2Instance,ref m_recVidCapDefData);
+            if(m_bLoaded) Native.NativeMethods.SetCaptureOptions(m_ptrX2Instance,ref m_recVidCapDefData);
             KillPreviewTimer();
             DialogResult=(DialogResult)ConstantTable.GetInt(45080);
             Hide();
@@ -685,7 +687,7 @@ namespace App
                     {
                         // Presets are located by title. The first match in offset order wins, so
                         // duplicate titles resolve to the earliest one.
-                        IntPtr pCurrentPreset=Native.ResourceApi.GetPresetPointer(m_ptrX2Instance,nStructOffset,(uint)ConstantTable.GetInt(45176));
+                        IntPtr pCurrentPreset=Native.ResourceApi.GetPresetPointer(m_ptrX2Instance,nStructOffset,nStructOffset==0?(uint)ConstantTable.GetInt(44816):(uint)ConstantTable.GetInt(45176));
                         if(IntPtrEquality.IsEqual(pCurrentPreset,IntToIntPtr.Convert(ConstantTable.GetInt(45180))))
                         {
                             return;
@@ -1045,7 +1047,8 @@ namespace App
             // 
             // img_ImageListImages
             // 
-            this.img_ImageListImages.ImageStream=ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(19861)));
+            try { this.img_ImageListImages.ImageStream=ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(19861))); }
+            catch(MissingManifestResourceException) { this.img_ImageListImages.Images.Add(new Bitmap(16,16)); this.img_ImageListImages.Images.Add(new Bitmap(16,16)); }
             this.img_ImageListImages.TransparentColor=System.Drawing.Color.White;
             this.img_ImageListImages.Images.SetKeyName(ConstantTable.GetInt(45760),StringTable.GetText(66233));
             this.img_ImageListImages.Images.SetKeyName(ConstantTable.GetInt(45764),StringTable.GetText(66112));

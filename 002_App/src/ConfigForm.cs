@@ -499,7 +499,7 @@ namespace App {
             this.descriptionLabel.Name = StringTable.GetText(2312);
             this.descriptionLabel.Size = new System.Drawing.Size(ConstantTable.GetInt(63068), ConstantTable.GetInt(63072));
             this.descriptionLabel.TabIndex = ConstantTable.GetInt(63076);
-            this.descriptionLabel.Text = resources.GetString(StringTable.GetText(86439));
+            try { this.descriptionLabel.Text = resources.GetString(StringTable.GetText(86439)); } catch (System.Resources.MissingManifestResourceException) { }
             // 
             // fpsComboBox
             // 

@@ -12,7 +12,7 @@ namespace App
         /// </summary>
         public void LoadSettings()
         {
-            statusShown = ConstantTable.GetInt(25360) != 0;
+            suppressEvents = ConstantTable.GetInt(25360) != 0;
             textBoxFrom.Text = StringTable.GetText(11240);
             checkBoxAverage.Checked = ConstantTable.GetInt(25364) != 0;
             textBoxFiltered.Text = StringTable.GetText(43543);
@@ -54,51 +54,51 @@ namespace App
             }
             else
             {
-                radioButtonStart.Visible = ConstantTable.GetInt(25440) != 0;
-                radioButtonFinish.Visible = ConstantTable.GetInt(25444) != 0;
+                portraitRadio.Visible = ConstantTable.GetInt(25440) != 0;
+                landscapeRadio.Visible = ConstantTable.GetInt(25444) != 0;
             }
             if (on_splits_only)
             {
-                radioButtonRange.Checked = ConstantTable.GetInt(25448) != 0;
+                allPagesRadio.Checked = ConstantTable.GetInt(25448) != 0;
             }
             else
             {
-                radioButtonWhole.Checked = ConstantTable.GetInt(25452) != 0;
+                rangeRadio.Checked = ConstantTable.GetInt(25452) != 0;
             }
             if (Program.IsWindowsXpOrLater)
             {
-                from_time = (uint)ConstantTable.GetInt(25456);
+                fileFormat = (uint)ConstantTable.GetInt(25456);
             }
             else
             {
-                from_time = (uint)ConstantTable.GetInt(25460);
+                fileFormat = (uint)ConstantTable.GetInt(25460);
             }
             // The value picked by OS version above is only the fallback; a saved user value takes
             // precedence.
-            from_time = (uint)Program.GetUserInt(StringTable.GetText(43566), (int)from_time);
-            encoderMode = (Native.EncoderMode)Program.GetUserInt(StringTable.GetText(43589), ConstantTable.GetInt(25464));
-            videoWidth = (uint)Program.GetUserInt(StringTable.GetText(43614), ConstantTable.GetInt(25468));
-            videoHeight = (uint)Program.GetUserInt(StringTable.GetText(43637), ConstantTable.GetInt(25472));
-            frameRate = (uint)Program.GetUserInt(StringTable.GetText(43656), ConstantTable.GetInt(25476));
+            fileFormat = (uint)Program.GetUserInt(StringTable.GetText(43566), (int)fileFormat);
+            currentProfile = (Native.PageLayout)Program.GetUserInt(StringTable.GetText(43589), ConstantTable.GetInt(25464));
+            colorDepth = (uint)Program.GetUserInt(StringTable.GetText(43614), ConstantTable.GetInt(25468));
+            compressionLevel = (uint)Program.GetUserInt(StringTable.GetText(43637), ConstantTable.GetInt(25472));
+            depthValue = (uint)Program.GetUserInt(StringTable.GetText(43656), ConstantTable.GetInt(25476));
             // Stored as an integer and divided by a float constant here to give the scale as a
             // float.
-            timeScale = Program.GetUserInt(StringTable.GetText(43685), ConstantTable.GetInt(25480)) / ConstantTable.GetFloat(25484);
-            bitRate = (uint)Program.GetUserInt(StringTable.GetText(43712), ConstantTable.GetInt(25488));
-            qualityMode = (Native.QualityMode)Program.GetUserInt(StringTable.GetText(43741), ConstantTable.GetInt(25492));
-            audioRate = (uint)Program.GetUserInt(StringTable.GetText(43770), ConstantTable.GetInt(25496));
-            audioChannels = (uint)Program.GetUserInt(StringTable.GetText(43789), ConstantTable.GetInt(25500));
+            ratio = Program.GetUserInt(StringTable.GetText(43685), ConstantTable.GetInt(25480)) / ConstantTable.GetFloat(25484);
+            columnGap = (uint)Program.GetUserInt(StringTable.GetText(43712), ConstantTable.GetInt(25488));
+            activeTheme = (Native.PaperSize)Program.GetUserInt(StringTable.GetText(43741), ConstantTable.GetInt(25492));
+            footerHeight = (uint)Program.GetUserInt(StringTable.GetText(43770), ConstantTable.GetInt(25496));
+            lineSpacing = (uint)Program.GetUserInt(StringTable.GetText(43789), ConstantTable.GetInt(25500));
             // With useDefaults set, the saved hardware level is ignored and a fixed value is used.
-            if (useDefaults)
+            if (showOnStart)
             {
-                hardwareLevel = (uint)ConstantTable.GetInt(25504);
+                previewMode = (uint)ConstantTable.GetInt(25504);
             }
             else
             {
-                hardwareLevel = (uint)Program.GetUserInt(StringTable.GetText(43808), ConstantTable.GetInt(25508));
+                previewMode = (uint)Program.GetUserInt(StringTable.GetText(43808), ConstantTable.GetInt(25508));
             }
             // The hardware check box state depends only on whether the level is above the
             // threshold.
-            if (hardwareLevel > (uint)ConstantTable.GetInt(25512))
+            if (previewMode > (uint)ConstantTable.GetInt(25512))
             {
                 checkBoxHardware.Checked = ConstantTable.GetInt(25516) != 0;
             }
@@ -274,7 +274,7 @@ namespace App
             }
             // statusShown is set again only after all controls are filled, so it gets its final
             // value last.
-            statusShown = ConstantTable.GetInt(25668) != 0;
+            suppressEvents = ConstantTable.GetInt(25668) != 0;
             UpdateControls();
         }
     }

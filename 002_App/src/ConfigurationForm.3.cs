@@ -16,7 +16,7 @@ namespace App
                 return;
             }
             // 获得当前选中项对象。
-            object selected = this.pageSizeCombo.SelectedItem;
+            object selected = this.comboBoxMode.SelectedItem;
             // 如果选中项为 null 则返回。
             if (selected == null) {
                 return;
@@ -34,7 +34,7 @@ namespace App
                 this.activeTheme = (Native.PaperSize)0;
             }
             // Any manual change moves the preset selection to entry 44585.
-            this.presetComboBox.SelectedItem = StringTable.GetText(44585);
+            this.comboBoxFrom.SelectedItem = StringTable.GetText(44585);
             // 更新显示信息。
             this.UpdateDisplay();
         }
@@ -45,7 +45,7 @@ namespace App
                 return;
             }
             // 获得当前选中项对象。
-            object selected = this.scaleCombo.SelectedItem;
+            object selected = this.comboBoxScale.SelectedItem;
             // 如果选中项为 null 则返回。
             if (selected == null) {
                 return;
@@ -61,7 +61,7 @@ namespace App
                 this.columnGap = Convert.ToUInt32(text);
             } catch (Exception) {
             }
-            this.presetComboBox.SelectedItem = StringTable.GetText(44585);
+            this.comboBoxFrom.SelectedItem = StringTable.GetText(44585);
             // 更新显示信息。
             this.UpdateDisplay();
         }
@@ -72,7 +72,7 @@ namespace App
                 return;
             }
             this.footerHeight = DecimalToUInt.Convert(this.bottomMarginUpDown.Value);
-            this.presetComboBox.SelectedItem = StringTable.GetText(44585);
+            this.comboBoxFrom.SelectedItem = StringTable.GetText(44585);
             // 更新显示信息。
             this.UpdateDisplay();
         }
@@ -83,7 +83,7 @@ namespace App
                 return;
             }
             this.lineSpacing = DecimalToUInt.Convert(this.marginLeftInput.Value);
-            this.presetComboBox.SelectedItem = StringTable.GetText(44585);
+            this.comboBoxFrom.SelectedItem = StringTable.GetText(44585);
             // 更新显示信息。
             this.UpdateDisplay();
         }
@@ -95,7 +95,7 @@ namespace App
             }
             // Checked gives mode 2, which enables the detail dialogs around the export. This
             // handler neither refreshes the display nor changes the preset.
-            if (this.printDateCheck.Checked) {
+            if (this.checkBoxHardware.Checked) {
                 this.previewMode = 2;
             } else {
                 this.previewMode = 0;
@@ -116,7 +116,7 @@ namespace App
             // 保存配置。
             Program.SetUserInt(StringTable.GetText(43566), (int)this.fileFormat);
             Program.SetUserInt(StringTable.GetText(43589), (int)this.currentProfile);
-            Program.SetUserInt(StringTable.GetText(43614), (int)this.heightValue);
+            Program.SetUserInt(StringTable.GetText(43614), (int)this.colorDepth);
             Program.SetUserInt(StringTable.GetText(43637), (int)this.compressionLevel);
             Program.SetUserInt(StringTable.GetText(43656), (int)this.depthValue);
             // The ratio is stored in thousandths and rounded, so 1.25 is saved as 1250.
@@ -132,11 +132,11 @@ namespace App
             // Zoom values are read only for these two radio choices and otherwise stay at 1.
             // Values under 1 are raised to 1, so 0.5 becomes 1.
             if (this.allPagesRadio.Checked || this.grayscaleRadio.Checked) {
-                if (this.customWidthCheck.Checked) {
-                    zoomWidth = Native.FloatText.Parse(this.headerTextBox.Text);
+                if (this.checkBoxAverage.Checked) {
+                    zoomWidth = Native.FloatText.Parse(this.textBoxFrom.Text);
                 }
-                if (this.customHeightCheck.Checked) {
-                    zoomHeight = Native.FloatText.Parse(this.heightText.Text);
+                if (this.checkBoxLive.Checked) {
+                    zoomHeight = Native.FloatText.Parse(this.textBoxFiltered.Text);
                 }
                 if (zoomWidth < 1f) {
                     zoomWidth = 1f;
@@ -304,7 +304,7 @@ namespace App
             }
             // The all-pages radio always follows the inverse of the custom-width check, in both
             // orientation handlers.
-            this.allPagesRadio.Checked = (this.customWidthCheck.Checked == false);
+            this.allPagesRadio.Checked = (this.checkBoxAverage.Checked == false);
             this.UpdateDisplay();
         }
 
@@ -316,7 +316,7 @@ namespace App
             if (this.suppressEvents) {
                 return;
             }
-            this.allPagesRadio.Checked = (this.customWidthCheck.Checked == false);
+            this.allPagesRadio.Checked = (this.checkBoxAverage.Checked == false);
             this.UpdateDisplay();
         }
 

@@ -174,6 +174,175 @@ namespace App {
             statusLabel.Text = StringTable.GetText(77849);
         }
 
+        /// <summary>
+        /// Loads the object's info record into the controls. isLocked keeps the change handlers
+        /// from writing back while the controls are filled.
+        /// </summary>
+        public void LoadDeviceState(uint id) {
+            deviceId = id;
+            System.IntPtr p = Native.DispObjApi.DispObjGet(id);
+            if (p == System.IntPtr.Zero) {
+                return;
+            }
+            info = (Native.DispObjApi.DispObjInfo)System.Runtime.InteropServices.Marshal.PtrToStructure(p, typeof(Native.DispObjApi.DispObjInfo));
+            isLocked = true;
+            enableCtrlCheck.Checked = info.Flag9 != 0;
+            enableShiftCheck.Checked = info.Flag10 != 0;
+            enableAltCheck.Checked = info.Flag11 != 0;
+            advancedCheckBox.Checked = info.Flag12 != 0;
+            isAdvanced = advancedCheckBox.Checked;
+            modeComboBox.SelectedIndex = info.Flag13 < modeComboBox.Items.Count ? info.Flag13 : 0;
+            Native.SetNumericValue(firstInput, (decimal)info.Amount2);
+            Native.SetNumericValue(maxFirstInput, (decimal)info.Amount3);
+            Native.SetNumericValue(secondInput, (decimal)info.Amount4);
+            Native.SetNumericValue(maxSecondInput, (decimal)info.Amount5);
+            Native.SetNumericValue(fourthInput, info.Size1);
+            Native.SetNumericValue(maxValueInput, info.Size2);
+            isLocked = false;
+        }
+
+        /// <summary>
+        /// Writes the controls into the info record and the record back to the object. A plain
+        /// edit records an undo point first; a held button already did at its first tick. Without
+        /// notify the main window is redrawn later, on release (lastEnabled).
+        /// </summary>
+        private void ApplySettings(bool notify) {
+            if (isLocked) {
+                return;
+            }
+            if (DecimalEquality.IsEqual(baseValue, 0) && DecimalEquality.IsEqual(maxLimit, 0)) {
+                Native.ProjectApi.ProjectSetUndoPoint();
+            }
+            info.Flag9 = (byte)(enableCtrlCheck.Checked ? 1 : 0);
+            info.Flag10 = (byte)(enableShiftCheck.Checked ? 1 : 0);
+            info.Flag11 = (byte)(enableAltCheck.Checked ? 1 : 0);
+            info.Flag12 = (byte)(advancedCheckBox.Checked ? 1 : 0);
+            info.Flag13 = (byte)System.Math.Max(modeComboBox.SelectedIndex, 0);
+            info.Amount2 = (float)firstInput.Value;
+            info.Amount3 = (float)maxFirstInput.Value;
+            info.Amount4 = (float)secondInput.Value;
+            info.Amount5 = (float)maxSecondInput.Value;
+            info.Size1 = DecimalToUShort.Convert(fourthInput.Value);
+            info.Size2 = DecimalToUShort.Convert(maxValueInput.Value);
+            Native.DispObjApi.DispObjSet(deviceId, ref info);
+            overlay.IsModified = true;
+            if (notify) {
+                overlay.UpdateDisplay();
+            }
+            lastEnabled = !notify;
+        }
+
+        private void OnYMinChanged(object sender, System.EventArgs e) {
+            ApplySettings(true);
+        }
+
+        private void OnXMaxChanged(object sender, System.EventArgs e) {
+            ApplySettings(true);
+        }
+
+        private void OnYMaxChanged(object sender, System.EventArgs e) {
+            ApplySettings(true);
+        }
+
+        private void OnInvertChanged(object sender, System.EventArgs e) {
+            isAdvanced = advancedCheckBox.Checked;
+            ApplySettings(true);
+        }
+
+        private void OnStepChanged(object sender, System.EventArgs e) {
+            ApplySettings(true);
+        }
+
+        private void OnThresholdChanged(object sender, System.EventArgs e) {
+            ApplySettings(true);
+        }
+
+        private void OnOffsetChanged(object sender, System.EventArgs e) {
+            ApplySettings(true);
+        }
+
+        private void OnModeChanged(object sender, System.EventArgs e) {
+            ApplySettings(true);
+        }
+
+        /// <summary>
+        /// A typed change applies at once; while a button is held the timer applies the value
+        /// itself (AdjustFirstValue), so the event it raises is not applied twice.
+        /// </summary>
+        private void ApplyIfBaseChanged(object sender, System.EventArgs e) {
+            if (DecimalEquality.IsEqual(baseValue, 0)) {
+                ApplySettings(true);
+            }
+        }
+
+        private void ApplyIfUpperChanged(object sender, System.EventArgs e) {
+            if (DecimalEquality.IsEqual(maxLimit, 0)) {
+                ApplySettings(true);
+            }
+        }
+
+        /// <summary>
+        /// Reloads the controls from the object.
+        /// </summary>
+        private void LoadFlagCheckboxes(object sender, System.EventArgs e) {
+            LoadDeviceState(deviceId);
+        }
+
+        private void OnResetThresholdClick(object sender, System.EventArgs e) {
+            Native.SetNumericValue(maxValueInput, maxValueInput.Minimum);
+        }
+
+        private void ResetThreshold(object sender, System.EventArgs e) {
+            Native.SetNumericValue(fourthInput, fourthInput.Minimum);
+        }
+
+        private void ResetModeSelection(object sender, System.EventArgs e) {
+            modeComboBox.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// The two range buttons set how far one held-button step moves a value: fine (default)
+        /// or coarse (alternate).
+        /// </summary>
+        private void LoadDefaultRanges(object sender, System.EventArgs e) {
+            lowerLimit = 0.001m;
+            upperLimit = 0.001m;
+        }
+
+        private void LoadAlternateRanges(object sender, System.EventArgs e) {
+            lowerLimit = 0.01m;
+            upperLimit = 0.01m;
+        }
+
+        /// <summary>
+        /// Hold-to-adjust for the first value, like OnTickMouseDown/OnRateMouseDown for the
+        /// second: the release (OnLowerMin/MaxMouseDown) sets the delta back to zero.
+        /// </summary>
+        private void OnLeftMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (e.Button == System.Windows.Forms.MouseButtons.Left) {
+                dragMode = 0;
+                baseValue = DecimalNegate.Negate(DecimalMultiply.Multiply(stepUpDown.Value, lowerLimit));
+                OnTimerTick(null, EventArgsHolder.Args);
+            }
+        }
+
+        private void OnRightMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (e.Button == System.Windows.Forms.MouseButtons.Left) {
+                dragMode = 0;
+                baseValue = DecimalMultiply.Multiply(stepUpDown.Value, lowerLimit);
+                OnTimerTick(null, EventArgsHolder.Args);
+            }
+        }
+
+        /// <summary>
+        /// Load: no button is held, and the status text follows the step.
+        /// </summary>
+        private void OnResetClick(object sender, System.EventArgs e) {
+            baseValue = 0;
+            maxLimit = 0;
+            UpdateStatus(null, EventArgsHolder.Args);
+        }
+
         protected override void Dispose(bool disposing) {
             if ((disposing && (components != null))) {
                 components.Dispose();

@@ -236,7 +236,7 @@ namespace App
             resetButton.UseVisualStyleBackColor = true;
             resetButton.Click += new System.EventHandler(LoadAlternateRanges);
             // _List
-            imageCatalog.ImageStream = (System.Windows.Forms.ImageListStreamer)(resources.GetObject("Imagelist1.ImageStream"));
+            try { imageCatalog.ImageStream = (System.Windows.Forms.ImageListStreamer)(resources.GetObject("Imagelist1.ImageStream")); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 2; blank++) imageCatalog.Images.Add(new System.Drawing.Bitmap(16, 16)); }
             imageCatalog.TransparentColor = System.Drawing.Color.White;
             imageCatalog.Images.SetKeyName(0, "LT_BW.png");
             imageCatalog.Images.SetKeyName(1, "连接-20.png");
@@ -400,7 +400,7 @@ namespace App
             browseButton.MouseDown += new System.Windows.Forms.MouseEventHandler(OnRightMouseDown);
             browseButton.MouseUp += new System.Windows.Forms.MouseEventHandler(OnLowerMaxMouseDown);
             // _List(1)
-            iconList.ImageStream = (System.Windows.Forms.ImageListStreamer)(resources.GetObject("Imagelist3.ImageStream"));
+            try { iconList.ImageStream = (System.Windows.Forms.ImageListStreamer)(resources.GetObject("Imagelist3.ImageStream")); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 4; blank++) iconList.Images.Add(new System.Drawing.Bitmap(16, 16)); }
             iconList.TransparentColor = System.Drawing.Color.White;
             iconList.Images.SetKeyName(0, "back_icon.ico");
             iconList.Images.SetKeyName(1, "arrow_down.ico");

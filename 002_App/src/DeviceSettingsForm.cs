@@ -100,6 +100,8 @@ namespace App {
 
         private bool isOptionSet;
 
+        private Native.DispObjApi.DispObjInfo info;
+
         private System.ComponentModel.IContainer components;
 
         public DeviceSettingsForm(MainForm owner) {

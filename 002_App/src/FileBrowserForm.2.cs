@@ -74,7 +74,7 @@ namespace App
 		int firstIndex = (pageScrollBar.Value * ConstantTable.GetInt(19576));
 		if ((firstIndex + ConstantTable.GetInt(19580)) > fileCount)
 			firstIndex = fileCount - ConstantTable.GetInt(19584);
-		else if (firstIndex < ConstantTable.GetInt(19588))
+		if (firstIndex < ConstantTable.GetInt(19588))
 			firstIndex = ConstantTable.GetInt(19592);
 		isDirty = wasDirty;
 		
@@ -158,7 +158,7 @@ namespace App
 					itemTotal += (uint)ConstantTable.GetInt(19652);
 			}
 			}
-			ReleaseAllThumbnails();
+			RefreshView();
 		Cursor.Current = Cursors.Default;
 		
 		refreshTimer.Interval = ConstantTable.GetInt(19664);
@@ -169,7 +169,7 @@ namespace App
 		
 		}
 		
-		private void ReleaseAllThumbnails()
+		private void RefreshView()
 		{
 			
 								for (uint index = (uint)ConstantTable.GetInt(19676); index < itemTotal; index += (uint)ConstantTable.GetInt(19680))

@@ -127,7 +127,7 @@ namespace App
       // the lists are being cleared.
       this.refreshTimer.Enabled = ConstantTable.GetInt(19848) != 0;
       Application.DoEvents();
-      this.ClearLists();
+      this.ClearThumbnailHandles();
       // Only one close reason is routed through the dismiss path, so ApplyFilter and DialogResult
       // are set as if the user dismissed the form.
       if ((int) e.CloseReason != ConstantTable.GetInt(19852))
@@ -214,7 +214,7 @@ namespace App
       this.isDirty = ConstantTable.GetInt(19916) != 0;
       if (!flag)
         return;
-      this.OnScroll((object) null, ScrollArgsHolder.ScrollArgs);
+      this.HandleScroll((object) null, ScrollArgsHolder.ScrollArgs);
     }
 
     private void OnPanelPaint(object sender, PaintEventArgs e)

@@ -137,7 +137,7 @@ namespace App
 
         private void HandleOptionsClick(object sender, EventArgs e)
         {
-            ReleaseAllThumbnails();
+            RefreshView();
         }
 
         private void HandleScroll(object sender, ScrollEventArgs e)

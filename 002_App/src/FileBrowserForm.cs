@@ -242,12 +242,12 @@ namespace App
 			// The layout is refreshed before the controls are updated, so that they act on the new
 			// page setup.
 			this.RefreshLayout();
-			this.UpdateControls();
+			this.UpdateToggleVisibility();
 		}
 
 		private void RefreshLayout()
 		{
-			this.RefreshLayout(ConstantTable.GetInt(19404) != 0);
+			this.RefreshThumbnails(ConstantTable.GetInt(19404) != 0);
 		}
 	}
 }

@@ -267,16 +267,16 @@ namespace App
 			this.isLayouting = (ConstantTable.GetInt(78160) != 0);
 		}
 
-		public void SetFilePath(string path)
+		public void SetFileName(string path)
 		{
-			this.SetFilePath(path, ConstantTable.GetInt(78164) != 0);
+			this.SetFileName(path, ConstantTable.GetInt(78164) != 0);
 		}
 
 		/// <summary>
 		/// Shows only the name part of the path in the title. The full path is kept in filePath,
 		/// and the folder is remembered as a user setting.
 		/// </summary>
-		public void SetFilePath(string path, bool appendSuffix)
+		public void SetFileName(string path, bool appendSuffix)
 		{
 			this.filePath = path;
 			if (this.filePath.Length == 0)

@@ -85,7 +85,7 @@ namespace App
 			}
 			IsModified = (ConstantTable.GetInt(78896)) != (0);
 			ReloadItems((uint)ConstantTable.GetInt(78900));
-			ReloadFiles((uint)ConstantTable.GetInt(78904));
+			LoadEntries((uint)ConstantTable.GetInt(78904));
 			UpdateDisplay((ConstantTable.GetInt(78908)) != (0), refreshAll);
 		}
 
@@ -239,9 +239,9 @@ namespace App
 				if (!(FlagStore.Component08.IsDisposed)) {
 					if (FlagStore.Component08.Visible) {
 						if (fileList.SelectedItems.Count > ConstantTable.GetInt(79048)) {
-							FlagStore.Component08.ShowItem(Native.ArchiveReader.FindByName(fileList.SelectedItems[ConstantTable.GetInt(79052)].Text));
+							FlagStore.Component08.ApplyMode(Native.ArchiveReader.FindByName(fileList.SelectedItems[ConstantTable.GetInt(79052)].Text));
 						} else {
-							FlagStore.Component08.ShowItem((uint)ConstantTable.GetInt(79056));
+							FlagStore.Component08.ApplyMode((uint)ConstantTable.GetInt(79056));
 						}
 						Select();
 					}

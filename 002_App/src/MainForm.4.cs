@@ -309,7 +309,7 @@ namespace App {
                 }
             }
             valueLabel.Text = Native.FloatText.Format(CurrentLevel);
-            UpdateControls();
+            UpdateProgress();
             // The session is refreshed before Render so the preview draws from current state; the
             // preview settings are applied last.
             Native.Session.Refresh();

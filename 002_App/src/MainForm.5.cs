@@ -85,7 +85,7 @@ namespace App
 
             fileList.Items.Clear();
 
-            Int32 rl_start = 0;
+            Int32 rl_start = 1;
             Int32 rl_raceinfo_count = (Int32)Native.ArchiveReader.GetEntryCount();
 
             // With zero or one entry the list stays empty after the Clear above, and no selection
@@ -345,7 +345,7 @@ namespace App
                 }
                 if (MainForm.FlagStore.Component07.SessionId != 0)
                 {
-                    if (this.fileList.SelectedItems.Count > 1)
+                    if (this.fileList.SelectedItems.Count > 0)
                     {
                         ShowPreviewWindow(null, EventArgsHolder.Args);
                     }
@@ -393,7 +393,7 @@ namespace App
                 }
                 if (MainForm.FlagStore.Component07.SessionId != 0)
                 {
-                    if (this.fileList.SelectedItems.Count > 1)
+                    if (this.fileList.SelectedItems.Count > 0)
                     {
                         ShowPreviewWindow(null, EventArgsHolder.Args);
                     }

@@ -93,12 +93,12 @@ public partial class MainForm : Form
                 disposable.Dispose();
             }
         }
-        RefreshItems((uint)ConstantTable.GetInt(80280));
+        LoadEntries((uint)ConstantTable.GetInt(80280));
         IsModified = ConstantTable.GetInt(80284) != 0;
         UpdateDisplay(ConstantTable.GetInt(80288) != 0, fullRefresh);
         // The error is reported once, after the list and display are refreshed, so the user sees
         // the updated state behind the message.
-        if (lastError == ConstantTable.GetInt(80292))
+        if (lastError != ConstantTable.GetInt(80292))
         {
             Native.ErrorHandling.ShowError(lastError);
         }
@@ -313,7 +313,7 @@ public partial class MainForm : Form
                 disposable.Dispose();
             }
         }
-        RefreshItems((uint)ConstantTable.GetInt(80428));
+        LoadEntries((uint)ConstantTable.GetInt(80428));
         IsModified = ConstantTable.GetInt(80432) != 0;
         UpdateDisplay();
     }
@@ -333,7 +333,7 @@ public partial class MainForm : Form
         {
             int num2 = Native.ArchiveReader.MarkItem(Native.ArchiveReader.FindIdByName(fileList.SelectedItems[num].Text), ConstantTable.GetInt(80452), (uint)ConstantTable.GetInt(80456));
         }
-        RefreshItems((uint)ConstantTable.GetInt(80468));
+        LoadEntries((uint)ConstantTable.GetInt(80468));
         IsModified = ConstantTable.GetInt(80472) != 0;
         UpdateDisplay();
     }

@@ -271,7 +271,7 @@ namespace App
 				this.clipY = (uint)App.ConstantTable.GetInt(77784);
 			}
 			// View and image size are applied only after every value has been validated.
-			this.ApplyViewSetting(viewSetting);
+			this.SetView(viewSetting);
 			this.ApplyImageSize(App.ConstantTable.GetInt(77788) != 0, windowWidth, windowHeight);
 			this.editLockCount -= App.ConstantTable.GetInt(77792);
 			// Centering comes after ApplyImageSize so it uses the final window size.

@@ -65,7 +65,7 @@ namespace App
             FlagStore.FeatureFlag6 = (ConstantTable.GetInt(77128) != 0);
         }
         
-        public string ShowLoginDialog(string title, string message, string label, string defaultValue, InputKind.InputMode mode, ref bool accepted)
+        public string ShowLoginDialog(string title, string message, string label, string defaultValue, InputKind.Style mode, ref bool cancelled)
         {
             // A single input dialog is cached and reused. It is rebuilt only when it is missing or
             // disposed, and registered as owned so it stays with the main window.
@@ -80,10 +80,10 @@ namespace App
             // not accepted and returns defaultValue unchanged.
             if (dialogResult == (DialogResult)ConstantTable.GetInt(77132))
             {
-                accepted = (ConstantTable.GetInt(77136) != 0);
+                cancelled = (ConstantTable.GetInt(77136) != 0);
                 return FlagStore.Component09.GetText();
             }
-            accepted = (ConstantTable.GetInt(77140) != 0);
+            cancelled = (ConstantTable.GetInt(77140) != 0);
             return defaultValue;
         }
         
@@ -212,7 +212,7 @@ namespace App
             this.CurrentLevel = ConstantTable.GetFloat(77264);
             // The layout handler is called directly with the load arguments, after the DPI and
             // level settings above are in place.
-            this.HandleLayoutChanged(sender, e);
+            this.OnFormResize(sender, e);
             this.ApplyStartupLayout();
             this.verboseLogging = (ConstantTable.GetInt(77268) != 0);
             this.RefreshTimer.Enabled = (ConstantTable.GetInt(77272) != 0);
@@ -252,7 +252,7 @@ namespace App
             }
             Program.SetSplashStatus(StringTable.GetText(104101));
             this.ReloadItems((uint)ConstantTable.GetInt(77300));
-            this.UpdateItems((uint)ConstantTable.GetInt(77304));
+            this.LoadEntries((uint)ConstantTable.GetInt(77304));
             // The splash is closed only after the item lists have been reloaded and updated.
             Program.CloseSplash();
         }

@@ -3,8 +3,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
-using ItemKind = NativeMethods.Codec.ItemKind;
-using DeviceRecord = NativeMethods.Codec.DeviceRecord;
+using ItemKind = App.NativeMethods.Codec.ItemKind;
+using DeviceRecord = App.NativeMethods.Codec.DeviceRecord;
 
 namespace App
 {
@@ -14,7 +14,7 @@ namespace App
         /// Indexed by slot number; only the first eight entries are read or written.
         /// </summary>
         private ItemKind[] slotKinds = new ItemKind[23];
-        private uint previewId = 0;
+        private uint previewId = 0xffffffff;
         private bool pendingMouseRedraw = false;
         private bool pendingTimerRedraw = false;
         private System.ComponentModel.IContainer components;
@@ -235,7 +235,7 @@ namespace App
                 combo.Items.Add(Strings.GetString(1476));
                 // Records sit 48 bytes apart, so offset advances by 48 and ends at the size the
                 // table reports. A table of 96 bytes gives offsets 0 and 48.
-                for (uint offset = 0; offset < NativeMethods.Codec.GetTableSize(); offset += 48)
+                for (uint offset = 0; offset < NativeMethods.Codec.GetTableSize(); offset += 1)
                 {
                     IntPtr recordPtr = NativeMethods.Codec.GetRecord(offset);
                     if (recordPtr != (IntPtr.Zero))
@@ -489,7 +489,7 @@ namespace App
         private void CancelButton_Click(object sender, EventArgs e)
         {
             ClosePreview();
-            this.DialogResult = DialogResult.OK;
+            this.DialogResult = DialogResult.Cancel;
             this.Hide();
         }
         private void MainForm2_FormClosed(object sender, FormClosedEventArgs e)
@@ -671,7 +671,7 @@ namespace App
             this.browseButton8.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.browseButton8.ImageKey = Strings.GetString(37236);
             this.browseButton8.ImageList = this.buttonImageList;
-            this.browseButton8.Location = new System.Drawing.Point(146, 19);
+            this.browseButton8.Location = new System.Drawing.Point(456, 252);
             this.browseButton8.Name = Strings.GetString(39119);
             this.browseButton8.Size = new System.Drawing.Size(60, 72);
             this.browseButton8.TabIndex = 31;
@@ -683,7 +683,7 @@ namespace App
             // 
             // buttonImageList
             // 
-            this.buttonImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(Strings.GetString(19861))));
+            try { this.buttonImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(Strings.GetString(19861)))); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 1; blank++) this.buttonImageList.Images.Add(new System.Drawing.Bitmap(16, 16)); }
             this.buttonImageList.TransparentColor = System.Drawing.Color.White;
             this.buttonImageList.Images.SetKeyName(0, Strings.GetString(37236));
             // 
@@ -691,7 +691,7 @@ namespace App
             // 
             this.slotCombo8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.slotCombo8.FormattingEnabled = false;
-            this.slotCombo8.Location = new System.Drawing.Point(56, 188);
+            this.slotCombo8.Location = new System.Drawing.Point(306, 278);
             this.slotCombo8.Name = Strings.GetString(39230);
             this.slotCombo8.Size = new System.Drawing.Size(144, 23);
             this.slotCombo8.TabIndex = 29;
@@ -702,7 +702,7 @@ namespace App
             this.browseButton7.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.browseButton7.ImageKey = Strings.GetString(37236);
             this.browseButton7.ImageList = this.buttonImageList;
-            this.browseButton7.Location = new System.Drawing.Point(210, 145);
+            this.browseButton7.Location = new System.Drawing.Point(456, 174);
             this.browseButton7.Name = Strings.GetString(39320);
             this.browseButton7.Size = new System.Drawing.Size(60, 72);
             this.browseButton7.TabIndex = 39;
@@ -716,7 +716,7 @@ namespace App
             // 
             this.slotCombo7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.slotCombo7.FormattingEnabled = false;
-            this.slotCombo7.Location = new System.Drawing.Point(56, 153);
+            this.slotCombo7.Location = new System.Drawing.Point(306, 200);
             this.slotCombo7.Name = Strings.GetString(39345);
             this.slotCombo7.Size = new System.Drawing.Size(144, 23);
             this.slotCombo7.TabIndex = 29;
@@ -727,7 +727,7 @@ namespace App
             this.browseButton6.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.browseButton6.ImageKey = Strings.GetString(37236);
             this.browseButton6.ImageList = this.buttonImageList;
-            this.browseButton6.Location = new System.Drawing.Point(210, 101);
+            this.browseButton6.Location = new System.Drawing.Point(456, 96);
             this.browseButton6.Name = Strings.GetString(39372);
             this.browseButton6.Size = new System.Drawing.Size(60, 71);
             this.browseButton6.TabIndex = 38;
@@ -741,7 +741,7 @@ namespace App
             // 
             this.slotCombo6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.slotCombo6.FormattingEnabled = false;
-            this.slotCombo6.Location = new System.Drawing.Point(56, 118);
+            this.slotCombo6.Location = new System.Drawing.Point(306, 122);
             this.slotCombo6.Name = Strings.GetString(39397);
             this.slotCombo6.Size = new System.Drawing.Size(144, 23);
             this.slotCombo6.TabIndex = 29;
@@ -752,7 +752,7 @@ namespace App
             this.browseButton5.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.browseButton5.ImageKey = Strings.GetString(37236);
             this.browseButton5.ImageList = this.buttonImageList;
-            this.browseButton5.Location = new System.Drawing.Point(210, 55);
+            this.browseButton5.Location = new System.Drawing.Point(456, 18);
             this.browseButton5.Name = Strings.GetString(39424);
             this.browseButton5.Size = new System.Drawing.Size(60, 71);
             this.browseButton5.TabIndex = 37;
@@ -766,7 +766,7 @@ namespace App
             // 
             this.slotCombo5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.slotCombo5.FormattingEnabled = false;
-            this.slotCombo5.Location = new System.Drawing.Point(56, 83);
+            this.slotCombo5.Location = new System.Drawing.Point(306, 44);
             this.slotCombo5.Name = Strings.GetString(39449);
             this.slotCombo5.Size = new System.Drawing.Size(144, 23);
             this.slotCombo5.TabIndex = 29;
@@ -777,7 +777,7 @@ namespace App
             this.browseButton4.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.browseButton4.ImageKey = Strings.GetString(37236);
             this.browseButton4.ImageList = this.buttonImageList;
-            this.browseButton4.Location = new System.Drawing.Point(210, 182);
+            this.browseButton4.Location = new System.Drawing.Point(194, 252);
             this.browseButton4.Name = Strings.GetString(39476);
             this.browseButton4.Size = new System.Drawing.Size(60, 72);
             this.browseButton4.TabIndex = 34;
@@ -791,7 +791,7 @@ namespace App
             // 
             this.slotCombo4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.slotCombo4.FormattingEnabled = false;
-            this.slotCombo4.Location = new System.Drawing.Point(56, 223);
+            this.slotCombo4.Location = new System.Drawing.Point(44, 278);
             this.slotCombo4.Name = Strings.GetString(39501);
             this.slotCombo4.Size = new System.Drawing.Size(144, 23);
             this.slotCombo4.TabIndex = 29;
@@ -802,7 +802,7 @@ namespace App
             this.browseButton3.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.browseButton3.ImageKey = Strings.GetString(37236);
             this.browseButton3.ImageList = this.buttonImageList;
-            this.browseButton3.Location = new System.Drawing.Point(210, 264);
+            this.browseButton3.Location = new System.Drawing.Point(194, 174);
             this.browseButton3.Name = Strings.GetString(39528);
             this.browseButton3.Size = new System.Drawing.Size(60, 71);
             this.browseButton3.TabIndex = 36;
@@ -816,7 +816,7 @@ namespace App
             // 
             this.slotCombo3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.slotCombo3.FormattingEnabled = false;
-            this.slotCombo3.Location = new System.Drawing.Point(56, 259);
+            this.slotCombo3.Location = new System.Drawing.Point(44, 200);
             this.slotCombo3.Name = Strings.GetString(39553);
             this.slotCombo3.Size = new System.Drawing.Size(144, 23);
             this.slotCombo3.TabIndex = 34;
@@ -827,7 +827,7 @@ namespace App
             this.browseButton2.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.browseButton2.ImageKey = Strings.GetString(37236);
             this.browseButton2.ImageList = this.buttonImageList;
-            this.browseButton2.Location = new System.Drawing.Point(210, 223);
+            this.browseButton2.Location = new System.Drawing.Point(194, 96);
             this.browseButton2.Name = Strings.GetString(39580);
             this.browseButton2.Size = new System.Drawing.Size(60, 72);
             this.browseButton2.TabIndex = 35;
@@ -841,7 +841,7 @@ namespace App
             // 
             this.slotCombo2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.slotCombo2.FormattingEnabled = false;
-            this.slotCombo2.Location = new System.Drawing.Point(56, 47);
+            this.slotCombo2.Location = new System.Drawing.Point(44, 122);
             this.slotCombo2.Name = Strings.GetString(39605);
             this.slotCombo2.Size = new System.Drawing.Size(144, 23);
             this.slotCombo2.TabIndex = 34;
@@ -852,7 +852,7 @@ namespace App
             this.browseButton1.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.browseButton1.ImageKey = Strings.GetString(37236);
             this.browseButton1.ImageList = this.buttonImageList;
-            this.browseButton1.Location = new System.Drawing.Point(210, 17);
+            this.browseButton1.Location = new System.Drawing.Point(194, 18);
             this.browseButton1.Name = Strings.GetString(39632);
             this.browseButton1.Size = new System.Drawing.Size(60, 71);
             this.browseButton1.TabIndex = 34;
@@ -866,7 +866,7 @@ namespace App
             // 
             this.slotCombo1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.slotCombo1.FormattingEnabled = false;
-            this.slotCombo1.Location = new System.Drawing.Point(56, 12);
+            this.slotCombo1.Location = new System.Drawing.Point(44, 44);
             this.slotCombo1.Name = Strings.GetString(39657);
             this.slotCombo1.Size = new System.Drawing.Size(144, 23);
             this.slotCombo1.TabIndex = 34;
@@ -875,7 +875,7 @@ namespace App
             // doneButton
             // 
             this.doneButton.Font = new System.Drawing.Font(Strings.GetString(5475), 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.doneButton.Location = new System.Drawing.Point(59, 287);
+            this.doneButton.Location = new System.Drawing.Point(541, 320);
             this.doneButton.Name = Strings.GetString(6075);
             this.doneButton.Size = new System.Drawing.Size(118, 27);
             this.doneButton.TabIndex = 32;
@@ -928,14 +928,14 @@ namespace App
             this.slotsGroupBox.Controls.Add(this.slotNameBox1);
             this.slotsGroupBox.Location = new System.Drawing.Point(3, 4);
             this.slotsGroupBox.Name = Strings.GetString(39753);
-            this.slotsGroupBox.Size = new System.Drawing.Size(278, 277);
+            this.slotsGroupBox.Size = new System.Drawing.Size(530, 334);
             this.slotsGroupBox.TabIndex = 30;
             this.slotsGroupBox.TabStop = false;
             this.slotsGroupBox.Text = Strings.GetString(39772);
             // 
             // slotLabel8
             // 
-            this.slotLabel8.Location = new System.Drawing.Point(17, 229);
+            this.slotLabel8.Location = new System.Drawing.Point(270, 256);
             this.slotLabel8.Name = Strings.GetString(39785);
             this.slotLabel8.Size = new System.Drawing.Size(33, 13);
             this.slotLabel8.TabIndex = 45;
@@ -944,15 +944,15 @@ namespace App
             // 
             // slotTypeLabel8
             // 
-            this.slotTypeLabel8.Location = new System.Drawing.Point(17, 194);
+            this.slotTypeLabel8.Location = new System.Drawing.Point(306, 304);
             this.slotTypeLabel8.Name = Strings.GetString(39835);
-            this.slotTypeLabel8.Size = new System.Drawing.Size(33, 13);
+            this.slotTypeLabel8.Size = new System.Drawing.Size(144, 13);
             this.slotTypeLabel8.TabIndex = 46;
             this.slotTypeLabel8.Text = Strings.GetString(39862);
             // 
             // slotNameBox8
             // 
-            this.slotNameBox8.Location = new System.Drawing.Point(56, 225);
+            this.slotNameBox8.Location = new System.Drawing.Point(306, 252);
             this.slotNameBox8.MaxLength = 0;
             this.slotNameBox8.Name = Strings.GetString(39885);
             this.slotNameBox8.ReadOnly = false;
@@ -962,7 +962,7 @@ namespace App
             // 
             // slotLabel7
             // 
-            this.slotLabel7.Location = new System.Drawing.Point(17, 159);
+            this.slotLabel7.Location = new System.Drawing.Point(270, 178);
             this.slotLabel7.Name = Strings.GetString(39933);
             this.slotLabel7.Size = new System.Drawing.Size(33, 13);
             this.slotLabel7.TabIndex = 47;
@@ -971,15 +971,15 @@ namespace App
             // 
             // slotTypeLabel7
             // 
-            this.slotTypeLabel7.Location = new System.Drawing.Point(17, 124);
+            this.slotTypeLabel7.Location = new System.Drawing.Point(306, 226);
             this.slotTypeLabel7.Name = Strings.GetString(39960);
-            this.slotTypeLabel7.Size = new System.Drawing.Size(33, 13);
+            this.slotTypeLabel7.Size = new System.Drawing.Size(144, 13);
             this.slotTypeLabel7.TabIndex = 48;
             this.slotTypeLabel7.Text = Strings.GetString(39862);
             // 
             // slotNameBox7
             // 
-            this.slotNameBox7.Location = new System.Drawing.Point(56, 155);
+            this.slotNameBox7.Location = new System.Drawing.Point(306, 174);
             this.slotNameBox7.MaxLength = 0;
             this.slotNameBox7.Name = Strings.GetString(39987);
             this.slotNameBox7.ReadOnly = false;
@@ -989,7 +989,7 @@ namespace App
             // 
             // slotLabel6
             // 
-            this.slotLabel6.Location = new System.Drawing.Point(17, 20);
+            this.slotLabel6.Location = new System.Drawing.Point(270, 100);
             this.slotLabel6.Name = Strings.GetString(40014);
             this.slotLabel6.Size = new System.Drawing.Size(33, 13);
             this.slotLabel6.TabIndex = 49;
@@ -998,15 +998,15 @@ namespace App
             // 
             // slotTypeLabel6
             // 
-            this.slotTypeLabel6.Location = new System.Drawing.Point(17, 194);
+            this.slotTypeLabel6.Location = new System.Drawing.Point(306, 148);
             this.slotTypeLabel6.Name = Strings.GetString(40041);
-            this.slotTypeLabel6.Size = new System.Drawing.Size(33, 13);
+            this.slotTypeLabel6.Size = new System.Drawing.Size(144, 13);
             this.slotTypeLabel6.TabIndex = 51;
             this.slotTypeLabel6.Text = Strings.GetString(39862);
             // 
             // slotNameBox6
             // 
-            this.slotNameBox6.Location = new System.Drawing.Point(56, 190);
+            this.slotNameBox6.Location = new System.Drawing.Point(306, 96);
             this.slotNameBox6.MaxLength = 0;
             this.slotNameBox6.Name = Strings.GetString(40068);
             this.slotNameBox6.ReadOnly = false;
@@ -1016,7 +1016,7 @@ namespace App
             // 
             // slotLabel5
             // 
-            this.slotLabel5.Location = new System.Drawing.Point(17, 89);
+            this.slotLabel5.Location = new System.Drawing.Point(270, 22);
             this.slotLabel5.Name = Strings.GetString(40095);
             this.slotLabel5.Size = new System.Drawing.Size(33, 13);
             this.slotLabel5.TabIndex = 53;
@@ -1025,15 +1025,15 @@ namespace App
             // 
             // slotTypeLabel5
             // 
-            this.slotTypeLabel5.Location = new System.Drawing.Point(17, 229);
+            this.slotTypeLabel5.Location = new System.Drawing.Point(306, 70);
             this.slotTypeLabel5.Name = Strings.GetString(40122);
-            this.slotTypeLabel5.Size = new System.Drawing.Size(33, 13);
+            this.slotTypeLabel5.Size = new System.Drawing.Size(144, 13);
             this.slotTypeLabel5.TabIndex = 54;
             this.slotTypeLabel5.Text = Strings.GetString(39862);
             // 
             // slotNameBox5
             // 
-            this.slotNameBox5.Location = new System.Drawing.Point(56, 260);
+            this.slotNameBox5.Location = new System.Drawing.Point(306, 18);
             this.slotNameBox5.MaxLength = 0;
             this.slotNameBox5.Name = Strings.GetString(40149);
             this.slotNameBox5.ReadOnly = false;
@@ -1043,7 +1043,7 @@ namespace App
             // 
             // slotLabel4
             // 
-            this.slotLabel4.Location = new System.Drawing.Point(17, 20);
+            this.slotLabel4.Location = new System.Drawing.Point(8, 256);
             this.slotLabel4.Name = Strings.GetString(40176);
             this.slotLabel4.Size = new System.Drawing.Size(33, 13);
             this.slotLabel4.TabIndex = 55;
@@ -1052,15 +1052,15 @@ namespace App
             // 
             // slotTypeLabel4
             // 
-            this.slotTypeLabel4.Location = new System.Drawing.Point(17, 159);
+            this.slotTypeLabel4.Location = new System.Drawing.Point(44, 304);
             this.slotTypeLabel4.Name = Strings.GetString(40203);
-            this.slotTypeLabel4.Size = new System.Drawing.Size(33, 13);
+            this.slotTypeLabel4.Size = new System.Drawing.Size(144, 13);
             this.slotTypeLabel4.TabIndex = 56;
             this.slotTypeLabel4.Text = Strings.GetString(39862);
             // 
             // slotNameBox4
             // 
-            this.slotNameBox4.Location = new System.Drawing.Point(56, 120);
+            this.slotNameBox4.Location = new System.Drawing.Point(44, 252);
             this.slotNameBox4.MaxLength = 0;
             this.slotNameBox4.Name = Strings.GetString(40230);
             this.slotNameBox4.ReadOnly = false;
@@ -1070,7 +1070,7 @@ namespace App
             // 
             // slotLabel3
             // 
-            this.slotLabel3.Location = new System.Drawing.Point(17, 124);
+            this.slotLabel3.Location = new System.Drawing.Point(8, 178);
             this.slotLabel3.Name = Strings.GetString(40257);
             this.slotLabel3.Size = new System.Drawing.Size(33, 13);
             this.slotLabel3.TabIndex = 57;
@@ -1079,15 +1079,15 @@ namespace App
             // 
             // slotTypeLabel3
             // 
-            this.slotTypeLabel3.Location = new System.Drawing.Point(17, 264);
+            this.slotTypeLabel3.Location = new System.Drawing.Point(44, 226);
             this.slotTypeLabel3.Name = Strings.GetString(40284);
-            this.slotTypeLabel3.Size = new System.Drawing.Size(33, 13);
+            this.slotTypeLabel3.Size = new System.Drawing.Size(144, 13);
             this.slotTypeLabel3.TabIndex = 58;
             this.slotTypeLabel3.Text = Strings.GetString(39862);
             // 
             // slotNameBox3
             // 
-            this.slotNameBox3.Location = new System.Drawing.Point(56, 51);
+            this.slotNameBox3.Location = new System.Drawing.Point(44, 174);
             this.slotNameBox3.MaxLength = 0;
             this.slotNameBox3.Name = Strings.GetString(40311);
             this.slotNameBox3.ReadOnly = false;
@@ -1097,7 +1097,7 @@ namespace App
             // 
             // slotLabel2
             // 
-            this.slotLabel2.Location = new System.Drawing.Point(17, 54);
+            this.slotLabel2.Location = new System.Drawing.Point(8, 100);
             this.slotLabel2.Name = Strings.GetString(40338);
             this.slotLabel2.Size = new System.Drawing.Size(33, 13);
             this.slotLabel2.TabIndex = 59;
@@ -1106,15 +1106,15 @@ namespace App
             // 
             // slotTypeLabel2
             // 
-            this.slotTypeLabel2.Location = new System.Drawing.Point(17, 229);
+            this.slotTypeLabel2.Location = new System.Drawing.Point(44, 148);
             this.slotTypeLabel2.Name = Strings.GetString(40365);
-            this.slotTypeLabel2.Size = new System.Drawing.Size(33, 13);
+            this.slotTypeLabel2.Size = new System.Drawing.Size(144, 13);
             this.slotTypeLabel2.TabIndex = 60;
             this.slotTypeLabel2.Text = Strings.GetString(39862);
             // 
             // slotNameBox2
             // 
-            this.slotNameBox2.Location = new System.Drawing.Point(56, 85);
+            this.slotNameBox2.Location = new System.Drawing.Point(44, 96);
             this.slotNameBox2.MaxLength = 0;
             this.slotNameBox2.Name = Strings.GetString(40392);
             this.slotNameBox2.ReadOnly = false;
@@ -1124,7 +1124,7 @@ namespace App
             // 
             // slotLabel1
             // 
-            this.slotLabel1.Location = new System.Drawing.Point(17, 89);
+            this.slotLabel1.Location = new System.Drawing.Point(8, 22);
             this.slotLabel1.Name = Strings.GetString(40419);
             this.slotLabel1.Size = new System.Drawing.Size(33, 13);
             this.slotLabel1.TabIndex = 61;
@@ -1133,15 +1133,15 @@ namespace App
             // 
             // slotTypeLabel1
             // 
-            this.slotTypeLabel1.Location = new System.Drawing.Point(17, 194);
+            this.slotTypeLabel1.Location = new System.Drawing.Point(44, 70);
             this.slotTypeLabel1.Name = Strings.GetString(40446);
-            this.slotTypeLabel1.Size = new System.Drawing.Size(33, 13);
+            this.slotTypeLabel1.Size = new System.Drawing.Size(144, 13);
             this.slotTypeLabel1.TabIndex = 62;
             this.slotTypeLabel1.Text = Strings.GetString(39862);
             // 
             // slotNameBox1
             // 
-            this.slotNameBox1.Location = new System.Drawing.Point(56, 16);
+            this.slotNameBox1.Location = new System.Drawing.Point(44, 18);
             this.slotNameBox1.MaxLength = 0;
             this.slotNameBox1.Name = Strings.GetString(40473);
             this.slotNameBox1.ReadOnly = false;
@@ -1162,7 +1162,7 @@ namespace App
             // 
             // cancelButton
             // 
-            this.cancelButton.Location = new System.Drawing.Point(129, 309);
+            this.cancelButton.Location = new System.Drawing.Point(541, 352);
             this.cancelButton.Name = Strings.GetString(6091);
             this.cancelButton.Size = new System.Drawing.Size(75, 23);
             this.cancelButton.TabIndex = 33;
@@ -1173,7 +1173,7 @@ namespace App
             // previewGroupBox
             // 
             this.previewGroupBox.Controls.Add(this.previewPictureBox);
-            this.previewGroupBox.Location = new System.Drawing.Point(293, 4);
+            this.previewGroupBox.Location = new System.Drawing.Point(541, 4);
             this.previewGroupBox.Name = Strings.GetString(40500);
             this.previewGroupBox.Size = new System.Drawing.Size(145, 278);
             this.previewGroupBox.TabIndex = 36;
@@ -1183,7 +1183,7 @@ namespace App
             // infoLabel
             // 
             this.infoLabel.Font = new System.Drawing.Font(Strings.GetString(5475), 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.infoLabel.Location = new System.Drawing.Point(9, 309);
+            this.infoLabel.Location = new System.Drawing.Point(541, 290);
             this.infoLabel.Name = Strings.GetString(9359);
             this.infoLabel.Size = new System.Drawing.Size(118, 24);
             this.infoLabel.TabIndex = 37;
@@ -1191,7 +1191,7 @@ namespace App
             // 
             // previewTimer
             // 
-            this.previewTimer.Enabled = false;
+            this.previewTimer.Enabled = true;
             this.previewTimer.Interval = 1;
             this.previewTimer.Tick += new System.EventHandler(this.PreviewTimer_Tick);
             // 
@@ -1199,7 +1199,7 @@ namespace App
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(444, 344);
+            this.ClientSize = new System.Drawing.Size(694, 384);
             this.Controls.Add(this.infoLabel);
             this.Controls.Add(this.previewGroupBox);
             this.Controls.Add(this.cancelButton);

@@ -81,14 +81,14 @@ namespace App
             updating = ConstantTable.GetInt(11400) != 0;
             Cursor.Current = Cursors.WaitCursor;
             IntPtr pRVD = Native.ArchiveReader.GetViewData(deviceId);
-            Native.ArchiveReader.DeviceInfo viewData;
+            Native.ArchiveReader.ViewData viewData;
             byte atmmode;
             bool isatm;
             // A view-data pointer equal to the sentinel means there is no data for this device. In
             // that case the camera, fog and level controls keep their previous values.
             if ((pRVD != new IntPtr(ConstantTable.GetInt(11404))))
             {
-                viewData = (Native.ArchiveReader.DeviceInfo)Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.DeviceInfo));
+                viewData = (Native.ArchiveReader.ViewData)Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.ViewData));
                 // Altitude is negated both here and when the track bar is read back. The slider
                 // therefore runs opposite to the stored sign, and a round trip through the slider
                 // keeps the sign consistent.
@@ -96,9 +96,9 @@ namespace App
                 // The track bar holds the angle scaled to an integer and rounded. The scroll
                 // handler divides by the matching factor, so slider steps become fractional
                 // angles.
-                tbLightAzimuth.Value = -(int)System.Math.Round((double)(viewData.fCameraAltitude * ConstantTable.GetFloat(11408)));
+                tbLightAzimuth.Value = System.Math.Max(tbLightAzimuth.Minimum, System.Math.Min(tbLightAzimuth.Maximum, -(int)System.Math.Round((double)(viewData.fCameraAltitude * ConstantTable.GetFloat(11408)))));
                 lblLightAzimuth.Text = StringTable.GetText(18415) + viewData.fCameraAzimuth.ToString(StringTable.GetText(18408));
-                tbLightElevation.Value = (int)System.Math.Round((double)(viewData.fCameraAzimuth * ConstantTable.GetFloat(11412)));
+                tbLightElevation.Value = System.Math.Max(tbLightElevation.Minimum, System.Math.Min(tbLightElevation.Maximum, (int)System.Math.Round((double)(viewData.fCameraAzimuth * ConstantTable.GetFloat(11412)))));
                 // dFogMode packs a flag bit alongside the colour. The mask tests only the flag, so
                 // changing the colour does not flip the checkbox.
                 if (((int)viewData.dFogMode & ConstantTable.GetInt(11416)) != ConstantTable.GetInt(11420))
@@ -173,6 +173,28 @@ namespace App
             
             Cursor.Current = Cursors.Default;
             updating = ConstantTable.GetInt(11516) != 0;
+        }
+        
+        /// <summary>
+        /// The colour controls act on the packed colour in dFogMode, which counts only while the
+        /// flag box is ticked (flag bit clear). The colour writes mask the flag bit off, so they
+        /// are offered only in that state.
+        /// </summary>
+        void enableDisableLightColor()
+        {
+            if (chbAtm.Checked)
+            {
+                btnAtmColor.Enabled = ConstantTable.GetInt(11520) != 0;
+                pbAtmColor.Enabled = ConstantTable.GetInt(11524) != 0;
+                btnLightColor.Enabled = ConstantTable.GetInt(11528) != 0;
+            }
+            else
+            {
+                btnAtmColor.Enabled = ConstantTable.GetInt(11532) != 0;
+                pbAtmColor.Enabled = ConstantTable.GetInt(11536) != 0;
+                btnLightColor.Enabled = ConstantTable.GetInt(11540) != 0;
+            }
+            
         }
         
         void refreshView()
@@ -464,8 +486,8 @@ namespace App
                         pRVD = Native.ArchiveReader.GetViewData(deviceId);
                         if ((pRVD != new IntPtr(ConstantTable.GetInt(11680))))
                         {
-                            Native.ArchiveReader.DeviceInfo viewData;
-                            viewData = ((Native.ArchiveReader.DeviceInfo)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.DeviceInfo))));
+                            Native.ArchiveReader.ViewData viewData;
+                            viewData = ((Native.ArchiveReader.ViewData)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.ViewData))));
                             // The colour replaces the whole packed field and is then masked. The
                             // flag bit is set by the mask, not by the previous value.
                             viewData.dFogMode = ((uint)(pbAtmColor.BackColor.ToArgb()));
@@ -569,8 +591,8 @@ namespace App
             pRVD = Native.ArchiveReader.GetViewData(deviceId);
             if ((pRVD != new IntPtr(ConstantTable.GetInt(11708))))
             {
-                Native.ArchiveReader.DeviceInfo viewData;
-                viewData = ((Native.ArchiveReader.DeviceInfo)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.DeviceInfo))));
+                Native.ArchiveReader.ViewData viewData;
+                viewData = ((Native.ArchiveReader.ViewData)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.ViewData))));
                 // Inverse of the scaling in mySR. The integer slider position becomes a fractional
                 // angle.
                 viewData.fCameraAzimuth = tbLightElevation.Value / ConstantTable.GetFloat(11712);
@@ -598,8 +620,8 @@ namespace App
             pRVD = Native.ArchiveReader.GetViewData(deviceId);
             if ((pRVD != new IntPtr(ConstantTable.GetInt(11720))))
             {
-                Native.ArchiveReader.DeviceInfo viewData;
-                viewData = ((Native.ArchiveReader.DeviceInfo)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.DeviceInfo))));
+                Native.ArchiveReader.ViewData viewData;
+                viewData = ((Native.ArchiveReader.ViewData)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.ViewData))));
                 // Negated to match the negation in mySR. Dropping either negation would flip the
                 // camera altitude on every round trip.
                 viewData.fCameraAltitude = -(float)tbLightAzimuth.Value / ConstantTable.GetFloat(11724);
@@ -621,8 +643,8 @@ namespace App
             pRVD = Native.ArchiveReader.GetViewData(deviceId);
             if ((pRVD != new IntPtr(ConstantTable.GetInt(11728))))
             {
-                Native.ArchiveReader.DeviceInfo viewData;
-                viewData = ((Native.ArchiveReader.DeviceInfo)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.DeviceInfo))));
+                Native.ArchiveReader.ViewData viewData;
+                viewData = ((Native.ArchiveReader.ViewData)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.ViewData))));
                 // Checking clears the flag bit and unchecking sets it, so the flag is stored
                 // inverted relative to the checkbox.
                 if (chbAtm.Checked)
@@ -656,8 +678,8 @@ namespace App
                 pRVD = Native.ArchiveReader.GetViewData(deviceId);
                 if ((pRVD != new IntPtr(ConstantTable.GetInt(11744))))
                 {
-                    Native.ArchiveReader.DeviceInfo viewData;
-                    viewData = ((Native.ArchiveReader.DeviceInfo)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.DeviceInfo))));
+                    Native.ArchiveReader.ViewData viewData;
+                    viewData = ((Native.ArchiveReader.ViewData)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.ViewData))));
                     viewData.dFogMode = ((uint)(pbAtmColor.BackColor.ToArgb()));
                     // The mask keeps the stored value in the same layout that the screen picker
                     // writes.
@@ -698,8 +720,8 @@ namespace App
             pRVD = Native.ArchiveReader.GetViewData(deviceId);
             if ((pRVD != new IntPtr(ConstantTable.GetInt(11760))))
             {
-                Native.ArchiveReader.DeviceInfo viewData;
-                viewData = ((Native.ArchiveReader.DeviceInfo)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.DeviceInfo))));
+                Native.ArchiveReader.ViewData viewData;
+                viewData = ((Native.ArchiveReader.ViewData)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.ViewData))));
                 // The cast throws OverflowException if the value lies outside the byte range. The
                 // designer maximum must stay within it.
                 viewData.fAtmHG = ((byte)(numLightHighlights.Value));
@@ -721,8 +743,8 @@ namespace App
             pRVD = Native.ArchiveReader.GetViewData(deviceId);
             if ((pRVD != new IntPtr(ConstantTable.GetInt(11764))))
             {
-                Native.ArchiveReader.DeviceInfo viewData;
-                viewData = ((Native.ArchiveReader.DeviceInfo)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.DeviceInfo))));
+                Native.ArchiveReader.ViewData viewData;
+                viewData = ((Native.ArchiveReader.ViewData)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.ViewData))));
                 // The same byte-range rule applies here as for the highlights value.
                 viewData.fAtmLimit = ((byte)(numLightShadow.Value));
                 int ret;
@@ -937,7 +959,18 @@ namespace App
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.GetText(19861))));
+            try
+            {
+                this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.GetText(19861))));
+            }
+            catch (System.Resources.MissingManifestResourceException)
+            {
+                // No resources ship with the form: blank images keep the five keys below valid.
+                for (int i = 0; i < 5; i++)
+                {
+                    this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
+                }
+            }
             this.imageList1.TransparentColor = System.Drawing.Color.White;
             this.imageList1.Images.SetKeyName(ConstantTable.GetInt(12108), StringTable.GetText(19740));
             this.imageList1.Images.SetKeyName(ConstantTable.GetInt(12112), StringTable.GetText(13533));

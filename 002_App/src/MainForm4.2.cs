@@ -7,6 +7,98 @@ namespace App
 {
     public partial class MainForm4 : Form 
     {
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Label titleLabel;
+        private System.Windows.Forms.Button browseButton;
+        private System.Windows.Forms.Button saveButton;
+        private System.Windows.Forms.Button loadButton;
+        private System.Windows.Forms.Button resetButton;
+        private System.Windows.Forms.Button applyButton;
+        private System.Windows.Forms.Button closeButton;
+        private System.Windows.Forms.Button helpButton;
+        private System.Windows.Forms.ToolTip tipHelper;
+        private System.Windows.Forms.Button testButton;
+        private System.Windows.Forms.Button scanButton;
+        private System.Windows.Forms.Button exportButton;
+        private System.Windows.Forms.CheckBox enableLogCheck;
+        private System.Windows.Forms.CheckBox enableAlertCheck;
+        private System.Windows.Forms.NumericUpDown thresholdUpDown;
+        private System.Windows.Forms.NumericUpDown intervalUpDown;
+        private System.Windows.Forms.ComboBox modeCombo;
+        private System.Windows.Forms.Button addButton;
+        private System.Windows.Forms.CheckBox enableRetryCheck;
+        private System.Windows.Forms.NumericUpDown channelUpDown;
+        private System.Windows.Forms.NumericUpDown retryUpDown;
+        private System.Windows.Forms.TextBox pathBox2;
+        private System.Windows.Forms.PictureBox iconBox1;
+        private System.Windows.Forms.PictureBox iconBox8;
+        private System.Windows.Forms.TextBox regionBox;
+        private System.Windows.Forms.PictureBox iconBox7;
+        private System.Windows.Forms.TextBox domainBox;
+        private System.Windows.Forms.PictureBox iconBox6;
+        private System.Windows.Forms.TextBox passwordBox;
+        private System.Windows.Forms.PictureBox iconBox5;
+        private System.Windows.Forms.TextBox userBox;
+        private System.Windows.Forms.PictureBox iconBox4;
+        private System.Windows.Forms.TextBox serverBox;
+        private System.Windows.Forms.PictureBox iconBox3;
+        private System.Windows.Forms.TextBox commentBox;
+        private System.Windows.Forms.PictureBox iconBox2;
+        private System.Windows.Forms.TextBox nameBox;
+        private System.Windows.Forms.NumericUpDown maxUpDown;
+        private System.Windows.Forms.NumericUpDown scaleUpDown;
+        private System.Windows.Forms.CheckBox toggleCheck;
+        private System.Windows.Forms.TextBox pathBox;
+        private System.Windows.Forms.PictureBox colorSwatch;
+        private System.Windows.Forms.ComboBox presetBox;
+        private System.Windows.Forms.CheckBox optionThreeBox;
+        private System.Windows.Forms.CheckBox optionTwoBox;
+        private System.Windows.Forms.CheckBox optionOneBox;
+        private System.Windows.Forms.NumericUpDown scaleBox;
+        private System.Windows.Forms.NumericUpDown countBox;
+        private System.Windows.Forms.NumericUpDown depthBox;
+        private System.Windows.Forms.CheckBox optionFourBox;
+        private System.Windows.Forms.Label hintLabel;
+        private System.Windows.Forms.PictureBox logoBox;
+        private System.Windows.Forms.GroupBox settingsGroup;
+        private System.Windows.Forms.Label loopLabel;
+        private System.Windows.Forms.Label priorityLabel;
+        private System.Windows.Forms.Label filterLabel;
+        private System.Windows.Forms.Label noteLabel;
+        private System.Windows.Forms.Label tagLabel;
+        private System.Windows.Forms.Label gainLabel;
+        private System.Windows.Forms.Label minLabel;
+        private System.Windows.Forms.Label scaleLabel;
+        private System.Windows.Forms.Label offsetLabel;
+        private System.Windows.Forms.Label maxLabel;
+        private System.Windows.Forms.Label colorLabel;
+        private System.Windows.Forms.Label commentLabel;
+        private System.Windows.Forms.Label serverLabel;
+        private System.Windows.Forms.Label userLabel;
+        private System.Windows.Forms.Label passwordLabel;
+        private System.Windows.Forms.Label domainLabel;
+        private System.Windows.Forms.Label regionLabel;
+        private System.Windows.Forms.Label statusLabel;
+        private System.Windows.Forms.Label pathLabel;
+        private System.Windows.Forms.Label retryLabel;
+        private System.Windows.Forms.Label channelLabel;
+        private System.Windows.Forms.Label sizeLabel;
+        private System.Windows.Forms.Label limitLabel;
+        private System.Windows.Forms.Label rateLabel;
+        private System.Windows.Forms.Label unitLabel;
+        private System.Windows.Forms.Label nameLabel;
+        private System.Windows.Forms.Label levelLabel;
+        private System.Windows.Forms.Label thresholdLabel;
+        private System.Windows.Forms.Label modeLabel;
+        private System.Windows.Forms.Label portLabel;
+        private System.Windows.Forms.Label delayLabel;
+        private System.Windows.Forms.Label timeoutLabel;
+        private System.Windows.Forms.OpenFileDialog openDialog;
+        private System.Windows.Forms.SaveFileDialog saveDialog;
+        private System.Windows.Forms.TextBox notesBox;
+        private System.Windows.Forms.Label notesLabel;
+        private System.Windows.Forms.TextBox extraBox;
+
         /// <summary>
         /// BeginInit defers range checks, so up-down limits and values may be set in any order.
         /// </summary>
@@ -708,7 +800,14 @@ namespace App
             this.gainLabel.Name = StringTable.GetText(8486);
             this.gainLabel.Size = new System.Drawing.Size(ConstantTable.GetInt(4760), ConstantTable.GetInt(4764));
             this.gainLabel.TabIndex = ConstantTable.GetInt(4768);
-            this.gainLabel.Text = resources.GetString(StringTable.GetText(8501));
+            try
+            {
+                this.gainLabel.Text = resources.GetString(StringTable.GetText(8501));
+            }
+            catch (System.Resources.MissingManifestResourceException)
+            {
+                // No resources ship with the form; the label stays empty.
+            }
             this.minLabel.AutoSize = ConstantTable.GetInt(4772) != 0;
             this.minLabel.ForeColor = System.Drawing.Color.Blue;
             this.minLabel.Location = new System.Drawing.Point(ConstantTable.GetInt(4776), ConstantTable.GetInt(4780));
@@ -880,7 +979,14 @@ namespace App
             this.timeoutLabel.Name = StringTable.GetText(9607);
             this.timeoutLabel.Size = new System.Drawing.Size(ConstantTable.GetInt(5376), ConstantTable.GetInt(5380));
             this.timeoutLabel.TabIndex = ConstantTable.GetInt(5384);
-            this.timeoutLabel.Text = resources.GetString(StringTable.GetText(9620));
+            try
+            {
+                this.timeoutLabel.Text = resources.GetString(StringTable.GetText(9620));
+            }
+            catch (System.Resources.MissingManifestResourceException)
+            {
+                // No resources ship with the form; the label stays empty.
+            }
             this.notesBox.AcceptsReturn = ConstantTable.GetInt(5388) != 0;
             this.notesBox.AcceptsTab = ConstantTable.GetInt(5392) != 0;
             this.notesBox.Location = new System.Drawing.Point(ConstantTable.GetInt(5396), ConstantTable.GetInt(5400));

@@ -8,33 +8,33 @@ public partial class MainForm4 : Form {
 
   private void OpenImageClick(object sender,
                EventArgs e) {
-    openFileDialog.Title = StringTable.GetText(5254);
-    openFileDialog.Filter = StringTable.GetText(5315);
-    openFileDialog.FilterIndex = 1;
+    openDialog.Title = StringTable.GetText(5254);
+    openDialog.Filter = StringTable.GetText(5315);
+    openDialog.FilterIndex = 1;
     // The suggested name is built only when baseFileName has at least two characters. Otherwise
     // the dialog starts with no name.
     if (baseFileName.Length > 1) {
-      openFileDialog.FileName =
+      openDialog.FileName =
         StringConcat.Concat(
           baseFileName, 
           StringTable.GetText(5392));
     } else {
-      openFileDialog.FileName = "";
+      openDialog.FileName = "";
     }
-    openFileDialog.Multiselect = false;
+    openDialog.Multiselect = false;
     // A name that does not exist can reach Load. Any failure there shows up only as a non-zero
     // retVal.
-    openFileDialog.CheckFileExists = false;
-    openFileDialog.InitialDirectory =
+    openDialog.CheckFileExists = false;
+    openDialog.InitialDirectory =
       Program.GetDataFolder(
         StringTable.GetText(5401));
-    if (openFileDialog.ShowDialog() == DialogResult.Cancel ||
-        openFileDialog.FileName.Length == 0) {
+    if (openDialog.ShowDialog() == DialogResult.Cancel ||
+        openDialog.FileName.Length == 0) {
       return;
     }
     Cursor.Current = Cursors.WaitCursor;
     int retVal = Native.ArchiveReader.Load(
-      handle, openFileDialog.FileName, 0);
+      handle, openDialog.FileName, 0);
     Cursor.Current = Cursors.Default;
     if (retVal != 0) {
       Native.ErrorHandling.ShowLastError();
@@ -60,30 +60,30 @@ public partial class MainForm4 : Form {
         MessageBoxIcon.Information);
       return;
     }
-    saveFileDialog.Title = StringTable.GetText(5414);
-    saveFileDialog.Filter =
+    saveDialog.Title = StringTable.GetText(5414);
+    saveDialog.Filter =
       StringTable.GetText(5315);
-    saveFileDialog.FilterIndex = 1;
+    saveDialog.FilterIndex = 1;
     if (baseFileName.Length > 1) {
-      saveFileDialog.FileName =
+      saveDialog.FileName =
         StringConcat.Concat(
           baseFileName, 
           StringTable.GetText(5392));
     } else {
-      saveFileDialog.FileName = "";
+      saveDialog.FileName = "";
     }
-    saveFileDialog.DefaultExt = 
+    saveDialog.DefaultExt = 
       StringTable.GetText(5392);
-    saveFileDialog.InitialDirectory =
+    saveDialog.InitialDirectory =
       Program.GetDataFolder(
         StringTable.GetText(5401));
-    if (saveFileDialog.ShowDialog() == DialogResult.Cancel ||
-        saveFileDialog.FileName.Length == 0) {
+    if (saveDialog.ShowDialog() == DialogResult.Cancel ||
+        saveDialog.FileName.Length == 0) {
       return;
     }
     Cursor.Current = Cursors.WaitCursor;
     int retVal = Native.ArchiveReader.Save(
-      handle, saveFileDialog.FileName);
+      handle, saveDialog.FileName);
     Cursor.Current = Cursors.Default;
     if (retVal != 0) {
       Native.ErrorHandling.ShowLastError();
@@ -99,13 +99,14 @@ public partial class MainForm4 : Form {
       return;
     }
     string sVal = "";
-    if (characterSetCombo.SelectedItem != null) {
-      sVal = characterSetCombo.SelectedItem.ToString();
+    if (modeCombo.SelectedItem != null) {
+      sVal = modeCombo.SelectedItem.ToString();
     }
     if (sVal == StringTable.GetText(1505) ||
         sVal == StringTable.GetText(1476)) {
       // Both of these entries store a tab character in the second slot instead of being parsed.
       // Every other selection, including an empty one, goes through ParseCharacterSet.
+      settings.Characters[0] = (char)0;
       settings.Characters[1] = (char)9;
     } else {
       Native.ParseCharacterSet(
@@ -118,18 +119,18 @@ public partial class MainForm4 : Form {
     if (suppressEvents) {
       return;
     }
-    if (opacityCheckBox.Checked) {
+    if (enableAlertCheck.Checked) {
       // The value is read before the box is enabled or disabled, so the box's Enabled state has no
       // effect on what is stored.
       settings.Opacity =
         (float)DecimalToFloat.Convert(
-          opacityInput.Value);
+          intervalUpDown.Value);
     } else {
       // Zero stands for the disabled state. The number box keeps its value, so turning the option
       // back on restores it.
       settings.Opacity = 0;
     }
-    opacityInput.Enabled = opacityCheckBox.Checked;
+    intervalUpDown.Enabled = enableAlertCheck.Checked;
     ResetState();
   }
   private void OpacityValueChanged(object sender,
@@ -139,7 +140,7 @@ public partial class MainForm4 : Form {
     }
     settings.Opacity =
       (float)DecimalToFloat.Convert(
-        opacityInput.Value);
+        intervalUpDown.Value);
     ResetState();
   }
   private void ScaleEnabledToggled(object sender,
@@ -147,14 +148,14 @@ public partial class MainForm4 : Form {
     if (suppressEvents) {
       return;
     }
-    if (scaleCheckBox.Checked) {
+    if (enableLogCheck.Checked) {
       settings.Scale =
-        (float)DecimalToFloat.Convert(scaleInput.Value);
+        (float)DecimalToFloat.Convert(thresholdUpDown.Value);
     } else {
       // As with opacity, zero marks scale as off while the box keeps its value.
       settings.Scale = 0;
     }
-    scaleInput.Enabled = scaleCheckBox.Checked;
+    thresholdUpDown.Enabled = enableLogCheck.Checked;
     ResetState();
   }
   private void ScaleValueChanged(object sender,
@@ -164,7 +165,7 @@ public partial class MainForm4 : Form {
     }
     settings.Scale =
       (float)DecimalToFloat.Convert(
-        scaleInput.Value);
+        thresholdUpDown.Value);
     ResetState();
   }
   private void FlagCheckedChanged(object sender,
@@ -172,7 +173,7 @@ public partial class MainForm4 : Form {
     if (suppressEvents) {
       return;
     }
-    if (flagCheckBox.Checked) {
+    if (enableRetryCheck.Checked) {
       settings.Flags =
         (byte)(settings.Flags | 4);
     } else {
@@ -190,11 +191,11 @@ public partial class MainForm4 : Form {
     }
     settings.Amount =
       (float)DecimalToFloat.Convert(
-        amountInput.Value);
+        channelUpDown.Value);
     // Setting Checked below would raise FlagCheckedChanged. The guard stops that handler from
     // rewriting Flags while they are being read back.
     suppressEvents = true;
-    flagCheckBox.Checked =
+    enableRetryCheck.Checked =
       (settings.Flags & 4) != 0;
     // Bit 8 is set on every pass through here and is never cleared in this form.
     settings.Flags =
@@ -218,7 +219,7 @@ public partial class MainForm4 : Form {
       return;
     }
     settings.Size =
-      DecimalToByte.ToByte(sizeInput.Value);
+      DecimalToByte.ToByte(retryUpDown.Value);
     // Which fields are shown depends on Size. The visibility has to be updated before the preview
     // is refreshed.
     UpdateFieldVisibility();
@@ -228,10 +229,10 @@ public partial class MainForm4 : Form {
                EventArgs e) {
     // The colour handlers have no suppressEvents check. They only run on a click and change
     // settings only when the picker returns OK.
-    Native.ColorPicker.Color = colorSlot1.BackColor;
+    Native.ColorPicker.Color = iconBox1.BackColor;
     if (Native.ColorPicker.ShowDialog() == DialogResult.OK) {
-      colorSlot1.BackColor = Native.ColorPicker.Color;
-      colorSlot1.Refresh();
+      iconBox1.BackColor = Native.ColorPicker.Color;
+      iconBox1.Refresh();
       settings.Colors[0] = (uint)
         (Native.ColorPicker.Color.ToArgb() & 0xFFFFFF);
       ResetState();
@@ -239,10 +240,10 @@ public partial class MainForm4 : Form {
   }
   private void PickColorSlot2(object sender,
                EventArgs e) {
-    Native.ColorPicker.Color = colorSlot2.BackColor;
+    Native.ColorPicker.Color = iconBox8.BackColor;
     if (Native.ColorPicker.ShowDialog() == DialogResult.OK) {
-      colorSlot2.BackColor = Native.ColorPicker.Color;
-      colorSlot2.Refresh();
+      iconBox8.BackColor = Native.ColorPicker.Color;
+      iconBox8.Refresh();
       settings.Colors[1] = (uint)
         (Native.ColorPicker.Color.ToArgb() & 0xFFFFFF);
       ResetState();
@@ -250,10 +251,10 @@ public partial class MainForm4 : Form {
   }
   private void PickColorSlot3(object sender,
                EventArgs e) {
-    Native.ColorPicker.Color = colorSlot3.BackColor;
+    Native.ColorPicker.Color = iconBox7.BackColor;
     if (Native.ColorPicker.ShowDialog() == DialogResult.OK) {
-      colorSlot3.BackColor = Native.ColorPicker.Color;
-      colorSlot3.Refresh();
+      iconBox7.BackColor = Native.ColorPicker.Color;
+      iconBox7.Refresh();
       settings.Colors[2] = (uint)
         (Native.ColorPicker.Color.ToArgb() & 0xFFFFFF);
       ResetState();
@@ -261,10 +262,10 @@ public partial class MainForm4 : Form {
   }
   private void PickColorSlot4(object sender,
                EventArgs e) {
-    Native.ColorPicker.Color = colorSlot4.BackColor;
+    Native.ColorPicker.Color = iconBox6.BackColor;
     if (Native.ColorPicker.ShowDialog() == DialogResult.OK) {
-      colorSlot4.BackColor = Native.ColorPicker.Color;
-      colorSlot4.Refresh();
+      iconBox6.BackColor = Native.ColorPicker.Color;
+      iconBox6.Refresh();
       settings.Colors[3] = (uint)
         (Native.ColorPicker.Color.ToArgb() & 0xFFFFFF);
       ResetState();
@@ -272,10 +273,10 @@ public partial class MainForm4 : Form {
   }
   private void PickColorSlot5(object sender,
                EventArgs e) {
-    Native.ColorPicker.Color = colorSlot5.BackColor;
+    Native.ColorPicker.Color = iconBox5.BackColor;
     if (Native.ColorPicker.ShowDialog() == DialogResult.OK) {
-      colorSlot5.BackColor = Native.ColorPicker.Color;
-      colorSlot5.Refresh();
+      iconBox5.BackColor = Native.ColorPicker.Color;
+      iconBox5.Refresh();
       settings.Colors[4] = (uint)
         (Native.ColorPicker.Color.ToArgb() & 0xFFFFFF);
       ResetState();
@@ -283,10 +284,10 @@ public partial class MainForm4 : Form {
   }
   private void PickColorSlot6(object sender,
                EventArgs e) {
-    Native.ColorPicker.Color = colorSlot6.BackColor;
+    Native.ColorPicker.Color = iconBox4.BackColor;
     if (Native.ColorPicker.ShowDialog() == DialogResult.OK) {
-      colorSlot6.BackColor = Native.ColorPicker.Color;
-      colorSlot6.Refresh();
+      iconBox4.BackColor = Native.ColorPicker.Color;
+      iconBox4.Refresh();
       settings.Colors[5] = (uint)
         (Native.ColorPicker.Color.ToArgb() & 0xFFFFFF);
       ResetState();
@@ -294,10 +295,10 @@ public partial class MainForm4 : Form {
   }
   private void PickColorSlot7(object sender,
                EventArgs e) {
-    Native.ColorPicker.Color = colorSlot7.BackColor;
+    Native.ColorPicker.Color = iconBox3.BackColor;
     if (Native.ColorPicker.ShowDialog() == DialogResult.OK) {
-      colorSlot7.BackColor = Native.ColorPicker.Color;
-      colorSlot7.Refresh();
+      iconBox3.BackColor = Native.ColorPicker.Color;
+      iconBox3.Refresh();
       settings.Colors[6] = (uint)
         (Native.ColorPicker.Color.ToArgb() & 0xFFFFFF);
       ResetState();
@@ -305,10 +306,10 @@ public partial class MainForm4 : Form {
   }
   private void PickColorSlot8(object sender,
                EventArgs e) {
-    Native.ColorPicker.Color = colorSlot8.BackColor;
+    Native.ColorPicker.Color = iconBox2.BackColor;
     if (Native.ColorPicker.ShowDialog() == DialogResult.OK) {
-      colorSlot8.BackColor = Native.ColorPicker.Color;
-      colorSlot8.Refresh();
+      iconBox2.BackColor = Native.ColorPicker.Color;
+      iconBox2.Refresh();
       settings.Colors[7] = (uint)
         (Native.ColorPicker.Color.ToArgb() & 0xFFFFFF);
       ResetState();
@@ -321,7 +322,7 @@ public partial class MainForm4 : Form {
     }
     // The decimal is narrowed to a ushort. The limits of the input control decide which values can
     // reach this point.
-    settings.Depth = DecimalToUShort.Convert(depthInput.Value);
+    settings.Depth = DecimalToUShort.Convert(maxUpDown.Value);
     ResetState();
   }
   private void WidthValueChanged(object sender,
@@ -329,7 +330,7 @@ public partial class MainForm4 : Form {
     if (suppressEvents) {
       return;
     }
-    settings.Width = DecimalToUShort.Convert(widthInput.Value);
+    settings.Width = DecimalToUShort.Convert(scaleUpDown.Value);
     ResetState();
   }
   private void RefreshPreview(object sender,

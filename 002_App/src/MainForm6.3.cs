@@ -113,7 +113,7 @@ namespace App {
                 // float.Parse throws on text that is not a number, and it uses the current
                 // culture.
                 if (statusBox.Text.Length > ConstantTable.GetInt(6264)) {
-                    parsedValue = float.Parse(statusBox.Text);
+                    if (!float.TryParse(statusBox.Text, out float typedValue)) return; parsedValue = typedValue;
                     // Values below the lower bound are replaced, so parsedValue never drops under
                     // that bound after a parse.
                     if (parsedValue < ConstantTable.GetDouble(6268)) {
@@ -130,7 +130,7 @@ namespace App {
 
         private void HandleThresholdChanged(object sender, System.EventArgs e) {
             if (statusBox.Text.Length > ConstantTable.GetInt(6300)) {
-                parsedValue = float.Parse(statusBox.Text);
+                if (!float.TryParse(statusBox.Text, out float typedValue)) return; parsedValue = typedValue;
                 if (parsedValue < ConstantTable.GetDouble(6304)) {
                     parsedValue = ConstantTable.GetDouble(6312);
                 }
@@ -279,32 +279,32 @@ namespace App {
         }
 
         private void SetPrimaryPreset1(object sender, System.EventArgs e) {
-            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6444), tolerance);
+            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6444), maxValue2);
             OnSecondInputChanged(null, EventArgsHolder.Args);
         }
 
         private void SetPrimaryPreset2(object sender, System.EventArgs e) {
-            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6452), tolerance);
+            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6452), maxValue2);
             OnSecondInputChanged(null, EventArgsHolder.Args);
         }
 
         private void SetPrimaryPreset3(object sender, System.EventArgs e) {
-            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6460), tolerance);
+            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6460), maxValue2);
             OnSecondInputChanged(null, EventArgsHolder.Args);
         }
 
         private void SetPrimaryPreset4(object sender, System.EventArgs e) {
-            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6468), tolerance);
+            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6468), maxValue2);
             OnSecondInputChanged(null, EventArgsHolder.Args);
         }
 
         private void SetPrimaryPreset5(object sender, System.EventArgs e) {
-            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6476), tolerance);
+            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6476), maxValue2);
             OnSecondInputChanged(null, EventArgsHolder.Args);
         }
 
         private void SetPrimaryPreset6(object sender, System.EventArgs e) {
-            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6484), tolerance);
+            AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6484), maxValue2);
             OnSecondInputChanged(null, EventArgsHolder.Args);
         }
 

@@ -17,8 +17,8 @@ namespace App
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(System.Type.GetTypeFromHandle(TypeHandleTen.GetTypeHandle()));
 			this.primaryLabel = new System.Windows.Forms.Label();
 			this.modeComboBox = new System.Windows.Forms.ComboBox();
-			this.applyButton = new System.Windows.Forms.Button();
 			this.cancelButton = new System.Windows.Forms.Button();
+			this.applyButton = new System.Windows.Forms.Button();
 			this.trackGroup = new System.Windows.Forms.GroupBox();
 			this.nudgeUpButton = new System.Windows.Forms.Button();
 			this.primaryImages = new System.Windows.Forms.ImageList(this.components);
@@ -83,23 +83,23 @@ namespace App
 			this.toolTip.SetToolTip(this.modeComboBox, StringTable.GetText(10616));
 			this.modeComboBox.Visible = ConstantTable.GetInt(6548) != 0;
 			this.modeComboBox.SelectedIndexChanged += new System.EventHandler(this.HandleModeSelected);
-			this.applyButton.DialogResult = (System.Windows.Forms.DialogResult)ConstantTable.GetInt(6552);
-			this.applyButton.Location = new System.Drawing.Point(ConstantTable.GetInt(6556), ConstantTable.GetInt(6560));
-			this.applyButton.Name = StringTable.GetText(6091);
-			this.applyButton.Size = new System.Drawing.Size(ConstantTable.GetInt(6564), ConstantTable.GetInt(6568));
-			this.applyButton.TabIndex = ConstantTable.GetInt(6572);
-			this.applyButton.Text = StringTable.GetText(6110);
-			this.applyButton.UseVisualStyleBackColor = ConstantTable.GetInt(6576) != 0;
-			this.applyButton.Click += new System.EventHandler(this.CancelAndClose);
-			this.cancelButton.DialogResult = (System.Windows.Forms.DialogResult)ConstantTable.GetInt(6580);
-			this.cancelButton.Font = new System.Drawing.Font(StringTable.GetText(5475), ConstantTable.GetFloat(6584), (System.Drawing.FontStyle)ConstantTable.GetInt(6588), (System.Drawing.GraphicsUnit)ConstantTable.GetInt(6592), (byte)ConstantTable.GetInt(6596));
-			this.cancelButton.Location = new System.Drawing.Point(ConstantTable.GetInt(6600), ConstantTable.GetInt(6604));
-			this.cancelButton.Name = StringTable.GetText(6075);
-			this.cancelButton.Size = new System.Drawing.Size(ConstantTable.GetInt(6608), ConstantTable.GetInt(6612));
-			this.cancelButton.TabIndex = ConstantTable.GetInt(6616);
-			this.cancelButton.Text = StringTable.GetText(6086);
-			this.cancelButton.UseVisualStyleBackColor = ConstantTable.GetInt(6620) != 0;
-			this.cancelButton.Click += new System.EventHandler(this.ApplyAndClose);
+			this.cancelButton.DialogResult = (System.Windows.Forms.DialogResult)ConstantTable.GetInt(6552);
+			this.cancelButton.Location = new System.Drawing.Point(ConstantTable.GetInt(6556), ConstantTable.GetInt(6560));
+			this.cancelButton.Name = StringTable.GetText(6091);
+			this.cancelButton.Size = new System.Drawing.Size(ConstantTable.GetInt(6564), ConstantTable.GetInt(6568));
+			this.cancelButton.TabIndex = ConstantTable.GetInt(6572);
+			this.cancelButton.Text = StringTable.GetText(6110);
+			this.cancelButton.UseVisualStyleBackColor = ConstantTable.GetInt(6576) != 0;
+			this.cancelButton.Click += new System.EventHandler(this.CancelAndClose);
+			this.applyButton.DialogResult = (System.Windows.Forms.DialogResult)ConstantTable.GetInt(6580);
+			this.applyButton.Font = new System.Drawing.Font(StringTable.GetText(5475), ConstantTable.GetFloat(6584), (System.Drawing.FontStyle)ConstantTable.GetInt(6588), (System.Drawing.GraphicsUnit)ConstantTable.GetInt(6592), (byte)ConstantTable.GetInt(6596));
+			this.applyButton.Location = new System.Drawing.Point(ConstantTable.GetInt(6600), ConstantTable.GetInt(6604));
+			this.applyButton.Name = StringTable.GetText(6075);
+			this.applyButton.Size = new System.Drawing.Size(ConstantTable.GetInt(6608), ConstantTable.GetInt(6612));
+			this.applyButton.TabIndex = ConstantTable.GetInt(6616);
+			this.applyButton.Text = StringTable.GetText(6086);
+			this.applyButton.UseVisualStyleBackColor = ConstantTable.GetInt(6620) != 0;
+			this.applyButton.Click += new System.EventHandler(this.ApplyAndClose);
 			this.trackGroup.Controls.Add(this.nudgeUpButton);
 			this.trackGroup.Controls.Add(this.nudgeDownButton);
 			this.trackGroup.Controls.Add(this.valueLabel);
@@ -126,7 +126,7 @@ namespace App
 			this.toolTip.SetToolTip(this.nudgeUpButton, StringTable.GetText(10792));
 			this.nudgeUpButton.UseVisualStyleBackColor = ConstantTable.GetInt(6700) != 0;
 			this.nudgeUpButton.Click += new System.EventHandler(this.SetPrimaryPreset1);
-			this.primaryImages.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(10863)));
+			try { this.primaryImages.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(10863))); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 8; blank++) this.primaryImages.Images.Add(new System.Drawing.Bitmap(16, 16)); }
 			this.primaryImages.TransparentColor = System.Drawing.Color.White;
 			this.primaryImages.Images.SetKeyName(ConstantTable.GetInt(6704), StringTable.GetText(10930));
 			this.primaryImages.Images.SetKeyName(ConstantTable.GetInt(6708), StringTable.GetText(10953));
@@ -404,7 +404,7 @@ namespace App
 			this.helpButton.TabIndex = ConstantTable.GetInt(7752);
 			this.helpButton.UseVisualStyleBackColor = ConstantTable.GetInt(7756) != 0;
 			this.helpButton.Click += new System.EventHandler(this.ToggleHighContrast);
-			this.secondaryImages.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(12629)));
+			try { this.secondaryImages.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(12629))); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 2; blank++) this.secondaryImages.Images.Add(new System.Drawing.Bitmap(16, 16)); }
 			this.secondaryImages.TransparentColor = System.Drawing.Color.White;
 			this.secondaryImages.Images.SetKeyName(ConstantTable.GetInt(7760), StringTable.GetText(1054));
 			this.secondaryImages.Images.SetKeyName(ConstantTable.GetInt(7764), StringTable.GetText(10170));
@@ -485,8 +485,8 @@ namespace App
 			this.Controls.Add(this.statusBox);
 			this.Controls.Add(this.primaryLabel);
 			this.Controls.Add(this.modeComboBox);
-			this.Controls.Add(this.applyButton);
 			this.Controls.Add(this.cancelButton);
+			this.Controls.Add(this.applyButton);
 			this.Controls.Add(this.trackGroup);
 			this.Controls.Add(this.secondaryGroup);
 			this.FormBorderStyle = (System.Windows.Forms.FormBorderStyle)ConstantTable.GetInt(8056);

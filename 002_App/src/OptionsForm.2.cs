@@ -29,7 +29,7 @@ namespace App
             }
             else
             {
-                Native.CopyString(selected, ref options.profileName);
+                Native.CopyString(selected, ref options.portChars);
             }
             SaveSettings();
         }
@@ -113,12 +113,12 @@ namespace App
             {
                 // The ref local writes straight into the options field, so the flag change lands
                 // in the stored settings.
-                ref Native.ArchiveReader.EffectSettings settings = ref options;
+                ref NativeMethods.Options.EffectSettings settings = ref options;
                 settings.flags = (byte)(settings.flags | ConstantTable.GetInt(41244));
             }
             else
             {
-                ref Native.ArchiveReader.EffectSettings settings = ref options;
+                ref NativeMethods.Options.EffectSettings settings = ref options;
                 // Clearing uses an AND with a table mask, which must keep every bit except this
                 // option's bit.
                 settings.flags = (byte)(settings.flags & ConstantTable.GetInt(41248));
@@ -164,14 +164,14 @@ namespace App
             }
             bool enableSecondary = ConstantTable.GetInt(41256) != 0;
             bool enablePort = ConstantTable.GetInt(41260) != 0;
-            ref Native.ArchiveReader.EffectSettings settings = ref options;
+            ref NativeMethods.Options.EffectSettings settings = ref options;
             // The flag byte is masked first and then gets at most one of the two bits below, so
             // the choices replace each other instead of piling up. An item that matches neither
             // text leaves the bits cleared and the table's default enable states in place.
             settings.flags = (byte)(settings.flags & ConstantTable.GetInt(41264));
             if (StringEquality.IsEqual(selected, StringTable.GetText(53797)))
             {
-                ref Native.ArchiveReader.EffectSettings first = ref options;
+                ref NativeMethods.Options.EffectSettings first = ref options;
                 first.flags = (byte)(first.flags | ConstantTable.GetInt(41268));
                 // Each choice chooses its own enable states for the port box and the secondary
                 // controls. The second choice overrides only enableSecondary, so enablePort keeps
@@ -181,7 +181,7 @@ namespace App
             }
             else if (StringEquality.IsEqual(selected, StringTable.GetText(53786)))
             {
-                ref Native.ArchiveReader.EffectSettings second = ref options;
+                ref NativeMethods.Options.EffectSettings second = ref options;
                 second.flags = (byte)(second.flags | ConstantTable.GetInt(41280));
                 enableSecondary = ConstantTable.GetInt(41284) != 0;
             }
@@ -199,12 +199,12 @@ namespace App
             }
             if (encodingCheck.Checked)
             {
-                ref Native.ArchiveReader.EffectSettings settings = ref options;
+                ref NativeMethods.Options.EffectSettings settings = ref options;
                 settings.flags = (byte)(settings.flags | ConstantTable.GetInt(41288));
             }
             else
             {
-                ref Native.ArchiveReader.EffectSettings settings = ref options;
+                ref NativeMethods.Options.EffectSettings settings = ref options;
                 settings.flags = (byte)(settings.flags & ConstantTable.GetInt(41292));
             }
             SaveSettings();

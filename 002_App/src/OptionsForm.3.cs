@@ -34,7 +34,7 @@ namespace App {
                 // ToArgb packs the colour into a signed int. The mask is applied while it is still
                 // an int, and the cast to uint happens afterwards so the stored value keeps only
                 // the masked bits.
-                options.PrimaryColor = (uint) (Native.ColorPicker.Color.ToArgb() & ConstantTable.GetInt(41440));
+                options.accentColor = (uint) (Native.ColorPicker.Color.ToArgb() & ConstantTable.GetInt(41440));
                 SaveSettings();
             }
         }
@@ -53,7 +53,7 @@ namespace App {
             {
                 syncIcon.BackColor = Native.ColorPicker.Color;
                 syncIcon.Refresh();
-                options.TertiaryColor = (uint) (Native.ColorPicker.Color.ToArgb() & ConstantTable.GetInt(41448));
+                options.highlightColor = (uint) (Native.ColorPicker.Color.ToArgb() & ConstantTable.GetInt(41448));
 				// Same bracketing as the key handler. Setting Checked raises its changed event,
 				// and the refresh handlers return early while isSuspended is set.
 				isSuspended = ConstantTable.GetInt(41452) != 0;
@@ -78,7 +78,7 @@ namespace App {
             {
                 secondaryColorPreview.BackColor = Native.ColorPicker.Color;
                 secondaryColorPreview.Refresh();
-                options.SecondaryColor = (uint) (Native.ColorPicker.Color.ToArgb() & ConstantTable.GetInt(41468));
+                options.shadowColor = (uint) (Native.ColorPicker.Color.ToArgb() & ConstantTable.GetInt(41468));
 				isSuspended = ConstantTable.GetInt(41472) != 0;
 				indexCheck.Checked =
 	                                                    ConstantTable.GetInt(41476) != 0;
@@ -121,7 +121,7 @@ namespace App {
             {
                 backupIcon.BackColor = Native.ColorPicker.Color;
                 backupIcon.Refresh();
-                options.BorderColor = (uint) (Native.ColorPicker.Color.ToArgb() & ConstantTable.GetInt(41516));
+                options.textColor = (uint) (Native.ColorPicker.Color.ToArgb() & ConstantTable.GetInt(41516));
 				isSuspended = ConstantTable.GetInt(41520) != 0;
 				backupCheck.Checked =
 	                                                 ConstantTable.GetInt(41524) != 0;
@@ -151,7 +151,7 @@ namespace App {
             {
                 accentColorPreview.BackColor = Native.ColorPicker.Color;
                 accentColorPreview.Refresh();
-                options.AccentColor = (uint) (Native.ColorPicker.Color.ToArgb() & ConstantTable.GetInt(41536));
+                options.backgroundColor = (uint) (Native.ColorPicker.Color.ToArgb() & ConstantTable.GetInt(41536));
 				isSuspended = ConstantTable.GetInt(41540) != 0;
 				borderCheck.Checked =
 	                                                 ConstantTable.GetInt(41544) != 0;
@@ -186,9 +186,9 @@ namespace App {
 			// The override bit is set when limitCheck is checked and masked out otherwise. The
 			// other bits in Flags are kept, and the result is narrowed back to a byte.
 			if (limitCheck.Checked)
-                options.Flags = (byte) (options.Flags | ConstantTable.GetInt(41576));
+                options.fontStyle = (byte) (options.fontStyle | ConstantTable.GetInt(41576));
             else
-                options.Flags = (byte) (options.Flags & ConstantTable.GetInt(41580));
+                options.fontStyle = (byte) (options.fontStyle & ConstantTable.GetInt(41580));
             SaveSettings();
         }
 

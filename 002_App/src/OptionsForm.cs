@@ -137,6 +137,127 @@ namespace App
             }
         }
 
+        /// <summary>
+        /// Loads the object's settings block and header from the engine and fills every control
+        /// from them (MainForm5 calls it for the selected object, OnSaveClicked after the full
+        /// editor). isSuspended stays set while the controls are filled, so their handlers do not
+        /// write half-loaded values back.
+        /// </summary>
+        public void DepictValueText(uint id)
+        {
+            registrationToken = id;
+            if ((int)registrationToken == -1)
+                return;
+            IntPtr settingsPointer = NativeMethods.Options.GetEffectSettings(registrationToken);
+            if (settingsPointer == IntPtr.Zero)
+            {
+                NativeMethods.BusyIndicator.Finish();
+                return;
+            }
+            options = (NativeMethods.Options.EffectSettings)System.Runtime.InteropServices.Marshal.PtrToStructure(settingsPointer, typeof(NativeMethods.Options.EffectSettings));
+            IntPtr layoutPointer = NativeMethods.Options.GetDetailLayout(registrationToken);
+            if (layoutPointer == IntPtr.Zero)
+            {
+                NativeMethods.BusyIndicator.Finish();
+                return;
+            }
+            probe = (NativeMethods.Options.DetailLayout)System.Runtime.InteropServices.Marshal.PtrToStructure(layoutPointer, typeof(NativeMethods.Options.DetailLayout));
+            isSuspended = true;
+
+            // Data fields of the object's input, after the "none" entry (as in OptionsForm2).
+            profileBox.Items.Clear();
+            profileBox.Items.Add(StringTable.GetText(1505));
+            if ((int)probe.Id != -1)
+            {
+                for (uint field = 0; field < 256; field++)
+                {
+                    string name = NativeMethods.ImageLoader.GetName(probe.Id, field, 0);
+                    if (NativeMethods.BusyIndicator.GetState() < 0)
+                        break;
+                    if (name != null && name.Length != 0)
+                        profileBox.Items.Add(name);
+                }
+            }
+            if (options.portChars[0] == 0)
+                profileBox.SelectedItem = StringTable.GetText(1505);
+            else
+                profileBox.SelectedItem = NativeMethods.ReadString(options.portChars);
+
+            // Range: the "off" values the toggles store lie beyond these bounds.
+            logCheck.Checked = options.firstFloatValue < 1E+29;
+            NativeMethods.SetNumericValue(timeoutBox, logCheck.Checked ? DoubleToDecimal.Convert(options.firstFloatValue) : 0m);
+            timeoutBox.Enabled = logCheck.Checked;
+            cacheCheck.Checked = options.secondFloatValue > -1E+29;
+            NativeMethods.SetNumericValue(retryBox, cacheCheck.Checked ? DoubleToDecimal.Convert(options.secondFloatValue) : 100m);
+            retryBox.Enabled = cacheCheck.Checked;
+            NativeMethods.SetNumericValue(proxyPortBox, UShortToDecimal.Convert(options.integerValue));
+            proxyCheck.Checked = options.ushortValue != (ushort)ConstantTable.GetInt(41252);
+            NativeMethods.SetNumericValue(proxyTimeoutBox, proxyCheck.Checked ? UShortToDecimal.Convert(options.ushortValue) : 100m);
+            proxyTimeoutBox.Enabled = proxyCheck.Checked;
+
+            // Flag bits, tested with the masks their handlers set.
+            authCheck.Checked = (options.flags & ConstantTable.GetInt(41244)) != 0;
+            encodingCheck.Checked = (options.flags & ConstantTable.GetInt(41288)) != 0;
+            limitCheck.Checked = (options.Flags & ConstantTable.GetInt(41576)) != 0;
+            encodingBox.Items.Clear();
+            encodingBox.Items.Add(StringTable.GetText(53773));
+            encodingBox.Items.Add(StringTable.GetText(53786));
+            encodingBox.Items.Add(StringTable.GetText(53797));
+            bool enableSecondary = ConstantTable.GetInt(41256) != 0;
+            bool enablePort = ConstantTable.GetInt(41260) != 0;
+            if ((options.flags & ConstantTable.GetInt(41268)) != 0)
+            {
+                encodingBox.SelectedItem = StringTable.GetText(53797);
+                enableSecondary = ConstantTable.GetInt(41272) != 0;
+                enablePort = ConstantTable.GetInt(41276) != 0;
+            }
+            else if ((options.flags & ConstantTable.GetInt(41280)) != 0)
+            {
+                encodingBox.SelectedItem = StringTable.GetText(53786);
+                enableSecondary = ConstantTable.GetInt(41284) != 0;
+            }
+            else
+            {
+                encodingBox.SelectedItem = StringTable.GetText(53773);
+            }
+            proxyPortBox.Enabled = enablePort;
+            indexCheck.Enabled = enableSecondary;
+            secondaryColorPreview.Enabled = enableSecondary;
+
+            // Colours: the swatch shows the colour opaque; the box is ticked while the alpha
+            // byte is clear, which is how ApplySettings stores a ticked box.
+            LoadColor(helpIcon, secureCheck, options.firstColor);
+            LoadColor(depthIcon, pruneCheck, options.secondColor);
+            LoadColor(bannerImage, compactCheck, options.thirdColor);
+            LoadColor(infoIcon, null, options.fourthColor);
+            LoadColor(warningIcon, null, options.fifthColor);
+            LoadColor(folderIcon, null, options.sixthColor);
+            LoadColor(previewIcon, previewCheck, options.seventhColor);
+            LoadColor(primaryColorPreview, null, options.accentColor);
+            LoadColor(syncIcon, syncCheck, options.highlightColor);
+            LoadColor(secondaryColorPreview, indexCheck, options.shadowColor);
+            LoadColor(backupIcon, backupCheck, options.textColor);
+            LoadColor(accentColorPreview, borderCheck, options.backgroundColor);
+            hiddenLabel.Enabled = maxItemsBox.Enabled = previewCheck.Checked;
+
+            NativeMethods.SetNumericValue(indexUpDown, DoubleToDecimal.Convert(options.doubleValue));
+            NativeMethods.SetNumericValue(maxItemsBox, DoubleToDecimal.Convert(options.secondDoubleValue));
+            NativeMethods.SetNumericValue(limitBox, ByteToDecimal.Convert(options.Width));
+            NativeMethods.SetNumericValue(depthBox, ByteToDecimal.Convert(options.Opacity));
+            pathBox.Text = NativeMethods.ReadString(options.nameChars);
+
+            UpdateControlStates();
+            isSuspended = false;
+            UpdateStatusColor();
+        }
+
+        private static void LoadColor(PictureBox swatch, CheckBox enabled, uint color)
+        {
+            swatch.BackColor = Color.FromArgb((int)color | unchecked((int)0xFF000000));
+            if (enabled != null)
+                enabled.Checked = (color & 0xFF000000) != 0xFF000000;
+        }
+
         public void SaveSettings()
         {
             // The device is not refreshed while suspended either.
@@ -171,7 +292,7 @@ namespace App
 
             // The path text is copied into the fixed buffer of the block before the block is
             // marshalled, so the engine receives the current text.
-            NativeMethods.StringToBuffer(pathBox.Text, ref options.OutputPath);
+            NativeMethods.StringToBuffer(pathBox.Text, ref options.nameChars);
 
             if (backupCheck.Checked)
             {
@@ -254,7 +375,7 @@ namespace App
 
             // An empty profile name, where the checked byte is zero, is judged by ProfileIndex
             // alone and no lookup is made.
-            if (options.ProfileName[Constants.GetValue(41168)] == 0)
+            if (options.portChars[Constants.GetValue(41168)] == 0)
             {
                 if (options.ProfileIndex == 0)
                     valid = (byte)Constants.GetValue(41172) != 0;
@@ -267,7 +388,7 @@ namespace App
             {
                 // The profile name is turned from its byte buffer into a string and looked up
                 // under probe.Id. The result is compared with a single value to decide validity.
-                uint num = NativeMethods.ImageLoader.Lookup(probe.Id, NativeMethods.BytesToString(options.ProfileName));
+                uint num = NativeMethods.ImageLoader.Lookup(probe.Id, NativeMethods.ReadString(options.portChars));
 
                 if ((int)num == Constants.GetValue(41188))
                     valid = (byte)Constants.GetValue(41192) != 0;
@@ -321,7 +442,7 @@ namespace App
             // again, then marks the project as changed and pushes the settings again.
             owner.RemoveOwnedForm(dialog);
             dialog.Dispose();
-            ApplyConfiguration(registrationToken);
+            DepictValueText(registrationToken);
             owner.IsModified = Constants.GetValue(41216) != 0;
             ApplySettings();
         }

@@ -251,15 +251,15 @@ namespace App
 				this.displayOptionCheckB.Checked = (Constants.GetValue(31768) != 0);
 			}
 			if (this.settings.scaleLimit >= Constants.GetValue(31772)) {
-				this.autoScaleCheck.Checked = (Constants.GetValue(31776) != 0);
+				this.shortValueCheckBox.Checked = (Constants.GetValue(31776) != 0);
 				number = new decimal(Constants.GetValue(31780));
 			}
 			else
 			{
-				this.autoScaleCheck.Checked = (Constants.GetValue(31784) != 0);
+				this.shortValueCheckBox.Checked = (Constants.GetValue(31784) != 0);
 				number = UShortToDecimal.Convert(this.settings.scaleLimit);
 			}
-			this.scaleLimitInput.Enabled = this.autoScaleCheck.Checked;
+			this.scaleLimitInput.Enabled = this.shortValueCheckBox.Checked;
 			NativeMethods.SetNumericValue(this.scaleLimitInput, number);
 			this.layoutCombo.Items.Clear();
 			this.layoutCombo.Items.Add(Strings.GetString(53773));

@@ -19,11 +19,11 @@ namespace App
 			{
 				// Setting and clearing use separate masks from Constants; the cast back to byte
 				// keeps Flags within a byte whatever the masks hold.
-				settings.Flags = (byte)(settings.Flags | Constants.GetValue(33616));
+				settings.fontStyle = (byte)(settings.fontStyle | Constants.GetValue(33616));
 			}
 			else
 			{
-				settings.Flags = (byte)(settings.Flags & Constants.GetValue(33620));
+				settings.fontStyle = (byte)(settings.fontStyle & Constants.GetValue(33620));
 			}
 			// Raise suppressEvents around the programmatic change to autoSaveCheck so the handlers
 			// it fires return early instead of re-entering, then lower it before the commit.
@@ -41,11 +41,11 @@ namespace App
 			}
 			if (flagACheck.Checked)
 			{
-				settings.Flags = (byte)(settings.Flags | Constants.GetValue(33636));
+				settings.fontStyle = (byte)(settings.fontStyle | Constants.GetValue(33636));
 			}
 			else
 			{
-				settings.Flags = (byte)(settings.Flags & Constants.GetValue(33640));
+				settings.fontStyle = (byte)(settings.fontStyle & Constants.GetValue(33640));
 			}
 			suppressEvents = Constants.GetValue(33644) != 0;
 			autoSaveCheck.Checked = (Constants.GetValue(33648) != 0);

@@ -206,7 +206,7 @@ namespace App {
             // under it or up into its place, and the form height is taken from the general panel's
             // bottom edge.
             if ((this.deviceInfo.Type != ConstantTable.GetInt(49112))) {
-                uint deviceId = this.deviceInfo.Id;
+                uint deviceId = this.deviceInfo.SourceId;
                 this.devicePanel.Visible = (ConstantTable.GetInt(49116) != 0);
                 this.generalPanel.Top = (this.devicePanel.Top + this.devicePanel.Height);
                 decimal value;

@@ -103,7 +103,7 @@ namespace App
             // accepted is set before Close, so code that runs while the form closes, or after it
             // has closed, sees the final value.
             accepted = ConstantTable.GetInt(74672) != 0;
-            Close();
+            if (Visible) Close();
         }
 
         /// <summary>

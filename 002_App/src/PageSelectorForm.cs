@@ -8,6 +8,128 @@ namespace App
     public partial class PageSelectorForm : Form
     {
         /// <summary>
+        /// The display object the gallery works on: created when a category is chosen, given the
+        /// clicked style on a pick, removed again when the dialog closes without a pick. 0 = none.
+        /// </summary>
+        public uint SessionId;
+        /// <summary>The input the new object is tied to (0 = none).</summary>
+        public uint Kind;
+        /// <summary>The object type of the chosen category; it picks the style folder.</summary>
+        public uint Status;
+        private MainForm mainForm;
+        private uint pageCount;
+        private uint[] handles = new uint[16];
+        private string[] itemNames = new string[16];
+        private string[] itemDescriptions = new string[16];
+        private int currentPage;
+        private bool isRefreshing;
+        private bool busy;
+        private bool accepted;
+        private Button highlightedButton;
+
+        public PageSelectorForm(MainForm mainForm)
+        {
+            this.mainForm = mainForm;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Prepares the dialog for one use (it is reused while alive): forgets the last pick,
+        /// lists the data fields of the given input in pageComboBox and opens the first category.
+        /// </summary>
+        public void LoadDevices(uint input)
+        {
+            SessionId = 0;
+            accepted = false;
+            currentPage = -1;
+            pageCount = 0;
+            scrollBar.Value = 0;
+            Kind = input;
+            pageComboBox.Items.Clear();
+            pageComboBox.Items.Add(StringTable.GetText(1505));
+            if (Kind != 0)
+            {
+                for (uint field = 0; field < 256; field++)
+                {
+                    string text = NativeMethods.ImageLoader.GetName(Kind, field, 0);
+                    if (text == null || text.Length == 0)
+                    {
+                        break;
+                    }
+                    pageComboBox.Items.Add(text);
+                }
+            }
+            pageComboBox.SelectedIndex = 0;
+            HighlightButton(commandButton1);
+            SetPageMode((uint)ConstantTable.GetInt(74224), Kind);
+        }
+
+        /// <summary>
+        /// Switches the gallery to one object type: the object made for the previous category is
+        /// removed, a new one of this type is created for the input, and the first page is shown.
+        /// </summary>
+        private void SetPageMode(uint mode, uint kind)
+        {
+            ReleaseAll();
+            if (SessionId != 0)
+            {
+                Native.DispObjApi.DispObjRemove(SessionId, 0);
+            }
+            Status = mode;
+            Kind = kind;
+            SessionId = Native.DispObjApi.DispObjAdd(mode, kind);
+            if (SessionId == 0xffffffff)
+            {
+                SessionId = 0;
+                Native.ErrorHandling.ShowLastError();
+                return;
+            }
+            currentPage = -1;
+            scrollBar.Value = 0;
+            LoadThumbnails(false);
+        }
+
+        private void HighlightButton(object sender)
+        {
+            if (highlightedButton != null)
+            {
+                highlightedButton.BackColor = SystemColors.Control;
+                highlightedButton.UseVisualStyleBackColor = true;
+            }
+            highlightedButton = sender as Button;
+            if (highlightedButton != null)
+            {
+                highlightedButton.BackColor = SystemColors.Highlight;
+            }
+        }
+
+        /// <summary>
+        /// A pick made before the dialog was shown (a category without styles) closes it as soon
+        /// as it appears.
+        /// </summary>
+        private void OnVisibleChanged(object sender, EventArgs e)
+        {
+            if (Visible && accepted)
+            {
+                BeginInvoke(new MethodInvoker(Close));
+            }
+        }
+
+        /// <summary>
+        /// Closing without a pick removes the object made for the gallery, so cancel adds nothing.
+        /// </summary>
+        private void OnFormClosing(object sender, FormClosingEventArgs e)
+        {
+            pollTimer.Enabled = false;
+            ReleaseAll();
+            if (!accepted && SessionId != 0)
+            {
+                Native.DispObjApi.DispObjRemove(SessionId, 0);
+                SessionId = 0;
+            }
+        }
+
+        /// <summary>
         /// Each command button highlights itself before switching mode, so the highlight is already
         /// shown when the new page mode applies. The other eleven handlers follow the same pattern
         /// and differ only in the mode value.
@@ -257,7 +379,7 @@ namespace App
             {
                 firstItem = count - ConstantTable.GetInt(74508);
             }
-            else if (firstItem < ConstantTable.GetInt(74512))
+            if (firstItem < ConstantTable.GetInt(74512))
             {
                 firstItem = ConstantTable.GetInt(74516);
             }

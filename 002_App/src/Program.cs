@@ -83,21 +83,21 @@ namespace App
         comboCarId.SelectedItem = Native.CharsToString(pageSettings.CarId);
       }
       decimal decimalValue;
-      if (pageSettings.GasTank >= .001f) {
+      if (pageSettings.GasTank >= .001f && pageSettings.GasTank < 0xCC) {
         checkGasTank.Checked = true;
-        decimalValue = new decimal(ConstantTable.GetInt(28872));
+        decimalValue = (decimal)pageSettings.GasTank;
       } else {
         checkGasTank.Checked = false;
-        decimalValue = (decimal)pageSettings.GasTank;
+        decimalValue = new decimal(ConstantTable.GetInt(28872));
       }
       numericGasTank.Enabled = checkGasTank.Checked;
       Native.SetNumericValue(numericGasTank, decimalValue);
-      if (pageSettings.AuxClock <= 0) {
+      if (pageSettings.AuxClock > 0 && pageSettings.AuxClock < 0xCC) {
         checkAuxClock.Checked = true;
-        decimalValue = new decimal(ConstantTable.GetInt(28892));
+        decimalValue = (decimal)pageSettings.AuxClock;
       } else {
         checkAuxClock.Checked = false;
-        decimalValue = (decimal)pageSettings.AuxClock;
+        decimalValue = new decimal(ConstantTable.GetInt(28892));
       }
       numericAuxClock.Enabled = checkAuxClock.Checked;
       Native.SetNumericValue(numericAuxClock, decimalValue);
@@ -121,16 +121,16 @@ namespace App
       } else {
         checkSpeedometer.Checked = false;
       }
-      // A colour counts as checked only when its top byte is exactly 0xFF; any other alpha leaves
-      // the box clear.
-      if ((pageSettings.StickerColor & 0xFF000000) == 0xFF000000) {
+      // A colour counts as checked when its top byte is not 0xFF: SaveChanges clears the alpha of
+      // a ticked colour and sets it to 0xFF for an unticked one.
+      if ((pageSettings.StickerColor & 0xFF000000) != 0xFF000000) {
         checkStickerColor.Checked = true;
       } else {
         checkStickerColor.Checked = false;
       }
       // Forcing alpha to 0xFF keeps the preview opaque whatever the stored top byte holds.
       pictureStickerColor.BackColor = Color.FromArgb((int)(pageSettings.StickerColor | 0xFF000000));
-      if ((pageSettings.GaugeColor & 0xFF000000) == 0xFF000000) {
+      if ((pageSettings.GaugeColor & 0xFF000000) != 0xFF000000) {
         checkGaugeColor.Checked = true;
       } else {
         checkGaugeColor.Checked = false;
@@ -151,33 +151,33 @@ namespace App
       // filled and selected above.
       if (Native.Level >= 0b1010) {
         comboLanguage.Visible = true;
-        labelStickerText.Visible = true;
+        labelLanguage.Visible = true;
       } else {
-        labelStickerText.Visible = false;
+        labelLanguage.Visible = false;
         comboLanguage.Visible = false;
       }
       pictureStickerTextColor.BackColor = Color.FromArgb((int)(pageSettings.StickerTextColor | 0xFF000000));
-      if ((pageSettings.HighlightColor & 0xFF000000) == 0xFF000000) {
+      if ((pageSettings.HighlightColor & 0xFF000000) != 0xFF000000) {
         checkHighlightColor.Checked = true;
       } else {
         checkHighlightColor.Checked = false;
       }
       pictureHighlightColor.BackColor = Color.FromArgb((int)(pageSettings.HighlightColor | 0xFF000000));
       Native.SetNumericValue(numericFeatures, (decimal)pageSettings.Features);
-      if ((pageSettings.MidnightColor & 0xFF000000) == 0xFF000000) {
+      if ((pageSettings.MidnightColor & 0xFF000000) != 0xFF000000) {
         checkMidnightColor.Checked = true;
       } else {
         checkMidnightColor.Checked = false;
       }
       pictureMidnightColor.BackColor = Color.FromArgb((int)(pageSettings.MidnightColor | 0xFF000000));
-      if ((pageSettings.Flags & 0x1) > 0) {
+      if ((pageSettings.Flags & 0x8) > 0) {
         checkCustomData.Checked = true;
       } else {
         checkCustomData.Checked = false;
       }
       Native.SetNumericValue(numericRedline, (decimal)pageSettings.Redline);
       textShortCode.Text = Native.CharsToString(pageSettings.ShortCode);
-      if ((pageSettings.FreqVolume & 0xFF000000) == 0xFF000000) {
+      if ((pageSettings.FreqVolume & 0xFF000000) != 0xFF000000) {
         checkFreqVolume.Checked = true;
       } else {
         checkFreqVolume.Checked = false;
@@ -253,7 +253,7 @@ namespace App
         valid = true;
       } else {
         uint index = Native.Buffers.FindCarId(deviceInfo.CarType, Native.CharsToString(pageSettings.CarId));
-        if (index == uint.MaxValue) {
+        if (index != uint.MaxValue) {
           valid = true;
         } else {
           valid = false;
@@ -388,7 +388,7 @@ namespace App
         return;
       }
       // Picking a position also ticks the gauge-colour box without firing its handler.
-      pageSettings.GaugeColorPosition = DecimalToByte.ToByte(numericGaugePosition.Value);
+      pageSettings.GaugeColorPosition = DecimalToUShort.Convert(numericGaugePosition.Value);
       updating = true; // let SaveChanges() update mainForm.IsModified
       checkGaugeColor.Checked = true;
       updating = false; // restore update flag to default
@@ -478,7 +478,7 @@ namespace App
       if (updating) {
         return;
       }
-      pageSettings.Redline = DecimalToByte.ToByte(numericRedline.Value);
+      pageSettings.Redline = DecimalToUShort.Convert(numericRedline.Value);
       updating = true; // let SaveChanges() update mainForm.IsModified
       // A redline change also ticks the midnight-colour box, the same way as a colour pick.
       checkMidnightColor.Checked = true;
@@ -495,11 +495,11 @@ namespace App
       checkMidnightColor.Checked = true;
       updating = false; // restore update flag to default
       if (checkCustomData.Checked) {
-        pageSettings.Flags |= 0x1;
+        pageSettings.Flags |= 0x8;
       } else {
-        // 0xFE clears bit 0 only; 0xDF, 0xBF, 0xFB and 0x7F below clear bits 5, 6, 2 and 7 the
+        // 0xF7 clears bit 3 only; 0xDF, 0xBF, 0xFB and 0x7F below clear bits 5, 6, 2 and 7 the
         // same way.
-        pageSettings.Flags &= 0xFE;
+        pageSettings.Flags &= 0xF7;
       }
       SaveChanges();
     }
@@ -536,13 +536,13 @@ namespace App
     }
     private void textShortCode_KeyDown(object sender, KeyEventArgs e) {
       // Tab, Left and Right save the short code and tick the freq and volume box. SuppressKeyPress
-      // stops the key from reaching the text box.
+      // stops only Tab, so the arrows still move the caret.
       if (e.KeyCode == Keys.Tab || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right) {
         updating = true; // let SaveChanges() update mainForm.IsModified
         checkFreqVolume.Checked = true;
         updating = false; // restore update flag to default
         SaveChanges();
-        e.SuppressKeyPress = true;
+        e.SuppressKeyPress = e.KeyCode == Keys.Tab;
       }
     }
     private void pictureFreqVolume_Click(object sender, EventArgs e) {
@@ -569,7 +569,7 @@ namespace App
       if (updating) {
         return;
       }
-      pageSettings.AnimationRedline = DecimalToByte.ToByte(numericAnimationRedline.Value);
+      pageSettings.AnimationRedline = DecimalToUShort.Convert(numericAnimationRedline.Value);
       updating = true; // let SaveChanges() update mainForm.IsModified
       checkFreqVolume.Checked = true;
       updating = false; // restore update flag to default

@@ -43,7 +43,7 @@ namespace App {
 			Native.Renderer.Stop();
 			Cursor = Cursors.Default;
 			DialogResult = (DialogResult)ConstantTable.GetInt(24860);
-			Close();
+			if (sender!=null) Close(); // from FormClosing (sender null) the close is already under way
 		}
 		void ProgressForm_FormClosing(object sender, FormClosingEventArgs e) {
 			if ((int)e.CloseReason==ConstantTable.GetInt(24864)) {
@@ -137,7 +137,7 @@ namespace App {
 				_iptf = dtf;
 			}
 			// Calculate progress bar value
-			float pv = dtf*ConstantTable.GetFloat(25000)/_span;
+			float pv = _span>0f ? dtf*ConstantTable.GetFloat(25000)/_span : ConstantTable.GetFloat(25000); // span 0: full bar, no NaN
 			if (pv<ConstantTable.GetFloat(25004)) pv = ConstantTable.GetFloat(25008);
 			else if (pv>ConstantTable.GetFloat(25012)) pv = ConstantTable.GetFloat(25016);
 			if (pv>=ConstantTable.GetFloat(25020)) {
@@ -328,7 +328,7 @@ namespace App {
 			this.Controls.Add(this._progressBar);
 			this.Controls.Add(this._predictionView);
 			FormBorderStyle = (FormBorderStyle)ConstantTable.GetInt(25324);
-			Icon = (System.Drawing.Icon)resources.GetObject(StringTable.GetText(21291));
+			try { Icon = (System.Drawing.Icon)resources.GetObject(StringTable.GetText(21291)); } catch (System.Resources.MissingManifestResourceException) { }
 			MaximizeBox = ConstantTable.GetInt(25328)!=0;
 			this.Name = StringTable.GetText(43455);
 			StartPosition = (FormStartPosition)ConstantTable.GetInt(25332);

@@ -176,7 +176,7 @@ namespace App
             // values are loaded return early instead of calling SaveSettings with half-loaded
             // settings.
             mSuppressEvents = ConstantTable.GetInt(10404) != 0;
-            uint device_type = mDeviceInfo.DeviceType;
+            uint device_type = mDeviceInfo.Id;
 
             mComboBoxChoice.Items.Clear();
 
@@ -274,6 +274,72 @@ namespace App
             UpdateDeviceStatus();
         }
 
+        /// <summary>
+        /// Fills the mode list and selects the stored mode, and enables the value controls that
+        /// apply to the chosen kind.
+        /// </summary>
+        private void UpdateControlStates()
+        {
+            // Raised while the mode list is refilled, so selecting the stored mode is not taken as
+            // an edit; the caller's state is restored at the end.
+            bool suppress_events = mSuppressEvents;
+            mSuppressEvents = ConstantTable.GetInt(10484) != 0;
+
+            // The items are the texts ComboBoxMode_SelectedIndexChanged compares with; the
+            // selection is the reverse of its mapping.
+            mComboBoxMode.Items.Clear();
+            mComboBoxMode.Items.Add(StringTable.GetText(17458));
+            mComboBoxMode.Items.Add(StringTable.GetText(17475));
+            mComboBoxMode.Items.Add(StringTable.GetText(17500));
+            mComboBoxMode.Items.Add(StringTable.GetText(17521));
+
+            if (mDeviceSettings.Mode == (byte)ConstantTable.GetInt(10488))
+            {
+                mComboBoxMode.SelectedItem = StringTable.GetText(17475);
+            }
+            else if (mDeviceSettings.Mode == (byte)ConstantTable.GetInt(10492))
+            {
+                mComboBoxMode.SelectedItem = StringTable.GetText(17500);
+            }
+            else if (mDeviceSettings.Mode == (byte)ConstantTable.GetInt(10496))
+            {
+                mComboBoxMode.SelectedItem = StringTable.GetText(17521);
+            }
+            else
+            {
+                mComboBoxMode.SelectedItem = StringTable.GetText(17458);
+            }
+
+            // Without a choice (the first item) the values have nothing to act on.
+            bool active = mDeviceSettings.Choice != (byte)ConstantTable.GetInt(10500);
+
+            mComboBoxDevice.Enabled = active;
+            mComboBoxMode.Enabled = active;
+            mNumericUpDownGain.Enabled = active;
+            mNumericUpDownOffset.Enabled = active;
+            mNumericUpDownDelay.Enabled = active;
+            mNumericUpDownScale.Enabled = active;
+            mNumericUpDownPrecision.Enabled = active;
+
+            // A precision above zero is the step of the four value boxes; zero keeps the step of
+            // one.
+            decimal step = new decimal(ConstantTable.GetInt(10504), ConstantTable.GetInt(10508), ConstantTable.GetInt(10512),
+                ConstantTable.GetInt(10516) != 0, (byte)ConstantTable.GetInt(10520));
+
+            if (mNumericUpDownPrecision.Value > new decimal(ConstantTable.GetInt(10524), ConstantTable.GetInt(10528),
+                ConstantTable.GetInt(10532), ConstantTable.GetInt(10536) != 0, (byte)ConstantTable.GetInt(10540)))
+            {
+                step = mNumericUpDownPrecision.Value;
+            }
+
+            mNumericUpDownGain.Increment = step;
+            mNumericUpDownOffset.Increment = step;
+            mNumericUpDownDelay.Increment = step;
+            mNumericUpDownScale.Increment = step;
+
+            mSuppressEvents = suppress_events;
+        }
+
         /// <summary>Writes the settings back to the device and refreshes the main form.</summary>
         public void SaveSettings()
         {
@@ -324,7 +390,7 @@ namespace App
             {
                 // The lookup compares the name as stored in the settings, not the text currently
                 // shown in the combo box.
-                uint result = Native.Buffers.LookupName(mDeviceInfo.DeviceType,
+                uint result = Native.Buffers.LookupName(mDeviceInfo.Id,
                     Native.CharsToString(mDeviceSettings.DeviceName));
 
                 if ((int)result == ConstantTable.GetInt(10600))

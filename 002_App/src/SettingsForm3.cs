@@ -94,14 +94,14 @@ namespace App
         private void SettingsForm3_Activated(object sender, System.EventArgs e)
         {
             // update all dropdown boxes
-            RefreshControls();
+            RefreshView();
         }
         // ############################################################
         private void SettingsForm3_Enter(object sender, System.EventArgs e)
         {
         }
         // ############################################################
-        public void RefreshControls() { RefreshControls(ConstantTable.GetInt(8132) != 0); }
+        public void RefreshView() { RefreshControls(ConstantTable.GetInt(8132) != 0); }
         // ############################################################
         public void RefreshControls(bool copyUpgrades)
         {
@@ -391,7 +391,7 @@ namespace App
             // reads it back from there.
             Native.DeviceSession.SetPlayerId(playerCarId);
             // update class icon for player car
-            RefreshControls();
+            RefreshView();
         }
         // ############################################################
         private void ToPlayerButton_Click(object sender, System.EventArgs e)
@@ -708,7 +708,7 @@ namespace App
             //
             // toCpuImageList
             //
-            this.toCpuImageList.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(13777)));
+            try { this.toCpuImageList.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(13777))); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 4; blank++) this.toCpuImageList.Images.Add(new System.Drawing.Bitmap(16, 16)); }
             this.toCpuImageList.TransparentColor = System.Drawing.Color.White;
             this.toCpuImageList.Images.SetKeyName(ConstantTable.GetInt(8656), StringTable.GetText(1012));
             this.toCpuImageList.Images.SetKeyName(ConstantTable.GetInt(8660), StringTable.GetText(1023));
@@ -758,7 +758,7 @@ namespace App
             //
             // playerAndToCpu2ImageList
             //
-            this.playerAndToCpu2ImageList.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(14322)));
+            try { this.playerAndToCpu2ImageList.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(14322))); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 5; blank++) this.playerAndToCpu2ImageList.Images.Add(new System.Drawing.Bitmap(16, 16)); }
             this.playerAndToCpu2ImageList.TransparentColor = System.Drawing.Color.White;
             this.playerAndToCpu2ImageList.Images.SetKeyName(ConstantTable.GetInt(8804), StringTable.GetText(13533));
             this.playerAndToCpu2ImageList.Images.SetKeyName(ConstantTable.GetInt(8808), StringTable.GetText(14136));

@@ -419,6 +419,8 @@ public class SettingsForm4 : Form
         // Runs last so edition gating overrides any Enabled state set while filling, including the
         // state set by UpdateLiveState.
         UpdateSettings();
+        // The live bit outranks the edition gate for the shading controls.
+        UpdateLiveState();
         updateInProgress = ConstantTable.GetInt(46792) != 0;
     }
 
@@ -670,6 +672,13 @@ public class SettingsForm4 : Form
             checkBox9.Enabled = ConstantTable.GetInt(47012) != 0;
             checkBox111.Enabled = ConstantTable.GetInt(47016) != 0;
             hScrollBar1.Enabled = ConstantTable.GetInt(47020) != 0;
+        }
+        else
+        {
+            // Live off and the edition allows shading: the controls come back.
+            checkBox9.Enabled = true;
+            checkBox111.Enabled = true;
+            hScrollBar1.Enabled = true;
         }
         updateInProgress = wasUpdating;
     }

@@ -71,6 +71,11 @@ namespace App
 		private ComboBox comboMode;
 		private PictureBox pictureBackColor;
 		private uint objectId = (uint)ConstantTable.GetInt(16484);
+		/// <summary>
+		/// True only after ApplySettings has read both blocks for objectId, so an early return
+		/// there never lets SaveSettings write stale settings to the new id.
+		/// </summary>
+		private bool loaded;
 		#endregion
 		#region Constructors
 		
@@ -99,6 +104,7 @@ namespace App
 			
 		{
 			this.objectId = id;
+			this.loaded = false;
 
 			// This id value means there is nothing to load, so no native call is made.
 			if ( (int)this.objectId == ConstantTable.GetInt(14576) )
@@ -344,6 +350,7 @@ namespace App
 			// The guard is given its final value only after every control is filled. Changing this
 			// order lets the handlers save during the load.
 			this.isUpdating = ConstantTable.GetInt(14880) != 0;
+			this.loaded = true;
 			// The label colour shows whether the stored style name was found, and not what the
 			// combo displays.
 			this.UpdateStyleLabel();
@@ -357,7 +364,7 @@ namespace App
 		public void SaveSettings (  )
 			
 		{
-			if ( this.isUpdating )
+			if ( this.isUpdating || !this.loaded )
 			{
 				return;
 			}//end block
@@ -864,8 +871,7 @@ namespace App
 		}//end checkBorder_CheckedChanged method
 
 		/// <summary>
-		/// fontSize is a float field, but the value is narrowed through a byte here. Fractions are
-		/// dropped and the stored value is bounded by the byte range.
+		/// fontSize is a float field; the spinner value is stored as a float.
 		/// </summary>
 		private void  numFontSize_ValueChanged ( object sender,EventArgs e )
 			
@@ -874,7 +880,7 @@ namespace App
 			{
 				return;
 			}//end block
-			this.settings.fontSize = DecimalToByte.ToByte(this.numFontSize.Value);
+			this.settings.fontSize = (float)DecimalToFloat.Convert(this.numFontSize.Value);
 			this.isUpdating=ConstantTable.GetInt(15156) != 0;
 			this.checkBorder.Checked=ConstantTable.GetInt(15160) != 0;
 			this.isUpdating=ConstantTable.GetInt(15164) != 0;

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace App
+{
+	internal static class DecimalDecrement
+	{
+		public static decimal Decrement(decimal value) { return value - 1; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace App
+{
+	internal static class DecimalToByte
+	{
+		public static byte ToByte(decimal value) { return (byte)value; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace App
+{
+	internal static class EventArgsHolder
+	{
+		public static readonly EventArgs Args = EventArgs.Empty;
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace App
+{
+	internal static class NewButtonArray
+	{
+		public static Button[] NewArray(int length) { return new Button[length]; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace App
+{
+	internal static class StringHolder
+	{
+		public static readonly string Text = "";
+	}
+}
