@@ -15,14 +15,23 @@ namespace App
 				return ProjectApi.ProjectOpen(path);
 			}
 
+			/// <summary>
+			/// Called right after a project is opened (MainForm start-up, where FileBrowserForm calls
+			/// Refresh): it sets the opened project as the undo baseline, it does not empty it.
+			/// </summary>
 			public static void Close()
 			{
-				ProjectApi.ProjectClose();
+				ProjectApi.ProjectSetUndoPoint();
 			}
 
 			public static void Reset()
 			{
 				ProjectApi.ProjectNew();
+			}
+
+			public static int Save(string path)
+			{
+				return ProjectApi.ProjectSave(path);
 			}
 
 			public static void SaveUndo()

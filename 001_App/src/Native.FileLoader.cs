@@ -24,6 +24,11 @@ namespace App
 				return TemplateApi.TemplateImportCreateSimplePreview(hwnd, width, height);
 			}
 
+			public static int Apply()
+			{
+				return TemplateApi.TemplateImportApply();
+			}
+
 			public static void FinishLoading()
 			{
 				TemplateApi.TemplateImportEnd();

@@ -75,6 +75,11 @@ namespace App
 				return MainPreviewApi.MainPreviewGetTime();
 			}
 
+			public static uint GetObjectAt(int x, int y, uint options, float time)
+			{
+				return MainPreviewApi.MainPreviewGetObjFromClick(x, y, options, time);
+			}
+
 			public static uint GetEdition()
 			{
 				return (uint)AppInfo.GetAppEdition();

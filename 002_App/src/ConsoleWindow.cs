@@ -99,6 +99,12 @@ namespace App
 				return;
 			}
 			Native.ProjectApi.ProjectSetUndoPoint();
+			// The record is read again, so fields other panels wrote since the load are kept.
+			IntPtr p = Native.DispObjApi.DispObjGet(objectId);
+			if (p != IntPtr.Zero)
+			{
+				info = (Native.DispObjApi.DispObjInfo)Marshal.PtrToStructure(p, typeof(Native.DispObjApi.DispObjInfo));
+			}
 			info.X = (float)xInput.Value;
 			info.Y = (float)yInput.Value;
 			info.Width = (float)widthInput.Value;
@@ -187,7 +193,7 @@ namespace App
 			heightInput.ValueChanged += new EventHandler(frameInput_ValueChanged);
 			AutoScaleDimensions = new SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
-			ClientSize = new Size(295, 94);
+			ClientSize = new Size(295, 118);
 			ControlBox = false;
 			Controls.Add(nameLabel);
 			Controls.Add(nameBox);
@@ -206,7 +212,7 @@ namespace App
 			ShowIcon = false;
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.Manual;
-			Text = "";
+			Text = "Object";
 			((System.ComponentModel.ISupportInitialize)(xInput)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(yInput)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(widthInput)).EndInit();

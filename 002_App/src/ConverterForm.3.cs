@@ -64,17 +64,17 @@ namespace App
             if (displayPageLoaded)
             {
                 auxRecord.Brightness =
-                    (byte) brightnessUpDown.Value;
+                    (byte) firstScrollBar.Value;
                 auxRecord.Contrast =
-                    (byte) contrastUpDown.Value;
+                    (byte) secondScrollBar.Value;
                 auxRecord.Saturation =
-                    (byte) saturationUpDown.Value;
+                    (byte) thirdScrollBar.Value;
                 auxRecord.Offset =
                     (short) offsetUpDown.Value;
                 auxRecord.Sharpness =
-                    (byte) sharpnessUpDown.Value;
+                    (byte) fifthScrollBar.Value;
 
-                if (mirrorCheckBox.Checked)
+                if (backgroundCheckBox.Checked)
                 {
                     auxRecord.Mirror =
                         (byte) ConstantTable.GetInt(64668);
@@ -89,17 +89,17 @@ namespace App
                     (borderWidthUpDown.Value);
                 auxRecord.Padding = DecimalToByte.ToByte
                     (paddingUpDown.Value);
-                auxRecord.ColorR = colorPanel.BackColor.R;
-                auxRecord.ColorG = colorPanel.BackColor.G;
-                auxRecord.ColorB = colorPanel.BackColor.B;
+                auxRecord.ColorR = logoPicture.BackColor.R;
+                auxRecord.ColorG = logoPicture.BackColor.G;
+                auxRecord.ColorB = logoPicture.BackColor.B;
                 // The panel colour is masked before any flag bits are ORed in below, so bits
                 // outside the mask come only from the checkbox state. A checked key colour with
                 // alpha off adds nothing; an unchecked key colour always adds its own bits.
-                auxRecord.KeyColor = (uint) (keyColorPanel.BackColor.ToArgb() &
+                auxRecord.KeyColor = (uint) (borderColorPanel.BackColor.ToArgb() &
                                                                                          ConstantTable.GetInt(64676));
-                if (keyColorCheckBox.Checked)
+                if (borderCheckBox.Checked)
                 {
-                    if (keyAlphaCheckBox.Checked)
+                    if (borderStyleCheckBox.Checked)
                     {
                         auxRecord.KeyColor |=
                             (uint) ConstantTable.GetInt(64680);
@@ -115,7 +115,7 @@ namespace App
                 // When the left and right margins together reach or pass the frame width, both are
                 // reset to the same value, derived from the width and then held at a lower limit,
                 // so the record never stores margins that fill the whole frame.
-                if (DecimalGreaterOrEqualComparer.IsGreaterOrEqual(DecimalAdd.Add(marginLeftUpDown.Value, marginRightUpDown.Value), UShortToDecimal.Convert(primaryRecord.Width)))
+                if (DecimalGreaterOrEqualComparer.IsGreaterOrEqual(DecimalAdd.Add(leftMarginUpDown.Value, rightMarginUpDown.Value), UShortToDecimal.Convert(primaryRecord.Width)))
                 {
                     // Integer division of a ushort width, so the result is truncated before the
                     // constant is subtracted; a narrow frame can make it fall below the limit that
@@ -127,14 +127,14 @@ namespace App
                         x = ConstantTable.GetInt(64704);
                     }
 
-                    NativeMethods.SetNumericValue(marginLeftUpDown, IntToDecimal.Convert(x));
-                    NativeMethods.SetNumericValue(marginRightUpDown, IntToDecimal.Convert(x));
+                    NativeMethods.SetNumericValue(leftMarginUpDown, IntToDecimal.Convert(x));
+                    NativeMethods.SetNumericValue(rightMarginUpDown, IntToDecimal.Convert(x));
                 }
 
 
                 // Same rule as for the width: top plus bottom reaching the frame height resets
                 // both to one equal value derived from the height.
-                if (DecimalGreaterOrEqualComparer.IsGreaterOrEqual(DecimalAdd.Add(marginTopUpDown.Value, marginBottomUpDown.Value), UShortToDecimal.Convert(primaryRecord.Height)))
+                if (DecimalGreaterOrEqualComparer.IsGreaterOrEqual(DecimalAdd.Add(topMarginUpDown.Value, bottomMarginUpDown.Value), UShortToDecimal.Convert(primaryRecord.Height)))
                 {
                     int x = primaryRecord.Height / ConstantTable.GetInt(64708) -
                             ConstantTable.GetInt(64712);
@@ -143,8 +143,8 @@ namespace App
                         x = ConstantTable.GetInt(64720);
                     }
 
-                    NativeMethods.SetNumericValue(marginTopUpDown, IntToDecimal.Convert(x));
-                    NativeMethods.SetNumericValue(marginBottomUpDown, IntToDecimal.Convert(x));
+                    NativeMethods.SetNumericValue(topMarginUpDown, IntToDecimal.Convert(x));
+                    NativeMethods.SetNumericValue(bottomMarginUpDown, IntToDecimal.Convert(x));
                 }
 
                 updateDepth -= ConstantTable.GetInt(64724);
@@ -152,20 +152,20 @@ namespace App
                 // values whenever left plus right reached the width or top plus bottom reached the
                 // height.
                 auxRecord.Margins.Left = DecimalToInt32.ToInt32
-                    (marginLeftUpDown.Value);
+                    (leftMarginUpDown.Value);
                 auxRecord.Margins.Right = DecimalToInt32.ToInt32
-                    (marginRightUpDown.Value);
+                    (rightMarginUpDown.Value);
                 auxRecord.Margins.Top = DecimalToInt32.ToInt32
-                    (marginTopUpDown.Value);
+                    (topMarginUpDown.Value);
                 auxRecord.Margins.Bottom = DecimalToInt32.ToInt32
-                    (marginBottomUpDown.Value);
+                    (bottomMarginUpDown.Value);
 
                 // A null selection becomes an empty string, which matches none of the listed
                 // alignments and falls through to the last branch.
                 string x1 = "";
-                if (alignmentComboBox.SelectedItem != null)
+                if (scalingComboBox.SelectedItem != null)
                 {
-                    x1 = alignmentComboBox.SelectedItem.ToString();
+                    x1 = scalingComboBox.SelectedItem.ToString();
                 }
 
                 if (StringEquality.IsEqual(x1, StringTable.GetText(51463)))
@@ -191,22 +191,22 @@ namespace App
 
                 // A custom scale takes the spin box value; preset buttons take fixed values, and
                 // the final else covers the case where no button is checked.
-                if (customScaleRadioButton.Checked)
+                if (ratioRadioOther.Checked)
                 {
                     auxRecord.Scale =
                         (float) DecimalToFloat.Convert(customScaleUpDown.Value);
                 }
-                else if (scaleRadioButton1.Checked)
+                else if (ratioRadio1.Checked)
                 {
                     auxRecord.Scale =
                         ConstantTable.GetFloat(64744);
                 }
-                else if (scaleRadioButton2.Checked)
+                else if (ratioRadio2.Checked)
                 {
                     auxRecord.Scale =
                         ConstantTable.GetFloat(64748);
                 }
-                else if (scaleRadioButton3.Checked)
+                else if (ratioRadio3.Checked)
                 {
                     auxRecord.Scale =
                         ConstantTable.GetFloat(64752);
@@ -248,23 +248,23 @@ namespace App
                         (byte) ConstantTable.GetInt(64772);
                 }
 
-                StoreSelectedCode(sourceComboBox.SelectedItem,
+                StoreSelectedCode(firstSourceCombo.SelectedItem,
                     ref secondaryRecord.Source);
                 // float.Parse uses the current culture and throws on empty or malformed text,
                 // leaving the fields after this point as they were. Every float.Parse in this
                 // method behaves this way, and the capture ones run only after earlier fields are
                 // written.
-                secondaryRecord.SourceScale = float.Parse(sourceScaleTextBox.Text);
+                secondaryRecord.SourceScale = float.Parse(firstCustomTextBox.Text);
                 StoreSelectedCode(channel1ComboBox.SelectedItem,
                     ref secondaryRecord.Channel1);
                 StoreSelectedCode(channel2ComboBox.SelectedItem,
                     ref secondaryRecord.Channel2);
                 StoreSelectedCode(channel3ComboBox.SelectedItem,
                     ref secondaryRecord.Channel3);
-                StoreSelectedCode(channel4ComboBox.SelectedItem,
+                StoreSelectedCode(secondSourceCombo.SelectedItem,
                     ref secondaryRecord.Channel4);
 
-                secondaryRecord.ChannelScale = float.Parse(channelScaleTextBox.Text);
+                secondaryRecord.ChannelScale = float.Parse(secondCustomTextBox.Text);
                 StoreSelectedCode(triggerComboBox.SelectedItem,
                     ref secondaryRecord.Trigger);
 
@@ -291,7 +291,7 @@ namespace App
 
                 secondaryRecord.TriggerLevel = DecimalToByte.ToByte
                     (triggerLevelUpDown.Value);
-                StoreSelectedCode(resultComboBox.SelectedItem,
+                StoreSelectedCode(unitCombo.SelectedItem,
                     ref secondaryRecord.Result);
                 secondaryRecord.ResultScale = float.Parse(resultTextBox.Text);
                 StoreSelectedCode(fileTypeBox.SelectedItem,

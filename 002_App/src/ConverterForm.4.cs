@@ -14,16 +14,16 @@ namespace App
         /// </summary>
         private void ChooseBackColor(object sender, EventArgs e)
         {
-            Native.ColorPicker.Color = iconPicture.BackColor;
+            Native.ColorPicker.Color = borderColorPanel.BackColor;
             if ((int)Native.ColorPicker.ShowDialog() == ConstantTable.GetInt(65040))
             {
-                iconPicture.BackColor = Native.ColorPicker.Color;
-                iconPicture.Refresh();
+                borderColorPanel.BackColor = Native.ColorPicker.Color;
+                borderColorPanel.Refresh();
                 // updateDepth is raised around the two checkbox writes so guarded change handlers
                 // return early. A single save then follows. The += and -= must stay paired.
                 updateDepth += ConstantTable.GetInt(65044);
-                footerCheckBox.Checked = ConstantTable.GetInt(65048) != 0;
-                showStatusCheckBox.Checked = ConstantTable.GetInt(65052) != 0;
+                borderCheckBox.Checked = ConstantTable.GetInt(65048) != 0;
+                borderStyleCheckBox.Checked = ConstantTable.GetInt(65052) != 0;
                 updateDepth -= ConstantTable.GetInt(65056);
                 SaveSettingsIfDue();
             }
@@ -37,7 +37,7 @@ namespace App
                 return;
 
             updateDepth += ConstantTable.GetInt(65064);
-            footerCheckBox.Checked = ConstantTable.GetInt(65068) != 0;
+            borderCheckBox.Checked = ConstantTable.GetInt(65068) != 0;
             updateDepth -= ConstantTable.GetInt(65072);
             SaveSettingsIfDue();
         }
@@ -105,7 +105,7 @@ namespace App
                 return;
 
             updateDepth += ConstantTable.GetInt(65084);
-            landscapeRadio.Checked = ConstantTable.GetInt(65088) != 0;
+            ratioRadioOther.Checked = ConstantTable.GetInt(65088) != 0;
             updateDepth -= ConstantTable.GetInt(65092);
             UpdateControlStates();
             SaveSettingsIfDue();
@@ -117,7 +117,7 @@ namespace App
         /// </summary>
         private void OnMouseCheckChanged(object sender, MouseEventArgs e)
         {
-            landscapeRadio.Checked = ConstantTable.GetInt(65096) != 0;
+            ratioRadioOther.Checked = ConstantTable.GetInt(65096) != 0;
         }
 
         private void GuardedRepaint(object sender, EventArgs e)
@@ -268,9 +268,9 @@ namespace App
                 if (recordPointer != new IntPtr(ConstantTable.GetInt(65172)))
                 {
                     auxRecord = (
-                        (Native.NativeMethods.ProfileRecord)
+                        (NativeMethods.Codec.RecordStatus)
                         Marshal.PtrToStructure(
-                            recordPointer, typeof(Native.NativeMethods.ProfileRecord))
+                            recordPointer, typeof(NativeMethods.Codec.RecordStatus))
                         );
                 }
                 else
@@ -390,9 +390,9 @@ namespace App
                 if (recordPointer != new IntPtr(ConstantTable.GetInt(65204)))
                 {
                     primaryRecord = (
-                        (Native.NativeMethods.PageEntry)
+                        (NativeMethods.Codec.DeviceRecord)
                         Marshal.PtrToStructure(
-                            recordPointer, typeof(Native.NativeMethods.PageEntry))
+                            recordPointer, typeof(NativeMethods.Codec.DeviceRecord))
                         );
                 }
                 else
@@ -417,19 +417,19 @@ namespace App
                 {
                     isAutoSave = ConstantTable.GetInt(65216) != 0;
                     // No drawing while windowFlags equals the table value.
-                    if ((int)windowFlags != ConstantTable.GetInt(65220))
+                    if ((int)previewHandle != ConstantTable.GetInt(65220))
                     {
                         // isShowHidden swaps layoutFlags for a fixed value as the last argument.
                         if (isShowHidden)
                         {
                             Native.PreviewApi.Draw(
-                                windowFlags, scaleFactor, (uint)ConstantTable.GetInt(65224), (uint)ConstantTable.GetInt(65228)
+                                previewHandle, scaleFactor, (uint)ConstantTable.GetInt(65224), (uint)ConstantTable.GetInt(65228)
                                 );
                         }
                         else
                         {
                             Native.PreviewApi.Draw(
-                                windowFlags, scaleFactor, (uint)ConstantTable.GetInt(65232), layoutFlags
+                                previewHandle, scaleFactor, (uint)ConstantTable.GetInt(65232), layoutFlags
                                 );
                         }
                     }

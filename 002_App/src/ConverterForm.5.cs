@@ -10,9 +10,9 @@ namespace App
         private void CaptureWithWaitCursor(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            if (((int)windowFlags) != ConstantTable.GetInt(65268))
+            if (((int)previewHandle) != ConstantTable.GetInt(65268))
             {
-                int result = Native.PreviewApi.RenderPreview(windowFlags, scaleFactor, (uint)ConstantTable.GetInt(65272), layoutFlags);
+                int result = Native.PreviewApi.RenderPreview(previewHandle, scaleFactor, (uint)ConstantTable.GetInt(65272), layoutFlags);
             }
             this.Cursor = Cursors.Default;
         }
@@ -78,15 +78,17 @@ namespace App
                 // from them, not from the previous move.
                 maxPages = e.X;
                 minPages = e.Y;
-                minWidth = this.bottomMarginUpDown.Value;
-                maxWidth = this.rightMarginUpDown.Value;
+                // X moves the right/left margins and Y the bottom/top ones, as in ScaleSelection.
+                // Below, "bottom"/"top" stand for the right/left margin, "right"/"left" for bottom/top.
+                minWidth = this.rightMarginUpDown.Value;
+                maxWidth = this.bottomMarginUpDown.Value;
                 // minRatio is the part of primaryRecord.Width not taken by top plus bottom.
                 // Holding it fixed during the drag keeps top + bottom constant: Width 100, top 10,
                 // bottom 20 gives minRatio 70.
-                minRatio = (decimal)primaryRecord.Width - (this.topMarginUpDown.Value + this.bottomMarginUpDown.Value);
+                minRatio = (decimal)primaryRecord.Width - (this.leftMarginUpDown.Value + this.rightMarginUpDown.Value);
                 // The same for left plus right against primaryRecord.Height, which the drag also
                 // keeps constant.
-                maxRatio = (decimal)primaryRecord.Height - (this.leftMarginUpDown.Value + this.rightMarginUpDown.Value);
+                maxRatio = (decimal)primaryRecord.Height - (this.topMarginUpDown.Value + this.bottomMarginUpDown.Value);
             }
         }
 
@@ -133,13 +135,13 @@ namespace App
                 {
                     right = (decimal)primaryRecord.Height - maxRatio;
                 }
-                Native.SetNumericValue(this.bottomMarginUpDown, bottom);
+                Native.SetNumericValue(this.rightMarginUpDown, bottom);
                 // top is derived from bottom so the sum holds. With minRatio 70 and a drag of 5,
                 // bottom goes 20→25 and top 10→5.
-                Native.SetNumericValue(this.topMarginUpDown, (decimal)primaryRecord.Width - (minRatio + bottom));
-                Native.SetNumericValue(this.rightMarginUpDown, right);
+                Native.SetNumericValue(this.leftMarginUpDown, (decimal)primaryRecord.Width - (minRatio + bottom));
+                Native.SetNumericValue(this.bottomMarginUpDown, right);
                 // left is derived from right the same way against Height.
-                Native.SetNumericValue(this.leftMarginUpDown, (decimal)primaryRecord.Height - (maxRatio + right));
+                Native.SetNumericValue(this.topMarginUpDown, (decimal)primaryRecord.Height - (maxRatio + right));
                 updateDepth -= ConstantTable.GetInt(65332);
                 isShowHidden = ConstantTable.GetInt(65336) != 0;
                 this.SaveSettingsIfDue();
@@ -173,37 +175,37 @@ namespace App
 
         private void OnResetOffsetXClick(object sender, EventArgs e)
         {
-            Native.SetNumericValue(widthUpDown, new decimal(ConstantTable.GetInt(65356)));
+            Native.SetNumericValue(borderWidthUpDown, new decimal(ConstantTable.GetInt(65356)));
         }
 
         private void OnResetTopClick(object sender, EventArgs e)
         {
-            this.widthScroll.Value = ConstantTable.GetInt(65360);
+            this.offsetScrollBar.Value = ConstantTable.GetInt(65360);
         }
 
         private void OnResetRightClick(object sender, EventArgs e)
         {
-            this.zoomScroll.Value = ConstantTable.GetInt(65364);
+            this.fourthScrollBar.Value = ConstantTable.GetInt(65364);
         }
 
         private void OnResetBottomClick(object sender, EventArgs e)
         {
-            this.contrastScroll.Value = ConstantTable.GetInt(65368);
+            this.secondScrollBar.Value = ConstantTable.GetInt(65368);
         }
 
         private void OnResetWidthClick(object sender, EventArgs e)
         {
-            this.brightnessScroll.Value = ConstantTable.GetInt(65372);
+            this.firstScrollBar.Value = ConstantTable.GetInt(65372);
         }
 
         private void OnResetHeightClick(object sender, EventArgs e)
         {
-            this.progressScroll.Value = ConstantTable.GetInt(65376);
+            this.fifthScrollBar.Value = ConstantTable.GetInt(65376);
         }
 
         private void OnResetDelayClick(object sender, EventArgs e)
         {
-            this.saturationScroll.Value = ConstantTable.GetInt(65380);
+            this.thirdScrollBar.Value = ConstantTable.GetInt(65380);
         }
 
         private void OnSetOffsetXClick(object sender, EventArgs e)
@@ -213,7 +215,7 @@ namespace App
 
         private void OnSetOffsetYClick(object sender, EventArgs e)
         {
-            Native.SetNumericValue(this.dpiUpDown, new decimal(ConstantTable.GetInt(65388)));
+            Native.SetNumericValue(this.paddingUpDown, new decimal(ConstantTable.GetInt(65388)));
         }
 
         private void OnSetWidthClick(object sender, EventArgs e)
@@ -224,7 +226,7 @@ namespace App
         private void OpenHelpLinkInBrowser(object sender, EventArgs e)
         {
             // The scale values are formatted into one query, which appears twice in the link.
-            string query = string.Concat(string.Format(StringTable.GetText(87246), this.scaleX), StringTable.GetText(87273), string.Format(StringTable.GetText(87246), this.scaleY));
+            string query = string.Concat(string.Format(StringTable.GetText(87246), this.moduleVersion), StringTable.GetText(87273), string.Format(StringTable.GetText(87246), this.moduleName));
             string fileName = string.Concat(StringTable.GetText(87276), query, StringTable.GetText(87339), query);
             try
             {
@@ -318,7 +320,7 @@ namespace App
 
         private void OnSelectFirstItem(object sender, EventArgs e)
         {
-            this.formatComboBox.SelectedIndex = ConstantTable.GetInt(65476);
+            this.fileTypeBox.SelectedIndex = ConstantTable.GetInt(65476);
         }
 
         private void OnOpenSettingsDialog(object sender, EventArgs e)
@@ -328,9 +330,9 @@ namespace App
             // Form data and all three native records are refreshed before LoadWindow, so the
             // dialog opens with current values.
             this.CollectFormData();
-            int primaryResult = Native.NativeMethods.GetPrimaryRecord(sessionHandle, ref primaryRecord);
-            int auxResult = Native.NativeMethods.GetAuxRecord(sessionHandle, ref auxRecord);
-            int secondaryResult = Native.NativeMethods.GetSecondaryRecord(sessionHandle, ref secondaryRecord);
+            int primaryResult = Native.NativeMethods.SetPrimaryRecord(sessionHandle, ref primaryRecord);
+            int auxResult = Native.NativeMethods.SetAuxRecord(sessionHandle, ref auxRecord);
+            int secondaryResult = Native.NativeMethods.SetSecondaryRecord(sessionHandle, ref secondaryRecord);
             form.LoadWindow(sessionHandle);
             DialogResult result = form.ShowDialog();
             if (((int)result) == ConstantTable.GetInt(65480))
@@ -340,7 +342,7 @@ namespace App
                 // table value. Otherwise the native error is shown and the record is kept.
                 if (resultPtr != new IntPtr(ConstantTable.GetInt(65484)))
                 {
-                    secondaryRecord = (Native.NativeMethods.PageRecord) Marshal.PtrToStructure(resultPtr, typeof(Native.NativeMethods.PageRecord));
+                    secondaryRecord = (NativeMethods.Codec.CaptureOptions) Marshal.PtrToStructure(resultPtr, typeof(NativeMethods.Codec.CaptureOptions));
                 }
                 else
                 {

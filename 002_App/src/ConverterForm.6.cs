@@ -185,7 +185,7 @@ namespace App
 			// The record number box is one-based and the engine index is zero-based, so the box
 			// value is decremented before being narrowed to ushort. For example, a box value of 1
 			// gives index 0.
-			this.primaryRecord.Index = DecimalToUShort.Convert(DecimalDecrement.Decrement(recordNumberUpDown.Value));
+			this.primaryRecord.CurrentRecord = DecimalToUShort.Convert(DecimalDecrement.Decrement(recordNumberUpDown.Value));
 			
 			// Form data is gathered and all three records are pushed to the engine before
 			// GoToRecord, so the engine moves using the index just set.
@@ -196,7 +196,7 @@ namespace App
 			
             // Navigation can block, so the wait cursor is shown until GoToRecord returns.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			int result = Native.NativeMethods.GoToRecord(this.sessionHandle, Native.ToNativeOffset(this.primaryRecord.Offset));
+			int result = Native.NativeMethods.GoToRecord(this.sessionHandle, Native.ToNativeOffset(this.primaryRecord.CurrentRecord));
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 			
 			if ( result != 0 )

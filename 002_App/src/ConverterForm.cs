@@ -17,6 +17,7 @@ public partial class ConverterForm : System.Windows.Forms.Form
         {
             sessionHandle = handle;
             scaleFactor = scale;
+            canRestore = false;
             // All four panel flags start from the same value here; the mode switch further down
             // overwrites them, so this only matters if that switch is skipped.
             showTimingInfo = showExtraPanel = showSizePanel = showGeneralPanel = (ConstantTable.GetInt(0xF934) != 0);
@@ -49,6 +50,12 @@ public partial class ConverterForm : System.Windows.Forms.Form
             primaryRecord = (NativeMethods.Codec.DeviceRecord)System.Runtime.InteropServices.Marshal.PtrToStructure(deviceRecordPtr, typeof(NativeMethods.Codec.DeviceRecord));
             secondaryRecord = (NativeMethods.Codec.CaptureOptions)System.Runtime.InteropServices.Marshal.PtrToStructure(optionsPtr, typeof(NativeMethods.Codec.CaptureOptions));
             auxRecord = (NativeMethods.Codec.RecordStatus)System.Runtime.InteropServices.Marshal.PtrToStructure(statusPtr, typeof(NativeMethods.Codec.RecordStatus));
+            // Untouched copies for Cancel, read a second time so they share no arrays with the
+            // records the controls edit.
+            savedPrimaryRecord = (NativeMethods.Codec.DeviceRecord)System.Runtime.InteropServices.Marshal.PtrToStructure(deviceRecordPtr, typeof(NativeMethods.Codec.DeviceRecord));
+            savedSecondaryRecord = (NativeMethods.Codec.CaptureOptions)System.Runtime.InteropServices.Marshal.PtrToStructure(optionsPtr, typeof(NativeMethods.Codec.CaptureOptions));
+            savedAuxRecord = (NativeMethods.Codec.RecordStatus)System.Runtime.InteropServices.Marshal.PtrToStructure(statusPtr, typeof(NativeMethods.Codec.RecordStatus));
+            canRestore = true;
             Text = StringConcat.Concat(StringTable.GetText(0x152CB), NativeMethods.ToText(primaryRecord.Name));
             // The version label is shown only when the version query returns at least the
             // threshold value; otherwise its text is cleared so an earlier source's version is not
@@ -260,38 +267,38 @@ public partial class ConverterForm : System.Windows.Forms.Form
             Height = height;
             Width = width;
         }
-        NativeMethods.SetNumericValue(qualityUpDown, ByteToDecimal.Convert(auxRecord.Quality));
-        levelTrackBar.Value = (int)auxRecord.Level;
-        switch (auxRecord.Layout)
+        NativeMethods.SetNumericValue(gainUpDown, ByteToDecimal.Convert(auxRecord.Gain));
+        levelUpDown.Value = (int)auxRecord.Level;
+        switch (auxRecord.Mode)
         {
             case 1:
-                layoutRadio1.Checked = (ConstantTable.GetInt(0xFA60) != 0);
+                modeRadioButton1.Checked = (ConstantTable.GetInt(0xFA60) != 0);
                 break;
             case 2:
-                layoutRadio2.Checked = (ConstantTable.GetInt(0xFA64) != 0);
+                modeRadioButton2.Checked = (ConstantTable.GetInt(0xFA64) != 0);
                 break;
             case 3:
-                layoutRadio3.Checked = (ConstantTable.GetInt(0xFA68) != 0);
+                modeRadioButton3.Checked = (ConstantTable.GetInt(0xFA68) != 0);
                 break;
             case 4:
-                layoutRadio4.Checked = (ConstantTable.GetInt(0xFA6C) != 0);
+                modeRadioButton4.Checked = (ConstantTable.GetInt(0xFA6C) != 0);
                 break;
             default:
                 layoutRadioDefault.Checked = (ConstantTable.GetInt(0xFA70) != 0);
                 break;
         }
-        adjustTrackBar1.Value = (int)auxRecord.Adjustment1;
-        adjustTrackBar2.Value = (int)auxRecord.Adjustment2;
-        adjustTrackBar3.Value = (int)auxRecord.Adjustment3;
-        adjustTrackBar4.Value = (int)auxRecord.Adjustment4;
-        adjustTrackBar5.Value = (int)auxRecord.Adjustment5;
+        firstScrollBar.Value = (int)auxRecord.Brightness;
+        secondScrollBar.Value = (int)auxRecord.Contrast;
+        thirdScrollBar.Value = (int)auxRecord.Saturation;
+        offsetUpDown.Value = (int)auxRecord.Offset;
+        fifthScrollBar.Value = (int)auxRecord.Sharpness;
         // BorderValue packs an enable bit, a style field and the colour; the mask tests decide
         // both check boxes, and the full value is then OR-ed with a constant to form the panel
         // colour.
-        if (((int)auxRecord.BorderValue & ConstantTable.GetInt(0xFA74)) != ConstantTable.GetInt(0xFA78))
+        if (((int)auxRecord.KeyColor & ConstantTable.GetInt(0xFA74)) != ConstantTable.GetInt(0xFA78))
         {
             borderCheckBox.Checked = (ConstantTable.GetInt(0xFA7C) != 0);
-            if ((int)((uint)((int)auxRecord.BorderValue & ConstantTable.GetInt(0xFA80)) >> ConstantTable.GetInt(0xFA84)) == ConstantTable.GetInt(0xFA88))
+            if ((int)((uint)((int)auxRecord.KeyColor & ConstantTable.GetInt(0xFA80)) >> ConstantTable.GetInt(0xFA84)) == ConstantTable.GetInt(0xFA88))
             {
                 borderStyleCheckBox.Checked = (ConstantTable.GetInt(0xFA8C) != 0);
             }
@@ -305,8 +312,8 @@ public partial class ConverterForm : System.Windows.Forms.Form
             borderCheckBox.Checked = (ConstantTable.GetInt(0xFA94) != 0);
             borderStyleCheckBox.Checked = (ConstantTable.GetInt(0xFA98) != 0);
         }
-        borderColorPanel.BackColor = Color.FromArgb((int)auxRecord.BorderValue | ConstantTable.GetInt(0xFA9C));
-        if (auxRecord.BackgroundMode > ConstantTable.GetInt(0xFAA0))
+        borderColorPanel.BackColor = Color.FromArgb((int)auxRecord.KeyColor | ConstantTable.GetInt(0xFA9C));
+        if (auxRecord.Mirror > ConstantTable.GetInt(0xFAA0))
         {
             backgroundCheckBox.Checked = (ConstantTable.GetInt(0xFAA4) != 0);
         }
@@ -314,32 +321,32 @@ public partial class ConverterForm : System.Windows.Forms.Form
         {
             backgroundCheckBox.Checked = (ConstantTable.GetInt(0xFAA8) != 0);
         }
-        backgroundColorPanel.BackColor = Color.FromArgb((int)auxRecord.BackgroundRed, (int)auxRecord.BackgroundGreen, (int)auxRecord.BackgroundBlue);
-        NativeMethods.SetNumericValue(horizontalUpDown, ByteToDecimal.Convert(auxRecord.HorizontalOffset));
-        NativeMethods.SetNumericValue(verticalUpDown, ByteToDecimal.Convert(auxRecord.VerticalOffset));
+        logoPicture.BackColor = Color.FromArgb((int)auxRecord.ColorR, (int)auxRecord.ColorG, (int)auxRecord.ColorB);
+        NativeMethods.SetNumericValue(borderWidthUpDown, ByteToDecimal.Convert(auxRecord.BorderWidth));
+        NativeMethods.SetNumericValue(paddingUpDown, ByteToDecimal.Convert(auxRecord.Padding));
         // Crop maximums are set from the source size before the crop values are applied, so a
         // stored crop is checked against the current dimensions; sizes at or below the threshold
         // fall back to a fixed maximum.
         if (primaryRecord.Height > ConstantTable.GetInt(0xFAAC))
         {
-            cropTopUpDown.Maximum = cropBottomUpDown.Maximum = IntToDecimal.Convert(primaryRecord.Height - ConstantTable.GetInt(0xFAB0));
+            topMarginUpDown.Maximum = bottomMarginUpDown.Maximum = IntToDecimal.Convert(primaryRecord.Height - ConstantTable.GetInt(0xFAB0));
         }
         else
         {
-            cropTopUpDown.Maximum = cropBottomUpDown.Maximum = new decimal(ConstantTable.GetInt(0xFAB4));
+            topMarginUpDown.Maximum = bottomMarginUpDown.Maximum = new decimal(ConstantTable.GetInt(0xFAB4));
         }
         if (primaryRecord.Width > ConstantTable.GetInt(0xFAB8))
         {
-            cropLeftUpDown.Maximum = cropRightUpDown.Maximum = IntToDecimal.Convert(primaryRecord.Width - ConstantTable.GetInt(0xFABC));
+            leftMarginUpDown.Maximum = rightMarginUpDown.Maximum = IntToDecimal.Convert(primaryRecord.Width - ConstantTable.GetInt(0xFABC));
         }
         else
         {
-            cropLeftUpDown.Maximum = cropRightUpDown.Maximum = new decimal(ConstantTable.GetInt(0xFAC0));
+            leftMarginUpDown.Maximum = rightMarginUpDown.Maximum = new decimal(ConstantTable.GetInt(0xFAC0));
         }
-        NativeMethods.SetNumericValue(cropTopUpDown, IntToDecimal.Convert(auxRecord.Crop.Top));
-        NativeMethods.SetNumericValue(cropBottomUpDown, IntToDecimal.Convert(auxRecord.Crop.Bottom));
-        NativeMethods.SetNumericValue(cropLeftUpDown, IntToDecimal.Convert(auxRecord.Crop.Left));
-        NativeMethods.SetNumericValue(cropRightUpDown, IntToDecimal.Convert(auxRecord.Crop.Right));
+        NativeMethods.SetNumericValue(topMarginUpDown, IntToDecimal.Convert(auxRecord.Margins.Top));
+        NativeMethods.SetNumericValue(bottomMarginUpDown, IntToDecimal.Convert(auxRecord.Margins.Bottom));
+        NativeMethods.SetNumericValue(leftMarginUpDown, IntToDecimal.Convert(auxRecord.Margins.Left));
+        NativeMethods.SetNumericValue(rightMarginUpDown, IntToDecimal.Convert(auxRecord.Margins.Right));
         // Items are rebuilt on every call so repeated refreshes do not duplicate them; selection
         // is by the same text strings, so the item text and the selection cases must stay in step.
         scalingComboBox.Items.Clear();
@@ -347,7 +354,7 @@ public partial class ConverterForm : System.Windows.Forms.Form
         scalingComboBox.Items.Add(StringTable.GetText(0xC907));
         scalingComboBox.Items.Add(StringTable.GetText(0x6B04));
         scalingComboBox.Items.Add(StringTable.GetText(0x1334F));
-        switch ((auxRecord.ScalingFlags & ConstantTable.GetInt(0xFAC4)) - ConstantTable.GetInt(0xFAC8))
+        switch ((auxRecord.Alignment & ConstantTable.GetInt(0xFAC4)) - ConstantTable.GetInt(0xFAC8))
         {
             case 0:
                 scalingComboBox.SelectedItem = StringTable.GetText(0xC907);
@@ -362,22 +369,22 @@ public partial class ConverterForm : System.Windows.Forms.Form
                 scalingComboBox.SelectedItem = StringTable.GetText(0x3EB);
                 break;
         }
-        NativeMethods.SetNumericValue(ratioUpDown, FloatToDecimal.ToDecimal((float)auxRecord.Ratio));
+        NativeMethods.SetNumericValue(customScaleUpDown, FloatToDecimal.ToDecimal((float)auxRecord.Scale));
         // The ratio is matched against open ranges rather than exact values, since it is a float;
         // anything outside all ranges selects the Other option.
-        if (auxRecord.Ratio > ConstantTable.GetFloat(0xFACC) && auxRecord.Ratio < ConstantTable.GetFloat(0xFAD0))
+        if (auxRecord.Scale > ConstantTable.GetFloat(0xFACC) && auxRecord.Scale < ConstantTable.GetFloat(0xFAD0))
         {
             ratioRadio1.Checked = (ConstantTable.GetInt(0xFAD4) != 0);
         }
-        else if (auxRecord.Ratio > ConstantTable.GetFloat(0xFAD8) && auxRecord.Ratio < ConstantTable.GetFloat(0xFADC))
+        else if (auxRecord.Scale > ConstantTable.GetFloat(0xFAD8) && auxRecord.Scale < ConstantTable.GetFloat(0xFADC))
         {
             ratioRadio2.Checked = (ConstantTable.GetInt(0xFAE0) != 0);
         }
-        else if (auxRecord.Ratio > ConstantTable.GetFloat(0xFAE4) && auxRecord.Ratio < ConstantTable.GetFloat(0xFAE8))
+        else if (auxRecord.Scale > ConstantTable.GetFloat(0xFAE4) && auxRecord.Scale < ConstantTable.GetFloat(0xFAE8))
         {
             ratioRadio3.Checked = (ConstantTable.GetInt(0xFAEC) != 0);
         }
-        else if (auxRecord.Ratio > ConstantTable.GetFloat(0xFAF0) && auxRecord.Ratio < ConstantTable.GetFloat(0xFAF4))
+        else if (auxRecord.Scale > ConstantTable.GetFloat(0xFAF0) && auxRecord.Scale < ConstantTable.GetFloat(0xFAF4))
         {
             ratioRadio4.Checked = (ConstantTable.GetInt(0xFAF8) != 0);
         }
@@ -396,6 +403,134 @@ public partial class ConverterForm : System.Windows.Forms.Form
         updateDepth = ConstantTable.GetInt(0xFB00);
         UpdateControlStates();
         SaveSettingsIfDue();
+    }
+    /// <summary>
+    /// Readies the controls HandleStateChange fills: the name and interval boxes from the main
+    /// record, the preview drawing state, and the page flags, so CollectFormData copies the
+    /// picture and crop pages back (the data page is marked by UpdateExtraOptions).
+    /// </summary>
+    private void PrepareControls()
+    {
+        nameTextBox.Text = Native.DecodeName(primaryRecord.Name);
+        intervalTextBox.Text = primaryRecord.Interval.ToString();
+        layoutFlags = (uint)ConstantTable.GetInt(64260);
+        isLocked = ConstantTable.GetInt(64264) != 0;
+        isAutoSave = ConstantTable.GetInt(64268) != 0;
+        isTraceOn = ConstantTable.GetInt(64272) != 0;
+        generalPageLoaded = ConstantTable.GetInt(64276) != 0;
+        displayPageLoaded = ConstantTable.GetInt(64280) != 0;
+        capturePageLoaded = ConstantTable.GetInt(64284) != 0;
+        advancedMode = ConstantTable.GetInt(64288) != 0;
+    }
+
+    /// <summary>
+    /// Fills the data-channel page from the data record: every field list gets the input's
+    /// field names after the placeholder, the unit lists their fixed entries, and the scales,
+    /// rows and flags their values; then the page counts as loaded.
+    /// </summary>
+    private void UpdateExtraOptions()
+    {
+        System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+        names.Add(StringTable.GetText(1505));
+        for (uint field = (uint)ConstantTable.GetInt(64292); field < (uint)ConstantTable.GetInt(64300); field += (uint)ConstantTable.GetInt(64296))
+        {
+            string fieldName = Native.Buffers.GetName(sessionHandle, field, (uint)ConstantTable.GetInt(64304));
+            if (string.IsNullOrEmpty(fieldName))
+            {
+                break;
+            }
+            names.Add(fieldName);
+        }
+        FillCodeBox(firstSourceCombo, names, secondaryRecord.Source, StringTable.GetText(1505));
+        FillCodeBox(channel1ComboBox, names, secondaryRecord.Channel1, StringTable.GetText(1505));
+        FillCodeBox(channel2ComboBox, names, secondaryRecord.Channel2, StringTable.GetText(1505));
+        FillCodeBox(channel3ComboBox, names, secondaryRecord.Channel3, StringTable.GetText(1505));
+        FillCodeBox(secondSourceCombo, names, secondaryRecord.Channel4, StringTable.GetText(1505));
+        FillCodeBox(unitCombo, names, secondaryRecord.Result, StringTable.GetText(1505));
+        FillCodeBox(thresholdSourceComboBox, names, secondaryRecord.ThresholdSource, StringTable.GetText(1505));
+        FillCodeBox(thresholdTargetComboBox, names, secondaryRecord.ThresholdTarget, StringTable.GetText(1505));
+        FillCodeBox(output1ComboBox, names, secondaryRecord.Output1, StringTable.GetText(1505));
+        FillCodeBox(output2ComboBox, names, secondaryRecord.Output2, StringTable.GetText(1505));
+        FillCodeBox(output3ComboBox, names, secondaryRecord.Output3, StringTable.GetText(1505));
+        FillCodeBox(row1TypeBox, names, secondaryRecord.Row1Type, StringTable.GetText(1505));
+        FillCodeBox(row2TypeBox, names, secondaryRecord.Row2Type, StringTable.GetText(1505));
+        FillCodeBox(row3TypeBox, names, secondaryRecord.Row3Type, StringTable.GetText(1505));
+        FillCodeBox(row4TypeBox, names, secondaryRecord.Row4Type, StringTable.GetText(1505));
+        // The trigger list has one more entry; an empty trigger with the option bit set is that
+        // entry (CollectFormData stores it that way).
+        names.Add(StringTable.GetText(86991));
+        string emptyTrigger = StringTable.GetText(1505);
+        if ((secondaryRecord.Options & (byte)ConstantTable.GetInt(64308)) != 0)
+        {
+            emptyTrigger = StringTable.GetText(86991);
+        }
+        FillCodeBox(triggerComboBox, names, secondaryRecord.Trigger, emptyTrigger);
+        System.Collections.Generic.List<string> fileTypes = new System.Collections.Generic.List<string>();
+        fileTypes.Add(StringTable.GetText(1505));
+        fileTypes.Add(StringTable.GetText(87008));
+        FillCodeBox(fileTypeBox, fileTypes, secondaryRecord.FileType, StringTable.GetText(1505));
+        ComboBox[] unitBoxes = { fromUnitBox, toUnitBox };
+        foreach (ComboBox box in unitBoxes)
+        {
+            box.Items.Clear();
+            box.Items.Add(StringTable.GetText(87062));
+            box.Items.Add(StringTable.GetText(13493));
+            box.Items.Add(StringTable.GetText(13482));
+            box.SelectedIndex = ConstantTable.GetInt(64312);
+        }
+        ComboBox[] rowUnits = { row1UnitBox, row2UnitBox, row3UnitBox, row4UnitBox };
+        uint[] unitCodes = { secondaryRecord.Row1Unit, secondaryRecord.Row2Unit, secondaryRecord.Row3Unit, secondaryRecord.Row4Unit };
+        for (int row = 0; row < rowUnits.Length; row++)
+        {
+            rowUnits[row].Items.Clear();
+            for (int code = ConstantTable.GetInt(64316); code < ConstantTable.GetInt(64324); code += ConstantTable.GetInt(64320))
+            {
+                rowUnits[row].Items.Add(GetMessageText((Native.NativeMethods.MessageCode)code));
+            }
+            rowUnits[row].SelectedItem = GetMessageText((Native.NativeMethods.MessageCode)unitCodes[row]);
+        }
+        firstCustomTextBox.Text = secondaryRecord.SourceScale.ToString();
+        secondCustomTextBox.Text = secondaryRecord.ChannelScale.ToString();
+        resultTextBox.Text = secondaryRecord.ResultScale.ToString();
+        row1Key.Text = NativeMethods.ToText(secondaryRecord.Row1Key);
+        row2Key.Text = NativeMethods.ToText(secondaryRecord.Row2Key);
+        row3Key.Text = NativeMethods.ToText(secondaryRecord.Row3Key);
+        row4Key.Text = NativeMethods.ToText(secondaryRecord.Row4Key);
+        row1ValueBox.Text = secondaryRecord.Row1Value.ToString();
+        row2ValueBox.Text = secondaryRecord.Row2Value.ToString();
+        row3ValueBox.Text = secondaryRecord.Row3Value.ToString();
+        row4ValueBox.Text = secondaryRecord.Row4Value.ToString();
+        NativeMethods.SetNumericValue(triggerLevelUpDown, ByteToDecimal.Convert(secondaryRecord.TriggerLevel));
+        NativeMethods.SetNumericValue(thresholdUpDown, FloatToDecimal.ToDecimal(secondaryRecord.Threshold));
+        NativeMethods.SetNumericValue(adjustmentUpDown, SByteToDecimal.ToDecimal(secondaryRecord.Adjustment));
+        flagCheckBox1.Checked = (secondaryRecord.Flags & (byte)ConstantTable.GetInt(64328)) != 0;
+        flagCheckBox2.Checked = (secondaryRecord.Flags & (byte)ConstantTable.GetInt(64332)) != 0;
+        flagCheckBox3.Checked = (secondaryRecord.Flags & (byte)ConstantTable.GetInt(64336)) != 0;
+        enableCheckBox.Checked = secondaryRecord.Enabled == (byte)ConstantTable.GetInt(64340);
+        UpdateRowControlStates();
+        UpdateThresholdControls(null, EventArgs.Empty);
+        advancedMode = ConstantTable.GetInt(64344) != 0;
+        capturePageLoaded = ConstantTable.GetInt(64348) != 0;
+    }
+
+    /// <summary>
+    /// Lists names in box and selects code's text; an empty code selects emptyText, a name the
+    /// input does not have is added so it still shows.
+    /// </summary>
+    private void FillCodeBox(ComboBox box, System.Collections.Generic.List<string> names, char[] code, string emptyText)
+    {
+        box.Items.Clear();
+        box.Items.AddRange(names.ToArray());
+        string text = NativeMethods.ToText(code);
+        if (text.Length == 0)
+        {
+            text = emptyText;
+        }
+        if (!box.Items.Contains(text))
+        {
+            box.Items.Add(text);
+        }
+        box.SelectedItem = text;
     }
 }
 }

@@ -213,6 +213,11 @@ namespace App {
             if (DecimalEquality.IsEqual(baseValue, 0) && DecimalEquality.IsEqual(maxLimit, 0)) {
                 Native.ProjectApi.ProjectSetUndoPoint();
             }
+            // The record is read again, so fields other panels wrote since the load are kept.
+            System.IntPtr p = Native.DispObjApi.DispObjGet(deviceId);
+            if (p != System.IntPtr.Zero) {
+                info = (Native.DispObjApi.DispObjInfo)System.Runtime.InteropServices.Marshal.PtrToStructure(p, typeof(Native.DispObjApi.DispObjInfo));
+            }
             info.Flag9 = (byte)(enableCtrlCheck.Checked ? 1 : 0);
             info.Flag10 = (byte)(enableShiftCheck.Checked ? 1 : 0);
             info.Flag11 = (byte)(enableAltCheck.Checked ? 1 : 0);

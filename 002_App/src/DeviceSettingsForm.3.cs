@@ -81,23 +81,23 @@ namespace App
             optionsGroup.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             optionsGroup.Location = new System.Drawing.Point(0, 0);
             optionsGroup.Name = "groupBox1";
-            optionsGroup.Size = new System.Drawing.Size(210, 467);
+            optionsGroup.Size = new System.Drawing.Size(292, 462);
             optionsGroup.TabIndex = 2;
             optionsGroup.TabStop = false;
             optionsGroup.Text = "^_^ Hello Robin";
             // Description1
             fourthLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            fourthLabel.Location = new System.Drawing.Point(10, 410);
+            fourthLabel.Location = new System.Drawing.Point(6, 412);
             fourthLabel.Name = "Description1";
-            fourthLabel.Size = new System.Drawing.Size(180, 55);
+            fourthLabel.Size = new System.Drawing.Size(280, 45);
             fourthLabel.TabIndex = 21;
             fourthLabel.Text = "简称RR3， 免工具下载latest版：https://downloads.example/rr3/";
             // cboKeyFrequency1
             fourthInput.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            fourthInput.Location = new System.Drawing.Point(140, 200);
+            fourthInput.Location = new System.Drawing.Point(100, 166);
             fourthInput.Minimum = new decimal(new int[] { 50, 0, 0, 0 });
             fourthInput.Name = "cboKeyFrequency1";
-            fourthInput.Size = new System.Drawing.Size(51, 22);
+            fourthInput.Size = new System.Drawing.Size(60, 22);
             fourthInput.TabIndex = 20;
             tooltip.SetToolTip(fourthInput, "-50 ~ 4");
             fourthInput.Value = new decimal(new int[] { 50, 0, 0, 0 });
@@ -107,7 +107,7 @@ namespace App
             enableCtrlCheck.CheckState = System.Windows.Forms.CheckState.Checked;
             enableCtrlCheck.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             enableCtrlCheck.ForeColor = System.Drawing.Color.Blue;
-            enableCtrlCheck.Location = new System.Drawing.Point(10, 89);
+            enableCtrlCheck.Location = new System.Drawing.Point(8, 72);
             enableCtrlCheck.Name = "chkSleep";
             enableCtrlCheck.Size = new System.Drawing.Size(53, 19);
             enableCtrlCheck.TabIndex = 19;
@@ -121,7 +121,7 @@ namespace App
             enableShiftCheck.CheckState = System.Windows.Forms.CheckState.Checked;
             enableShiftCheck.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             enableShiftCheck.ForeColor = System.Drawing.Color.Green;
-            enableShiftCheck.Location = new System.Drawing.Point(10, 52);
+            enableShiftCheck.Location = new System.Drawing.Point(8, 46);
             enableShiftCheck.Name = "chkSync";
             enableShiftCheck.Size = new System.Drawing.Size(62, 19);
             enableShiftCheck.TabIndex = 18;
@@ -135,7 +135,7 @@ namespace App
             enableAltCheck.CheckState = System.Windows.Forms.CheckState.Checked;
             enableAltCheck.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             enableAltCheck.ForeColor = System.Drawing.Color.Red;
-            enableAltCheck.Location = new System.Drawing.Point(8, 13);
+            enableAltCheck.Location = new System.Drawing.Point(8, 20);
             enableAltCheck.Name = "chkSimRun";
             enableAltCheck.Size = new System.Drawing.Size(70, 19);
             enableAltCheck.TabIndex = 17;
@@ -146,7 +146,7 @@ namespace App
             // lblSpeed
             maxLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             maxLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            maxLabel.Location = new System.Drawing.Point(100, 336);
+            maxLabel.Location = new System.Drawing.Point(170, 166);
             maxLabel.Name = "lblSpeed";
             maxLabel.Size = new System.Drawing.Size(80, 25);
             maxLabel.TabIndex = 12;
@@ -157,9 +157,9 @@ namespace App
             // lblInFocus
             maxValueLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             maxValueLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            maxValueLabel.Location = new System.Drawing.Point(218, 258);
+            maxValueLabel.Location = new System.Drawing.Point(6, 194);
             maxValueLabel.Name = "lblInFocus";
-            maxValueLabel.Size = new System.Drawing.Size(80, 25);
+            maxValueLabel.Size = new System.Drawing.Size(90, 25);
             maxValueLabel.TabIndex = 10;
             maxValueLabel.Text = "生成";
             tooltip.SetToolTip(maxValueLabel, "生成键盘");
@@ -167,7 +167,7 @@ namespace App
             // nudMaxSpeed
             maxValueInput.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             maxValueInput.Increment = new decimal(new int[] { 10, 0, 0, 0 });
-            maxValueInput.Location = new System.Drawing.Point(219, 336);
+            maxValueInput.Location = new System.Drawing.Point(100, 194);
             maxValueInput.Name = "nudMaxSpeed";
             maxValueInput.Size = new System.Drawing.Size(77, 22);
             maxValueInput.TabIndex = 9;
@@ -176,9 +176,9 @@ namespace App
             // lblRestartCM
             valueLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             valueLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            valueLabel.Location = new System.Drawing.Point(218, 215);
+            valueLabel.Location = new System.Drawing.Point(6, 166);
             valueLabel.Name = "lblRestartCM";
-            valueLabel.Size = new System.Drawing.Size(80, 25);
+            valueLabel.Size = new System.Drawing.Size(90, 25);
             valueLabel.TabIndex = 3;
             valueLabel.Text = "重启CM";
             valueLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -186,25 +186,25 @@ namespace App
             // pnlView
             detailPanel.Controls.Add(modeComboBox);
             detailPanel.Controls.Add(profileLabel);
-            detailPanel.Location = new System.Drawing.Point(39, 200);
+            detailPanel.Location = new System.Drawing.Point(146, 100);
             detailPanel.Name = "pnlView";
-            detailPanel.Size = new System.Drawing.Size(138, 110);
+            detailPanel.Size = new System.Drawing.Size(140, 60);
             detailPanel.TabIndex = 2;
             // cboView
             modeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             modeComboBox.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             modeComboBox.FormattingEnabled = true;
             modeComboBox.Items.AddRange(new object[] { "外停车视角，模拟赛车", "用户自定义视角", "外停车视角，模拟房车", "内停车视角，模拟赛车" });
-            modeComboBox.Location = new System.Drawing.Point(12, 0);
+            modeComboBox.Location = new System.Drawing.Point(0, 0);
             modeComboBox.Name = "cboView";
-            modeComboBox.Size = new System.Drawing.Size(123, 23);
+            modeComboBox.Size = new System.Drawing.Size(138, 23);
             modeComboBox.TabIndex = 19;
             tooltip.SetToolTip(modeComboBox, "模拟场景");
             modeComboBox.SelectedIndexChanged += new System.EventHandler(OnStepChanged);
             // lblView
             profileLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             profileLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            profileLabel.Location = new System.Drawing.Point(59, 26);
+            profileLabel.Location = new System.Drawing.Point(59, 30);
             profileLabel.Name = "lblView";
             profileLabel.Size = new System.Drawing.Size(20, 15);
             profileLabel.TabIndex = 3;
@@ -214,7 +214,7 @@ namespace App
             // chkManualZeroCamera
             advancedCheckBox.AutoSize = true;
             advancedCheckBox.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            advancedCheckBox.Location = new System.Drawing.Point(110, 13);
+            advancedCheckBox.Location = new System.Drawing.Point(120, 20);
             advancedCheckBox.Name = "chkManualZeroCamera";
             advancedCheckBox.Size = new System.Drawing.Size(88, 19);
             advancedCheckBox.TabIndex = 16;
@@ -227,7 +227,7 @@ namespace App
             resetButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             resetButton.ImageKey = "连接-20.png";
             resetButton.ImageList = imageCatalog;
-            resetButton.Location = new System.Drawing.Point(6, 111);
+            resetButton.Location = new System.Drawing.Point(6, 100);
             resetButton.Name = "btnUserCam";
             resetButton.Size = new System.Drawing.Size(132, 27);
             resetButton.TabIndex = 15;
@@ -245,7 +245,7 @@ namespace App
             applyButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             applyButton.ImageKey = "LT_BW.png";
             applyButton.ImageList = imageCatalog;
-            applyButton.Location = new System.Drawing.Point(6, 140);
+            applyButton.Location = new System.Drawing.Point(6, 130);
             applyButton.Name = "cmdOpenRR";
             applyButton.Size = new System.Drawing.Size(132, 27);
             applyButton.TabIndex = 14;
@@ -256,7 +256,7 @@ namespace App
             // nudShake
             secondInput.DecimalPlaces = 1;
             secondInput.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            secondInput.Location = new System.Drawing.Point(112, 291);
+            secondInput.Location = new System.Drawing.Point(100, 252);
             secondInput.Name = "nudShake";
             secondInput.Size = new System.Drawing.Size(77, 22);
             secondInput.TabIndex = 13;
@@ -265,7 +265,7 @@ namespace App
             secondInput.ValueChanged += new System.EventHandler(OnModeChanged);
             // lblShake
             secondLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            secondLabel.Location = new System.Drawing.Point(-2, 291);
+            secondLabel.Location = new System.Drawing.Point(0, 252);
             secondLabel.Name = "lblShake";
             secondLabel.Size = new System.Drawing.Size(97, 25);
             secondLabel.TabIndex = 12;
@@ -274,7 +274,7 @@ namespace App
             // nudBlinkOdds
             firstInput.DecimalPlaces = 1;
             firstInput.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            firstInput.Location = new System.Drawing.Point(112, 263);
+            firstInput.Location = new System.Drawing.Point(100, 224);
             firstInput.Name = "nudBlinkOdds";
             firstInput.Size = new System.Drawing.Size(77, 22);
             firstInput.TabIndex = 11;
@@ -283,7 +283,7 @@ namespace App
             firstInput.ValueChanged += new System.EventHandler(OnOffsetChanged);
             // lblBlinkOdds
             firstLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            firstLabel.Location = new System.Drawing.Point(-2, 263);
+            firstLabel.Location = new System.Drawing.Point(0, 224);
             firstLabel.Name = "lblBlinkOdds";
             firstLabel.Size = new System.Drawing.Size(97, 25);
             firstLabel.TabIndex = 10;
@@ -303,21 +303,21 @@ namespace App
             headerPanel.Controls.Add(applyButton2);
             headerPanel.Controls.Add(resetButton2);
             headerPanel.Controls.Add(closeButton);
-            headerPanel.Location = new System.Drawing.Point(10, 372);
+            headerPanel.Location = new System.Drawing.Point(6, 282);
             headerPanel.Name = "groupBox2";
-            headerPanel.Size = new System.Drawing.Size(191, 104);
+            headerPanel.Size = new System.Drawing.Size(280, 126);
             headerPanel.TabIndex = 8;
             // label2
             statusLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            statusLabel.Location = new System.Drawing.Point(0, 9);
+            statusLabel.Location = new System.Drawing.Point(186, 4);
             statusLabel.Name = "label2";
-            statusLabel.Size = new System.Drawing.Size(77, 37);
+            statusLabel.Size = new System.Drawing.Size(90, 44);
             statusLabel.TabIndex = 0;
             statusLabel.Text = "关镜头震动参数";
             // nudCamTurnPush
             maxSecondInput.DecimalPlaces = 1;
             maxSecondInput.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            maxSecondInput.Location = new System.Drawing.Point(98, 24);
+            maxSecondInput.Location = new System.Drawing.Point(92, 4);
             maxSecondInput.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
             maxSecondInput.Minimum = new decimal(new int[] { 2, 0, 0, 65536 });
             maxSecondInput.Name = "nudCamTurnPush";
@@ -329,7 +329,7 @@ namespace App
             // nudCamTurnRot
             maxFirstInput.DecimalPlaces = 1;
             maxFirstInput.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            maxFirstInput.Location = new System.Drawing.Point(98, 76);
+            maxFirstInput.Location = new System.Drawing.Point(92, 30);
             maxFirstInput.Maximum = new decimal(new int[] { 1, 0, 0, 0 });
             maxFirstInput.Minimum = new decimal(new int[] { 2, 0, 0, 65536 });
             maxFirstInput.Name = "nudCamTurnRot";
@@ -341,7 +341,7 @@ namespace App
             // lblDutyCamTurnPush
             retryLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             retryLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            retryLabel.Location = new System.Drawing.Point(6, 26);
+            retryLabel.Location = new System.Drawing.Point(4, 4);
             retryLabel.Name = "lblDutyCamTurnPush";
             retryLabel.Size = new System.Drawing.Size(86, 21);
             retryLabel.TabIndex = 2;
@@ -352,7 +352,7 @@ namespace App
             // lblDutyCamTurnRot
             timeoutLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             timeoutLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            timeoutLabel.Location = new System.Drawing.Point(6, 77);
+            timeoutLabel.Location = new System.Drawing.Point(4, 30);
             timeoutLabel.Name = "lblDutyCamTurnRot";
             timeoutLabel.Size = new System.Drawing.Size(86, 21);
             timeoutLabel.TabIndex = 3;
@@ -362,7 +362,7 @@ namespace App
             timeoutLabel.Click += new System.EventHandler(ResetFirstValue);
             // lblDutyCamBrkPush
             statusLabel2.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            statusLabel2.Location = new System.Drawing.Point(6, 26);
+            statusLabel2.Location = new System.Drawing.Point(4, 56);
             statusLabel2.Name = "lblDutyCamBrkPush";
             statusLabel2.Size = new System.Drawing.Size(86, 21);
             statusLabel2.TabIndex = 2;
@@ -370,7 +370,7 @@ namespace App
             statusLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // lblDutyCamBrkRot
             hintLabel.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            hintLabel.Location = new System.Drawing.Point(6, 76);
+            hintLabel.Location = new System.Drawing.Point(186, 56);
             hintLabel.Name = "lblDutyCamBrkRot";
             hintLabel.Size = new System.Drawing.Size(86, 21);
             hintLabel.TabIndex = 3;
@@ -378,7 +378,7 @@ namespace App
             hintLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // nudCamBrakePush
             stepUpDown.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            stepUpDown.Location = new System.Drawing.Point(98, 26);
+            stepUpDown.Location = new System.Drawing.Point(92, 56);
             stepUpDown.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
             stepUpDown.Minimum = new decimal(new int[] { 2, 0, 0, 0 });
             stepUpDown.Name = "nudCamBrakePush";
@@ -391,7 +391,7 @@ namespace App
             browseButton.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             browseButton.ImageKey = "arrow_down.ico";
             browseButton.ImageList = iconList;
-            browseButton.Location = new System.Drawing.Point(145, 69);
+            browseButton.Location = new System.Drawing.Point(142, 84);
             browseButton.Name = "btnBrkDown";
             browseButton.Size = new System.Drawing.Size(42, 36);
             browseButton.TabIndex = 5;
@@ -410,7 +410,7 @@ namespace App
             applyButton2.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             applyButton2.ImageKey = "back_icon.ico";
             applyButton2.ImageList = iconList;
-            applyButton2.Location = new System.Drawing.Point(33, 69);
+            applyButton2.Location = new System.Drawing.Point(4, 84);
             applyButton2.Name = "btnBrkRotCCW";
             applyButton2.Size = new System.Drawing.Size(42, 36);
             applyButton2.TabIndex = 5;
@@ -422,7 +422,7 @@ namespace App
             resetButton2.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             resetButton2.ImageKey = "forward_icon.ico";
             resetButton2.ImageList = iconList;
-            resetButton2.Location = new System.Drawing.Point(87, 69);
+            resetButton2.Location = new System.Drawing.Point(96, 84);
             resetButton2.Name = "btnBrkRotCW";
             resetButton2.Size = new System.Drawing.Size(42, 36);
             resetButton2.TabIndex = 5;
@@ -434,7 +434,7 @@ namespace App
             closeButton.Font = new System.Drawing.Font("STXihei", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             closeButton.ImageKey = "active_line.ico";
             closeButton.ImageList = iconList;
-            closeButton.Location = new System.Drawing.Point(60, 61);
+            closeButton.Location = new System.Drawing.Point(50, 84);
             closeButton.Name = "btnBrkRotHome";
             closeButton.Size = new System.Drawing.Size(42, 36);
             closeButton.TabIndex = 5;
@@ -449,7 +449,7 @@ namespace App
             // CyveVex
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            ClientSize = new System.Drawing.Size(350, 466);
+            ClientSize = new System.Drawing.Size(295, 464);
             ControlBox = false;
             Controls.Add(optionsGroup);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

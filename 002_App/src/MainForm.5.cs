@@ -294,6 +294,8 @@ namespace App
             }
 
             rl_li.ForeColor = SystemColors.ControlText;
+            // The check box shows the object's visibility, which OnItemChecked writes back.
+            rl_li.Checked = deviceInfo.Visible != 0;
 
             // Any nonzero ParentIndex indents the item, including children whose parent index was
             // out of range.

@@ -89,11 +89,26 @@ namespace App
 				Native.ErrorHandling.Report();
 				return result;
 			}
+			// The template's inputs are assigned first (when it has any); only OK applies it.
+			DialogResult answer = DialogResult.OK;
 			if (NativeMethods.SlotStore.GetCount() > 0)
 			{
-				this.ShowTemplateInputs();
+				answer = this.ShowTemplateInputs();
+			}
+			if (answer == DialogResult.OK)
+			{
+				result = Native.FileLoader.Apply();
 			}
 			Native.FileLoader.Finish();
+			if (answer != DialogResult.OK)
+			{
+				return -1;
+			}
+			if (result < 0)
+			{
+				Native.ErrorHandling.Report();
+				return result;
+			}
 			this.IsModified = true;
 			this.ReloadItems(0xFFFFFFFF);
 			this.LoadEntries(0);
@@ -230,18 +245,26 @@ namespace App
 		/// </summary>
 		public void ShowPopup(uint input)
 		{
-			this.PrepareInputWindow(input);
-			FlagStore.Component04.Show();
+			if (this.PrepareInputWindow(input))
+			{
+				FlagStore.Component04.Show();
+			}
 		}
 
 		public void ShowModal(uint input)
 		{
-			this.PrepareInputWindow(input);
-			FlagStore.Component04.Hide();
-			FlagStore.Component04.ShowDialog();
+			if (this.PrepareInputWindow(input))
+			{
+				FlagStore.Component04.Hide();
+				FlagStore.Component04.ShowDialog();
+			}
 		}
 
-		private void PrepareInputWindow(uint input)
+		/// <summary>
+		/// Loads the input into the window; false when the window closed itself because the
+		/// engine has no records for that input.
+		/// </summary>
+		private bool PrepareInputWindow(uint input)
 		{
 			if (FlagStore.Component04 == null || FlagStore.Component04.IsDisposed)
 			{
@@ -249,6 +272,26 @@ namespace App
 				this.AddOwnedForm(FlagStore.Component04);
 			}
 			FlagStore.Component04.HandleStateChange(input, this.CurrentLevel);
+			return !FlagStore.Component04.IsDisposed;
+		}
+
+		/// <summary>
+		/// Aligns the first selected input with another one (MainForm6, a dialog that closes
+		/// itself).
+		/// </summary>
+		private void OnAlignClick(object sender, EventArgs e)
+		{
+			if (this.itemList.SelectedItems.Count < 1)
+			{
+				MessageBox.Show(StringTable.GetText(107502), this.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			MainForm6 alignForm = new MainForm6(this);
+			this.AddOwnedForm(alignForm);
+			alignForm.SelectPage(Native.NativeMethods.FindByName(this.itemList.SelectedItems[0].Text));
+			alignForm.ShowDialog();
+			this.RemoveOwnedForm(alignForm);
+			alignForm.Dispose();
 		}
 
 		/// <summary>
@@ -271,11 +314,11 @@ namespace App
 		}
 
 		/// <summary>
-		/// Selects an input group (its first input) in the input list.
+		/// Adds a display object for an input group, as OpenItem does for one input.
 		/// </summary>
-		public void ShowUpgrades(uint input)
+		public void ShowUpgrades(uint group)
 		{
-			this.ReloadItems(input);
+			this.OpenItem(group);
 		}
 
 		private void RefreshSelectionIcon()
@@ -377,7 +420,6 @@ namespace App
 				return;
 			}
 			Cursor.Current = Cursors.SizeAll;
-			this.editLockCount++;
 			this.fileList.SelectedItems.Clear();
 			foreach (ListViewItem item in this.fileList.Items)
 			{
@@ -387,7 +429,6 @@ namespace App
 					break;
 				}
 			}
-			this.editLockCount--;
 		}
 
 		// ---- position and playback ----
@@ -510,7 +551,7 @@ namespace App
 			this.ShowTemplateInputs();
 		}
 
-		private void ShowTemplateInputs()
+		private DialogResult ShowTemplateInputs()
 		{
 			if (FlagStore.Component13 == null || FlagStore.Component13.IsDisposed)
 			{
@@ -518,7 +559,7 @@ namespace App
 				this.AddOwnedForm(FlagStore.Component13);
 			}
 			FlagStore.Component13.RefreshSlots();
-			FlagStore.Component13.ShowDialog();
+			return FlagStore.Component13.ShowDialog();
 		}
 
 		private void OnRenderClick(object sender, EventArgs e)

@@ -71,6 +71,7 @@ namespace App
 		private ToolStripMenuItem removeInputMenuItem;
 		private ToolStripMenuItem exportMenuItem;
 		private ToolStripMenuItem inputPropertiesMenuItem;
+		private ToolStripMenuItem alignMenuItem;
 		private ToolStripMenuItem restrictedMenu2;
 		private ToolStripMenuItem addObjectMenuItem;
 		private ToolStripMenuItem removeObjectMenuItem;
@@ -216,6 +217,7 @@ namespace App
 			this.removeInputMenuItem = new ToolStripMenuItem();
 			this.exportMenuItem = new ToolStripMenuItem();
 			this.inputPropertiesMenuItem = new ToolStripMenuItem();
+			this.alignMenuItem = new ToolStripMenuItem();
 			this.restrictedMenu2 = new ToolStripMenuItem();
 			this.addObjectMenuItem = new ToolStripMenuItem();
 			this.removeObjectMenuItem = new ToolStripMenuItem();
@@ -277,9 +279,11 @@ namespace App
 			this.exitMenuItem.Text = "Exit";
 			this.exitMenuItem.Click += new EventHandler(this.OnExitClick);
 			this.restrictedMenu1.Text = "Inputs";
-			this.restrictedMenu1.DropDownItems.AddRange(new ToolStripItem[] { this.inputPropertiesMenuItem, this.renameMenuItem, this.exportMenuItem, this.removeInputMenuItem });
+			this.restrictedMenu1.DropDownItems.AddRange(new ToolStripItem[] { this.inputPropertiesMenuItem, this.alignMenuItem, this.renameMenuItem, this.exportMenuItem, this.removeInputMenuItem });
 			this.inputPropertiesMenuItem.Text = "Properties...";
 			this.inputPropertiesMenuItem.Click += new EventHandler(this.HandleRefreshClick);
+			this.alignMenuItem.Text = "Align...";
+			this.alignMenuItem.Click += new EventHandler(this.OnAlignClick);
 			this.renameMenuItem.Text = "Rename";
 			this.renameMenuItem.Click += new EventHandler(this.HandleRenameClick);
 			this.exportMenuItem.Text = "Export...";
@@ -292,9 +296,9 @@ namespace App
 			this.addObjectMenuItem.Click += new EventHandler(this.OnBrowseClicked);
 			this.objectPropertiesMenuItem.Text = "Properties...";
 			this.objectPropertiesMenuItem.Click += new EventHandler(this.ShowPreviewWindow);
-			this.writeMenuItem.Text = "Move up";
+			this.writeMenuItem.Text = "Move to top";
 			this.writeMenuItem.Click += new EventHandler(this.OnWriteMenuClick);
-			this.clearMenuItem.Text = "Move down";
+			this.clearMenuItem.Text = "Move to bottom";
 			this.clearMenuItem.Click += new EventHandler(this.OnClearMenuClick);
 			this.removeObjectMenuItem.Text = "Remove";
 			this.removeObjectMenuItem.Click += new EventHandler(this.CopySelectedItems);
@@ -600,6 +604,13 @@ namespace App
 			this.FormClosing += new FormClosingEventHandler(this.OnFormClosing);
 			this.DragEnter += new DragEventHandler(this.OnDragEnter);
 			this.DragDrop += new DragEventHandler(this.OnDragDrop);
+			// Files dropped on the lists or the preview are handled like those dropped on the form.
+			foreach (Control dropTarget in new Control[] { this.imageBox, this.itemList, this.fileList })
+			{
+				dropTarget.AllowDrop = true;
+				dropTarget.DragEnter += new DragEventHandler(this.OnDragEnter);
+				dropTarget.DragDrop += new DragEventHandler(this.OnDragDrop);
+			}
 			this.imageGroup.ResumeLayout(false);
 			((ISupportInitialize)this.imageBox).EndInit();
 			((ISupportInitialize)this.levelTrack).EndInit();

@@ -965,11 +965,11 @@ namespace App
             }
             catch (System.Resources.MissingManifestResourceException)
             {
-                // No resources ship with the form: blank images keep the five keys below valid.
-                for (int i = 0; i < 5; i++)
-                {
-                    this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
-                }
+            }
+            // No resources ship with the form: blank images keep the five keys below valid.
+            for (int i = this.imageList1.Images.Count; i < 5; i++)
+            {
+                this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             }
             this.imageList1.TransparentColor = System.Drawing.Color.White;
             this.imageList1.Images.SetKeyName(ConstantTable.GetInt(12108), StringTable.GetText(19740));

@@ -118,12 +118,12 @@ public partial class MainForm4 : Form {
   }
 
   /// <summary>
-  /// Size is the number of colours the style uses: only those swatches are shown.
+  /// Size is the number of colours the style uses (at least one): only those swatches are shown.
   /// </summary>
   private void UpdateFieldVisibility() {
     PictureBox[] boxes = ColorBoxes();
     for (int i = 0; i < boxes.Length; i++) {
-      boxes[i].Visible = i < settings.Size;
+      boxes[i].Visible = i < Math.Max(1, (int)settings.Size);
     }
   }
 

@@ -159,12 +159,6 @@ namespace App
 					set { Kind = value; }
 				}
 
-				public ushort Index
-				{
-					get { return CurrentRecord; }
-					set { CurrentRecord = value; }
-				}
-
 				public float RateLimit
 				{
 					get { return MaxRate; }
@@ -319,9 +313,7 @@ namespace App
 			}
 
 			/// <summary>
-			/// Picture adjustments of an input (InputGetAdjust), layout of InputAdjustInfo. The load
-			/// code of the source dialog reads other names than its save code writes; those are
-			/// properties over the same fields.
+			/// Picture adjustments of an input (InputGetAdjust), layout of InputAdjustInfo.
 			/// </summary>
 			[StructLayout(LayoutKind.Sequential, CharSet=CharSet.Unicode, Pack=8)]
 			public struct RecordStatus
@@ -371,108 +363,6 @@ namespace App
 				public uint KeyColor;
 
 				public uint Value2;
-
-				public byte Layout
-				{
-					get { return Mode; }
-					set { Mode = value; }
-				}
-
-				public byte BackgroundMode
-				{
-					get { return Mirror; }
-					set { Mirror = value; }
-				}
-
-				public byte ScalingFlags
-				{
-					get { return Alignment; }
-					set { Alignment = value; }
-				}
-
-				public Rect Crop
-				{
-					get { return Margins; }
-					set { Margins = value; }
-				}
-
-				public float Ratio
-				{
-					get { return Scale; }
-					set { Scale = value; }
-				}
-
-				public byte BackgroundRed
-				{
-					get { return ColorR; }
-					set { ColorR = value; }
-				}
-
-				public byte BackgroundGreen
-				{
-					get { return ColorG; }
-					set { ColorG = value; }
-				}
-
-				public byte BackgroundBlue
-				{
-					get { return ColorB; }
-					set { ColorB = value; }
-				}
-
-				public byte Quality
-				{
-					get { return Gain; }
-					set { Gain = value; }
-				}
-
-				public byte Adjustment1
-				{
-					get { return Brightness; }
-					set { Brightness = value; }
-				}
-
-				public byte Adjustment2
-				{
-					get { return Contrast; }
-					set { Contrast = value; }
-				}
-
-				public byte Adjustment3
-				{
-					get { return Saturation; }
-					set { Saturation = value; }
-				}
-
-				public short Adjustment4
-				{
-					get { return Offset; }
-					set { Offset = value; }
-				}
-
-				public byte Adjustment5
-				{
-					get { return Sharpness; }
-					set { Sharpness = value; }
-				}
-
-				public byte HorizontalOffset
-				{
-					get { return BorderWidth; }
-					set { BorderWidth = value; }
-				}
-
-				public byte VerticalOffset
-				{
-					get { return Padding; }
-					set { Padding = value; }
-				}
-
-				public uint BorderValue
-				{
-					get { return KeyColor; }
-					set { KeyColor = value; }
-				}
 			}
 		}
 	}

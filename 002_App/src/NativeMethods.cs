@@ -40,11 +40,6 @@ namespace App
 			Native.SetNumericValue(control, value);
 		}
 
-		public static string BytesToString(byte[] bytes)
-		{
-			return Native.BytesToString(bytes);
-		}
-
 		public static string ToText(char[] chars)
 		{
 			return Native.CharsToString(chars);

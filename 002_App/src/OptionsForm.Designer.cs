@@ -327,11 +327,11 @@ namespace App
             this.infoIcon.Click += new System.EventHandler(this.OnPickFourthColorClicked);
             this.indexLabel.Location = new System.Drawing.Point(170, 426);
             this.indexLabel.Name = "indexLabel";
-            this.indexLabel.Size = new System.Drawing.Size(80, 20);
+            this.indexLabel.Size = new System.Drawing.Size(50, 20);
             this.indexLabel.TabIndex = 33;
-            this.indexLabel.Text = "Border width";
+            this.indexLabel.Text = "Width";
             this.indexLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.indexUpDown.Location = new System.Drawing.Point(256, 424);
+            this.indexUpDown.Location = new System.Drawing.Point(226, 424);
             this.indexUpDown.Name = "indexUpDown";
             this.indexUpDown.Size = new System.Drawing.Size(60, 20);
             this.indexUpDown.TabIndex = 34;

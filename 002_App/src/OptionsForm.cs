@@ -167,7 +167,7 @@ namespace App
             // Data fields of the object's input, after the "none" entry (as in OptionsForm2).
             profileBox.Items.Clear();
             profileBox.Items.Add(StringTable.GetText(1505));
-            if ((int)probe.Id != -1)
+            if ((int)probe.Id != 255)
             {
                 for (uint field = 0; field < 256; field++)
                 {

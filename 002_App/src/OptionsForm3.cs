@@ -419,7 +419,7 @@ namespace App {
             Native.DeviceSession.Synchronize();
             this.mainForm.IsModified = (ConstantTable.GetInt(49412) != 0);
             Native.WriteString(this.nameTextBox.Text, ref this.settings.Name);
-            int format = ConstantTable.GetInt(49416);
+            int format = (this.settings.FormatFlags & ConstantTable.GetInt(49416));
             int units = ConstantTable.GetInt(49420);
             if (this.unitRadioButton2.Checked) {
                 units = ConstantTable.GetInt(49424);
@@ -464,7 +464,7 @@ namespace App {
             if ((((int)(Native.ColorPicker.ShowDialog())) == ConstantTable.GetInt(49448))) {
                 this.backColorBox.BackColor = Native.ColorPicker.Color;
                 this.backColorBox.Refresh();
-                this.settings.BackColor = ((uint)(this.backColorBox.BackColor.ToArgb()));
+                this.settings.BackColor = ((uint)(this.backColorBox.BackColor.ToArgb() & 0x00FFFFFF));
                 this.SaveSettings();
             }
         }

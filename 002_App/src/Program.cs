@@ -60,12 +60,12 @@ namespace App
         comboBox.Items.Add("[force]");
       }
       if ((int)carType != ConstantTable.GetInt(28824)) {
-        // This loop runs exactly once: i starts at 0x180, and 0x180 + 0x60 = 0x1E0 already fails
-        // the test.
-        for (uint i = 0x180; i < 0x1E0; i += 0x60) {
-          String carId = Native.Buffers.ReadString(carType, i, 0x20);
-          // A read shorter than 32 bytes ends the list, and whatever it returned is not added.
-          if (Native.ErrorHandling.GetLastReadSize() < 32) {
+        // One entry per data field of the input, up to 256.
+        for (uint i = 0; i < 0x100; i++) {
+          String carId = Native.Buffers.ReadString(carType, i, 0);
+          // A failed read (negative code: past the last field) ends the list, and whatever it
+          // returned is not added.
+          if (Native.ErrorHandling.GetLastReadSize() < 0) {
             break;
           }
           if (carId != null && carId.Length > 0) {
@@ -671,7 +671,7 @@ namespace App
       // 
       this.comboCarId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.comboCarId.FormattingEnabled = true;
-      this.comboCarId.Location = new System.Drawing.Point(121, 9);
+      this.comboCarId.Location = new System.Drawing.Point(150, 9);
       this.comboCarId.Name = "comboCarId";
       this.comboCarId.Size = new System.Drawing.Size(130, 21);
       this.comboCarId.TabIndex = 1;
@@ -682,7 +682,7 @@ namespace App
       // 
       this.labelCarId.Location = new System.Drawing.Point(3, 12);
       this.labelCarId.Name = "labelCarId";
-      this.labelCarId.Size = new System.Drawing.Size(113, 18);
+      this.labelCarId.Size = new System.Drawing.Size(143, 18);
       this.labelCarId.TabIndex = 0;
       this.labelCarId.Text = "Car ID:";
       this.labelCarId.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -690,10 +690,11 @@ namespace App
       // checkAuxClock
       // 
       this.checkAuxClock.AutoSize = true;
-      this.checkAuxClock.Location = new System.Drawing.Point(12, 101);
+      this.checkAuxClock.Location = new System.Drawing.Point(12, 96);
       this.checkAuxClock.Name = "checkAuxClock";
       this.checkAuxClock.Size = new System.Drawing.Size(83, 17);
       this.checkAuxClock.TabIndex = 6;
+      this.checkAuxClock.Text = "Aux Clock:";
       this.toolTip.SetToolTip(this.checkAuxClock, "Example (F90SH): 61");
       this.checkAuxClock.UseVisualStyleBackColor = true;
       this.checkAuxClock.CheckedChanged += new System.EventHandler(this.checkAuxClock_CheckedChanged);
@@ -701,10 +702,11 @@ namespace App
       // checkGasTank
       // 
       this.checkGasTank.AutoSize = true;
-      this.checkGasTank.Location = new System.Drawing.Point(12, 74);
+      this.checkGasTank.Location = new System.Drawing.Point(12, 68);
       this.checkGasTank.Name = "checkGasTank";
       this.checkGasTank.Size = new System.Drawing.Size(77, 17);
       this.checkGasTank.TabIndex = 3;
+      this.checkGasTank.Text = "Gas Tank:";
       this.toolTip.SetToolTip(this.checkGasTank, "Example (F0C59): 55");
       this.checkGasTank.UseVisualStyleBackColor = true;
       this.checkGasTank.CheckedChanged += new System.EventHandler(this.checkGasTank_CheckedChanged);
@@ -712,7 +714,7 @@ namespace App
       // labelPercent
       // 
       this.labelPercent.AutoSize = true;
-      this.labelPercent.Location = new System.Drawing.Point(98, 126);
+      this.labelPercent.Location = new System.Drawing.Point(212, 96);
       this.labelPercent.Name = "labelPercent";
       this.labelPercent.Size = new System.Drawing.Size(17, 13);
       this.labelPercent.TabIndex = 10;
@@ -721,7 +723,7 @@ namespace App
       // numericAuxClock
       // 
       this.numericAuxClock.DecimalPlaces = 1;
-      this.numericAuxClock.Location = new System.Drawing.Point(36, 125);
+      this.numericAuxClock.Location = new System.Drawing.Point(150, 94);
       this.numericAuxClock.Maximum = new decimal(new int[] {
             99,
             0,
@@ -741,7 +743,7 @@ namespace App
       // numericGasTank
       // 
       this.numericGasTank.DecimalPlaces = 1;
-      this.numericGasTank.Location = new System.Drawing.Point(36, 72);
+      this.numericGasTank.Location = new System.Drawing.Point(150, 66);
       this.numericGasTank.Maximum = new decimal(new int[] {
             99,
             0,
@@ -760,9 +762,9 @@ namespace App
       // 
       // labelBonnetRedline
       // 
-      this.labelBonnetRedline.Location = new System.Drawing.Point(7, 279);
+      this.labelBonnetRedline.Location = new System.Drawing.Point(3, 330);
       this.labelBonnetRedline.Name = "labelBonnetRedline";
-      this.labelBonnetRedline.Size = new System.Drawing.Size(109, 18);
+      this.labelBonnetRedline.Size = new System.Drawing.Size(143, 18);
       this.labelBonnetRedline.TabIndex = 20;
       this.labelBonnetRedline.Text = "Bonnet Red Line:";
       this.labelBonnetRedline.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -772,7 +774,7 @@ namespace App
       this.pictureStickerTextColor.BackColor = System.Drawing.Color.White;
       this.pictureStickerTextColor.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.pictureStickerTextColor.Cursor = System.Windows.Forms.Cursors.Hand;
-      this.pictureStickerTextColor.Location = new System.Drawing.Point(257, 94);
+      this.pictureStickerTextColor.Location = new System.Drawing.Point(150, 156);
       this.pictureStickerTextColor.Name = "pictureStickerTextColor";
       this.pictureStickerTextColor.Size = new System.Drawing.Size(30, 30);
       this.pictureStickerTextColor.TabIndex = 16;
@@ -782,9 +784,9 @@ namespace App
       // 
       // labelStickerText
       // 
-      this.labelStickerText.Location = new System.Drawing.Point(123, 98);
+      this.labelStickerText.Location = new System.Drawing.Point(12, 162);
       this.labelStickerText.Name = "labelStickerText";
-      this.labelStickerText.Size = new System.Drawing.Size(128, 17);
+      this.labelStickerText.Size = new System.Drawing.Size(134, 17);
       this.labelStickerText.TabIndex = 15;
       this.labelStickerText.Text = "Start-up Sticker Text";
       this.labelStickerText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -794,7 +796,7 @@ namespace App
       this.pictureGaugeColor.BackColor = System.Drawing.Color.White;
       this.pictureGaugeColor.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.pictureGaugeColor.Cursor = System.Windows.Forms.Cursors.Hand;
-      this.pictureGaugeColor.Location = new System.Drawing.Point(257, 183);
+      this.pictureGaugeColor.Location = new System.Drawing.Point(150, 224);
       this.pictureGaugeColor.Name = "pictureGaugeColor";
       this.pictureGaugeColor.Size = new System.Drawing.Size(30, 30);
       this.pictureGaugeColor.TabIndex = 24;
@@ -805,7 +807,7 @@ namespace App
       // checkGaugeColor
       // 
       this.checkGaugeColor.AutoSize = true;
-      this.checkGaugeColor.Location = new System.Drawing.Point(15, 183);
+      this.checkGaugeColor.Location = new System.Drawing.Point(12, 230);
       this.checkGaugeColor.Name = "checkGaugeColor";
       this.checkGaugeColor.Size = new System.Drawing.Size(101, 17);
       this.checkGaugeColor.TabIndex = 22;
@@ -819,7 +821,7 @@ namespace App
       this.pictureStickerColor.BackColor = System.Drawing.Color.White;
       this.pictureStickerColor.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.pictureStickerColor.Cursor = System.Windows.Forms.Cursors.Hand;
-      this.pictureStickerColor.Location = new System.Drawing.Point(123, 180);
+      this.pictureStickerColor.Location = new System.Drawing.Point(150, 190);
       this.pictureStickerColor.Name = "pictureStickerColor";
       this.pictureStickerColor.Size = new System.Drawing.Size(30, 30);
       this.pictureStickerColor.TabIndex = 21;
@@ -830,7 +832,7 @@ namespace App
       // checkStickerColor
       // 
       this.checkStickerColor.AutoSize = true;
-      this.checkStickerColor.Location = new System.Drawing.Point(9, 160);
+      this.checkStickerColor.Location = new System.Drawing.Point(12, 196);
       this.checkStickerColor.Name = "checkStickerColor";
       this.checkStickerColor.Size = new System.Drawing.Size(107, 17);
       this.checkStickerColor.TabIndex = 17;
@@ -843,7 +845,7 @@ namespace App
       // 
       this.checkCustomData.AutoSize = true;
       this.checkCustomData.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.checkCustomData.Location = new System.Drawing.Point(22, 440);
+      this.checkCustomData.Location = new System.Drawing.Point(12, 480);
       this.checkCustomData.Name = "checkCustomData";
       this.checkCustomData.Size = new System.Drawing.Size(94, 17);
       this.checkCustomData.TabIndex = 42;
@@ -855,7 +857,7 @@ namespace App
       // numericRedline
       // 
       this.numericRedline.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.numericRedline.Location = new System.Drawing.Point(123, 239);
+      this.numericRedline.Location = new System.Drawing.Point(188, 297);
       this.numericRedline.Maximum = new decimal(new int[] {
             16000,
             0,
@@ -882,7 +884,7 @@ namespace App
       this.pictureMidnightColor.BackColor = System.Drawing.Color.White;
       this.pictureMidnightColor.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.pictureMidnightColor.Cursor = System.Windows.Forms.Cursors.Hand;
-      this.pictureMidnightColor.Location = new System.Drawing.Point(223, 235);
+      this.pictureMidnightColor.Location = new System.Drawing.Point(150, 292);
       this.pictureMidnightColor.Name = "pictureMidnightColor";
       this.pictureMidnightColor.Size = new System.Drawing.Size(30, 30);
       this.pictureMidnightColor.TabIndex = 30;
@@ -893,7 +895,7 @@ namespace App
       // checkMidnightColor
       // 
       this.checkMidnightColor.AutoSize = true;
-      this.checkMidnightColor.Location = new System.Drawing.Point(9, 238);
+      this.checkMidnightColor.Location = new System.Drawing.Point(12, 298);
       this.checkMidnightColor.Name = "checkMidnightColor";
       this.checkMidnightColor.Size = new System.Drawing.Size(130, 17);
       this.checkMidnightColor.TabIndex = 32;
@@ -905,7 +907,7 @@ namespace App
       // checkDisableBootup
       // 
       this.checkDisableBootup.AutoSize = true;
-      this.checkDisableBootup.Location = new System.Drawing.Point(12, 388);
+      this.checkDisableBootup.Location = new System.Drawing.Point(12, 436);
       this.checkDisableBootup.Name = "checkDisableBootup";
       this.checkDisableBootup.Size = new System.Drawing.Size(104, 17);
       this.checkDisableBootup.TabIndex = 40;
@@ -917,7 +919,7 @@ namespace App
       // checkDisableIntro
       // 
       this.checkDisableIntro.AutoSize = true;
-      this.checkDisableIntro.Location = new System.Drawing.Point(12, 371);
+      this.checkDisableIntro.Location = new System.Drawing.Point(12, 414);
       this.checkDisableIntro.Name = "checkDisableIntro";
       this.checkDisableIntro.Size = new System.Drawing.Size(98, 17);
       this.checkDisableIntro.TabIndex = 39;
@@ -929,7 +931,7 @@ namespace App
       // numericAnimationRedline
       // 
       this.numericAnimationRedline.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.numericAnimationRedline.Location = new System.Drawing.Point(123, 277);
+      this.numericAnimationRedline.Location = new System.Drawing.Point(150, 328);
       this.numericAnimationRedline.Maximum = new decimal(new int[] {
             16000,
             0,
@@ -956,7 +958,7 @@ namespace App
       this.pictureFreqVolume.BackColor = System.Drawing.Color.White;
       this.pictureFreqVolume.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.pictureFreqVolume.Cursor = System.Windows.Forms.Cursors.Hand;
-      this.pictureFreqVolume.Location = new System.Drawing.Point(123, 107);
+      this.pictureFreqVolume.Location = new System.Drawing.Point(150, 122);
       this.pictureFreqVolume.Name = "pictureFreqVolume";
       this.pictureFreqVolume.Size = new System.Drawing.Size(30, 30);
       this.pictureFreqVolume.TabIndex = 18;
@@ -967,7 +969,7 @@ namespace App
       // checkFreqVolume
       // 
       this.checkFreqVolume.AutoSize = true;
-      this.checkFreqVolume.Location = new System.Drawing.Point(8, 111);
+      this.checkFreqVolume.Location = new System.Drawing.Point(12, 128);
       this.checkFreqVolume.Name = "checkFreqVolume";
       this.checkFreqVolume.Size = new System.Drawing.Size(108, 17);
       this.checkFreqVolume.TabIndex = 17;
@@ -978,7 +980,7 @@ namespace App
       // 
       // textShortCode
       // 
-      this.textShortCode.Location = new System.Drawing.Point(122, 45);
+      this.textShortCode.Location = new System.Drawing.Point(150, 38);
       this.textShortCode.MaxLength = 4;
       this.textShortCode.Name = "textShortCode";
       this.textShortCode.Size = new System.Drawing.Size(129, 20);
@@ -990,7 +992,7 @@ namespace App
       // 
       // numericGaugePosition
       // 
-      this.numericGaugePosition.Location = new System.Drawing.Point(122, 180);
+      this.numericGaugePosition.Location = new System.Drawing.Point(188, 229);
       this.numericGaugePosition.Maximum = new decimal(new int[] {
             1197,
             0,
@@ -1014,7 +1016,7 @@ namespace App
       // 
       // numericFeatures
       // 
-      this.numericFeatures.Location = new System.Drawing.Point(123, 355);
+      this.numericFeatures.Location = new System.Drawing.Point(150, 384);
       this.numericFeatures.Maximum = new decimal(new int[] {
             127,
             0,
@@ -1039,7 +1041,7 @@ namespace App
       // checkStartupSticker
       // 
       this.checkStartupSticker.AutoSize = true;
-      this.checkStartupSticker.Location = new System.Drawing.Point(12, 422);
+      this.checkStartupSticker.Location = new System.Drawing.Point(12, 458);
       this.checkStartupSticker.Name = "checkStartupSticker";
       this.checkStartupSticker.Size = new System.Drawing.Size(156, 17);
       this.checkStartupSticker.TabIndex = 41;
@@ -1051,7 +1053,7 @@ namespace App
       // checkSpeedometer
       // 
       this.checkSpeedometer.AutoSize = true;
-      this.checkSpeedometer.Location = new System.Drawing.Point(12, 54);
+      this.checkSpeedometer.Location = new System.Drawing.Point(12, 40);
       this.checkSpeedometer.Name = "checkSpeedometer";
       this.checkSpeedometer.Size = new System.Drawing.Size(88, 17);
       this.checkSpeedometer.TabIndex = 2;
@@ -1065,7 +1067,7 @@ namespace App
       this.pictureHighlightColor.BackColor = System.Drawing.Color.White;
       this.pictureHighlightColor.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.pictureHighlightColor.Cursor = System.Windows.Forms.Cursors.Hand;
-      this.pictureHighlightColor.Location = new System.Drawing.Point(257, 241);
+      this.pictureHighlightColor.Location = new System.Drawing.Point(150, 258);
       this.pictureHighlightColor.Name = "pictureHighlightColor";
       this.pictureHighlightColor.Size = new System.Drawing.Size(30, 30);
       this.pictureHighlightColor.TabIndex = 27;
@@ -1076,10 +1078,11 @@ namespace App
       // checkHighlightColor
       // 
       this.checkHighlightColor.AutoSize = true;
-      this.checkHighlightColor.Location = new System.Drawing.Point(15, 243);
+      this.checkHighlightColor.Location = new System.Drawing.Point(12, 264);
       this.checkHighlightColor.Name = "checkHighlightColor";
       this.checkHighlightColor.Size = new System.Drawing.Size(104, 17);
       this.checkHighlightColor.TabIndex = 26;
+      this.checkHighlightColor.Text = "Highlight Color:";
       this.toolTip.SetToolTip(this.checkHighlightColor, "Example (DAB): C0000081 (alpha)");
       this.checkHighlightColor.UseVisualStyleBackColor = true;
       this.checkHighlightColor.CheckedChanged += new System.EventHandler(this.checkHighlightColor_CheckedChanged);
@@ -1088,7 +1091,7 @@ namespace App
       // 
       this.comboLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.comboLanguage.FormattingEnabled = true;
-      this.comboLanguage.Location = new System.Drawing.Point(257, 98);
+      this.comboLanguage.Location = new System.Drawing.Point(150, 354);
       this.comboLanguage.Name = "comboLanguage";
       this.comboLanguage.Size = new System.Drawing.Size(108, 21);
       this.comboLanguage.TabIndex = 50;
@@ -1097,9 +1100,9 @@ namespace App
       // 
       // labelLanguage
       // 
-      this.labelLanguage.Location = new System.Drawing.Point(163, 100);
+      this.labelLanguage.Location = new System.Drawing.Point(3, 358);
       this.labelLanguage.Name = "labelLanguage";
-      this.labelLanguage.Size = new System.Drawing.Size(91, 17);
+      this.labelLanguage.Size = new System.Drawing.Size(143, 17);
       this.labelLanguage.TabIndex = 51;
       this.labelLanguage.Text = "Language:";
       this.labelLanguage.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1108,7 +1111,7 @@ namespace App
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.ClientSize = new System.Drawing.Size(295, 509);
+      this.ClientSize = new System.Drawing.Size(295, 550);
       this.ControlBox = false;
       this.Controls.Add(this.checkHighlightColor);
       this.Controls.Add(this.pictureHighlightColor);
@@ -1148,7 +1151,7 @@ namespace App
       this.Name = "Win";
       this.ShowIcon = false;
       this.ShowInTaskbar = false;
-      this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+      this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
       this.Text = "~ ~ ~ Form ~ ~ ~";
       this.Load += new System.EventHandler(this.PageSettingsForm_Load);
       ((System.ComponentModel.ISupportInitialize)(this.numericAuxClock)).EndInit();

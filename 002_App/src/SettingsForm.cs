@@ -176,7 +176,7 @@ namespace App
             // values are loaded return early instead of calling SaveSettings with half-loaded
             // settings.
             mSuppressEvents = ConstantTable.GetInt(10404) != 0;
-            uint device_type = mDeviceInfo.Id;
+            uint device_type = mDeviceInfo.SourceId;
 
             mComboBoxChoice.Items.Clear();
 
@@ -390,7 +390,7 @@ namespace App
             {
                 // The lookup compares the name as stored in the settings, not the text currently
                 // shown in the combo box.
-                uint result = Native.Buffers.LookupName(mDeviceInfo.Id,
+                uint result = Native.Buffers.LookupName(mDeviceInfo.SourceId,
                     Native.CharsToString(mDeviceSettings.DeviceName));
 
                 if ((int)result == ConstantTable.GetInt(10600))

@@ -152,7 +152,7 @@ namespace App
 			flagCheck.CheckedChanged += new EventHandler(value_Changed);
 			AutoScaleDimensions = new SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
-			ClientSize = new Size(295, 102);
+			ClientSize = new Size(295, 122);
 			ControlBox = false;
 			Controls.Add(titleLabel);
 			Controls.Add(titleBox);
@@ -167,7 +167,7 @@ namespace App
 			ShowIcon = false;
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.Manual;
-			Text = "";
+			Text = "Settings";
 			((System.ComponentModel.ISupportInitialize)(valueInput)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(colorBox)).EndInit();
 			ResumeLayout(false);

@@ -33,7 +33,6 @@ namespace App
 			this.ControlBox = false;
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterScreen;
-			this.TopMost = true;
 			this.ResumeLayout(false);
 		}
 

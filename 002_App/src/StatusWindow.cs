@@ -56,6 +56,12 @@ namespace App
 				return;
 			}
 			Native.ProjectApi.ProjectSetUndoPoint();
+			// The record is read again, so fields other panels wrote since the load are kept.
+			IntPtr p = Native.DispObjApi.DispObjGet(objectId);
+			if (p != IntPtr.Zero)
+			{
+				info = (Native.DispObjApi.DispObjInfo)Marshal.PtrToStructure(p, typeof(Native.DispObjApi.DispObjInfo));
+			}
 			Native.WriteChars(textBox.Text, ref info.Label);
 			info.Amount1 = (float)amountInput.Value;
 			info.Flag8 = (byte)(flagCheck.Checked ? 1 : 0);
@@ -125,7 +131,7 @@ namespace App
 			flagCheck.CheckedChanged += new EventHandler(value_Changed);
 			AutoScaleDimensions = new SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
-			ClientSize = new Size(295, 66);
+			ClientSize = new Size(295, 84);
 			ControlBox = false;
 			Controls.Add(textLabel);
 			Controls.Add(textBox);
@@ -138,7 +144,7 @@ namespace App
 			ShowIcon = false;
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.Manual;
-			Text = "";
+			Text = "Status";
 			((System.ComponentModel.ISupportInitialize)(amountInput)).EndInit();
 			ResumeLayout(false);
 			PerformLayout();

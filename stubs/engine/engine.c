@@ -43,6 +43,7 @@ typedef uint16_t wchar;
 #define INFO_NAME   0
 #define INFO_TYPE   280
 #define INFO_INPUT  282
+#define INFO_VISIBLE 283
 #define INFO_PARAMSIZE 328
 #define INFO_PARAM  336
 
@@ -398,9 +399,10 @@ int GetAppUpdateAvailable(uint32_t options)
 	return 0;
 }
 
+/* A build id leads with the build's year, which the program reads as a settings version. */
 wchar *GetAppBuildID(void)
 {
-	return wdupfromutf8("stand-in");
+	return wdupfromutf8("20260101");
 }
 
 /* AppEdition: 1 = Basic. */
@@ -449,19 +451,9 @@ void MessageDisplayLast(void)
 	}
 }
 
-int MessageSetCode(int code)
-{
-	return set_code(code);
-}
-
 int MessageGetLastCode(void)
 {
 	return last_code;
-}
-
-wchar *MessageGetLastText(void)
-{
-	return wdup(last_text);
 }
 
 wchar *MessageGetText(int code)
@@ -898,6 +890,7 @@ uint32_t DispObjAdd(uint32_t type, uint32_t input)
 	o->type = type;
 	o->info[INFO_TYPE] = (uint8_t)type;
 	o->info[INFO_INPUT] = (uint8_t)input;
+	o->info[INFO_VISIBLE] = 1;
 	snprintf(name, sizeof(name), "Object %u", state.object_count);
 	wfromutf8(wname, name, 32);
 	rec_put(object_name(o), wname, NAME_LEN);
@@ -1255,6 +1248,11 @@ int OutputHandlerCreate(const wchar *path, uint32_t format, uint32_t resolutionX
 	(void)quality; (void)audioFormat; (void)audioRate; (void)channels; (void)flags;
 	if (write_standin_file(path, "render output") != MSG_OK)
 		return last_code;
+	/* An empty range means the whole project. */
+	if (end <= start) {
+		start = 0;
+		end = state.length;
+	}
 	output_time = start;
 	output_end = end > start ? end : start;
 	output_step = (output_end - start) / 50.0f;
@@ -1504,7 +1502,16 @@ wchar *TimeSecondsToString(float seconds)
 	return wdupfromutf8(buf);
 }
 
-/* ---------- template import: UTF-8 text, one line "slot=<name>,<type>" per input it needs ---------- */
+/*
+ * ---------- template import ----------
+ * A template is UTF-8 text: one line "slot=<name>,<type>" per input it needs (type as
+ * InputGetType gives it), and one line "object=<type>,<slot>,<name>" per display object it
+ * makes, bound to the input chosen for that slot. Other lines are ignored.
+ */
+static uint32_t tpl_object_count;
+static uint32_t tpl_object_types[MAX_OBJECTS];
+static uint32_t tpl_object_slots[MAX_OBJECTS];
+static wchar tpl_object_names[MAX_OBJECTS][NAME_LEN];
 
 int TemplateImportLoad(const wchar *path, uint32_t options, uint32_t flags)
 {
@@ -1513,13 +1520,23 @@ int TemplateImportLoad(const wchar *path, uint32_t options, uint32_t flags)
 	(void)options;
 	(void)flags;
 	slot_count = 0;
+	tpl_object_count = 0;
 	f = wopen(path, "rb");
 	if (f == NULL)
 		return set_code(MSG_NOFILE);
-	while (fgets(line, sizeof(line), f) != NULL && slot_count < MAX_SLOTS) {
+	while (fgets(line, sizeof(line), f) != NULL) {
 		char *comma;
 		line[strcspn(line, "\r\n")] = 0;
-		if (strncmp(line, "slot=", 5) != 0)
+		if (strncmp(line, "object=", 7) == 0 && tpl_object_count < MAX_OBJECTS) {
+			char *end;
+			tpl_object_types[tpl_object_count] = (uint32_t)strtoul(line + 7, &end, 10);
+			tpl_object_slots[tpl_object_count] = *end == ',' ? (uint32_t)strtoul(end + 1, &end, 10) : NONE;
+			comma = *end == ',' ? end + 1 : end + strlen(end);
+			wfromutf8(tpl_object_names[tpl_object_count], comma, NAME_LEN);
+			tpl_object_count++;
+			continue;
+		}
+		if (strncmp(line, "slot=", 5) != 0 || slot_count >= MAX_SLOTS)
 			continue;
 		comma = strrchr(line + 5, ',');
 		slot_types[slot_count] = 0;
@@ -1535,9 +1552,25 @@ int TemplateImportLoad(const wchar *path, uint32_t options, uint32_t flags)
 	return ok();
 }
 
+/* Makes the template's display objects, each bound to the input chosen for its slot. */
+int TemplateImportApply(void)
+{
+	uint32_t i;
+	for (i = 0; i < tpl_object_count; i++) {
+		uint32_t slot = tpl_object_slots[i];
+		uint32_t id = DispObjAdd(tpl_object_types[i], slot < slot_count ? slot_inputs[slot] : NONE);
+		if (id == NONE)
+			return last_code;
+		if (tpl_object_names[i][0] != 0)
+			rec_put(object_name(&state.objects[id]), tpl_object_names[i], NAME_LEN);
+	}
+	return ok();
+}
+
 void TemplateImportEnd(void)
 {
 	slot_count = 0;
+	tpl_object_count = 0;
 }
 
 uint32_t TemplateImportGetInputCount(void)
