@@ -7,16 +7,18 @@ out=bin/Debug/net48
 tests=tests/App.Tests/bin/Debug/net48
 dotnet build App.csproj -nologo -v q
 gcc -shared -fPIC -O1 -Wall -o "$out/libFenbeLioc-64.dll.so" stubs/engine/engine.c
-if [ -d 002_App/data ]; then cp -r 002_App/data/. "$out/"; fi
+# Shipped data 002_App/data/N goes where Program.GetDataFolder(StringTable.GetText(N)) reads it:
+# the per-user data folder (under Mono ${XDG_DATA_HOME:-~/.local/share}), subfolder "#N|*".
+data="${XDG_DATA_HOME:-$HOME/.local/share}"
+for dir in 002_App/data/*/; do n=$(basename "$dir"); mkdir -p "$data/#$n|*"; cp -r "$dir." "$data/#$n|*/"; done
 dotnet build tests/App.Tests/App.Tests.csproj -nologo -v q
 cp "$out/libFenbeLioc-64.dll.so" "$tests/"
-if [ -d 002_App/data ]; then cp -r 002_App/data/. "$tests/"; fi
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-xvfb-run -a mono "$runner" "$tests/App.Tests.dll" -noappdomain -parallel none | tee /tmp/app-tests.log
+xvfb-run -a mono "$runner" "$tests/App.Tests.dll" -noappdomain -parallel none | tee "$tests/results.log"
 status=${PIPESTATUS[0]}
 set -e
 # The plain closing line: N passed, N failed.
 awk '/Total:/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Errors:") e = $(i+1) } }
-     END { if (t != "") print (t - f - e) " passed, " (f + e) " failed" }' /tmp/app-tests.log
+     END { if (t != "") print (t - f - e) " passed, " (f + e) " failed" }' "$tests/results.log"
 exit "$status"

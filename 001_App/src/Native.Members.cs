@@ -214,7 +214,7 @@ namespace App
 		}
 
 		/// <summary>
-		/// The record number is passed to InputChangeOrder as its signed step.
+		/// The zero-based record number as the engine takes it.
 		/// </summary>
 		public static int ToNativeOffset(ushort offset)
 		{

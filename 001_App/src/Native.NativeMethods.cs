@@ -287,9 +287,13 @@ namespace App
 				return InputApi.InputExportAudio(id, time, length, path);
 			}
 
-			public static int GoToRecord(uint id, int direction)
+			/// <summary>
+			/// The record number (the part of a joined input) is already in the main record the
+			/// caller has just set (CurrentRecord): the engine rebuilds the input from it.
+			/// </summary>
+			public static int GoToRecord(uint id, int record)
 			{
-				return InputApi.InputChangeOrder(id, direction);
+				return InputApi.InputUpdateJoin(id);
 			}
 
 			/// <summary>

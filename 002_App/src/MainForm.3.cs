@@ -269,7 +269,9 @@ namespace App
 				return;
 			}
 			// BeginEdit acts on the first selected item only; the rename itself happens in
-			// HandleLabelEdit.
+			// HandleLabelEdit. The list takes the focus first (Windows' edit message does that
+			// itself; Mono ends an edit box opened while the button keeps the focus).
+			itemList.Select();
 			itemList.SelectedItems[ConstantTable.GetInt(79072)].BeginEdit();
 		}
 

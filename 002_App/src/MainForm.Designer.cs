@@ -296,9 +296,9 @@ namespace App
 			this.addObjectMenuItem.Click += new EventHandler(this.OnBrowseClicked);
 			this.objectPropertiesMenuItem.Text = "Properties...";
 			this.objectPropertiesMenuItem.Click += new EventHandler(this.ShowPreviewWindow);
-			this.writeMenuItem.Text = "Move to top";
+			this.writeMenuItem.Text = "Move to bottom";
 			this.writeMenuItem.Click += new EventHandler(this.OnWriteMenuClick);
-			this.clearMenuItem.Text = "Move to bottom";
+			this.clearMenuItem.Text = "Move to top";
 			this.clearMenuItem.Click += new EventHandler(this.OnClearMenuClick);
 			this.removeObjectMenuItem.Text = "Remove";
 			this.removeObjectMenuItem.Click += new EventHandler(this.CopySelectedItems);

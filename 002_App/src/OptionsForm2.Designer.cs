@@ -1737,7 +1737,8 @@ namespace App
 			this.openDialog.DefaultExt = "";
 			this.CancelButton = this.cancelButton;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			// Not scaled to the font: Mono's larger default font would widen it past a 1280 screen.
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size(1240, 613);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.HelpButton = true;
@@ -1746,7 +1747,7 @@ namespace App
 			this.Name = "OptionsForm2";
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Activated += new System.EventHandler(this.RefreshTitle);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed);
 			this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.ValidateClosing);

@@ -22,6 +22,7 @@ namespace App
 		private Label colorLabel;
 		private PictureBox colorBox;
 		private CheckBox flagCheck;
+		private Button styleButton;
 
 		public SettingsForm2(MainForm mainForm)
 		{
@@ -100,6 +101,26 @@ namespace App
 			}
 		}
 
+		/// <summary>
+		/// Opens the style dialog of this object (MainForm4, which has no other opener). Its edits
+		/// are live, so anything but OK undoes them, as OptionsForm does for its full editor.
+		/// </summary>
+		private void styleButton_Click(object sender, EventArgs e)
+		{
+			NativeMethods.Session.Commit();
+			MainForm4 dialog = new MainForm4(mainForm);
+			mainForm.AddOwnedForm(dialog);
+			dialog.LoadSettings(objectId);
+			if (dialog.ShowDialog() != DialogResult.OK)
+			{
+				NativeMethods.Device.Reset();
+				mainForm.UpdateDisplay();
+			}
+			mainForm.RemoveOwnedForm(dialog);
+			dialog.Dispose();
+			LoadSettings(objectId);
+		}
+
 		private void InitializeComponent()
 		{
 			titleLabel = new Label();
@@ -109,6 +130,7 @@ namespace App
 			colorLabel = new Label();
 			colorBox = new PictureBox();
 			flagCheck = new CheckBox();
+			styleButton = new Button();
 			((System.ComponentModel.ISupportInitialize)(valueInput)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(colorBox)).BeginInit();
 			SuspendLayout();
@@ -150,6 +172,12 @@ namespace App
 			flagCheck.Text = "On";
 			flagCheck.UseVisualStyleBackColor = true;
 			flagCheck.CheckedChanged += new EventHandler(value_Changed);
+			styleButton.Location = new Point(205, 66);
+			styleButton.Size = new Size(75, 24);
+			styleButton.TabIndex = 3;
+			styleButton.Text = "Style...";
+			styleButton.UseVisualStyleBackColor = true;
+			styleButton.Click += new EventHandler(styleButton_Click);
 			AutoScaleDimensions = new SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new Size(295, 122);
@@ -161,6 +189,7 @@ namespace App
 			Controls.Add(colorLabel);
 			Controls.Add(colorBox);
 			Controls.Add(flagCheck);
+			Controls.Add(styleButton);
 			FormBorderStyle = FormBorderStyle.FixedSingle;
 			MaximizeBox = false;
 			MinimizeBox = false;

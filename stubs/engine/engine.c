@@ -41,6 +41,7 @@ typedef uint16_t wchar;
 #define MAIN_TYPE   2176
 #define MAIN_LENGTH 2184
 #define INFO_NAME   0
+#define INFO_RECT   260    /* X, Y, Width, Height: floats, percent of the frame, Y from the bottom */
 #define INFO_TYPE   280
 #define INFO_INPUT  282
 #define INFO_VISIBLE 283
@@ -73,6 +74,7 @@ struct input {
 struct dispobj {
 	uint32_t type;
 	uint8_t bitmap_options;
+	wchar bitmap_path[PATH_LEN];	/* the image a bitmap object holds ("" = none) */
 	wchar data_field[NAME_LEN];
 	uint8_t info[INFO_SIZE];
 	uint8_t param[PARAM_SIZE];
@@ -105,6 +107,7 @@ static wchar last_text[256];
 static int preview_running;
 static float preview_time;
 static float preview_step = 0.04f;
+static uint32_t preview_width, preview_height;
 
 static int output_running;
 static float output_time;
@@ -636,10 +639,10 @@ uint32_t InputGetParent(uint32_t id)
 	return NONE;
 }
 
+/* Every input is a single part here, so an input is its own first part. */
 uint32_t InputGetFirstChild(uint32_t id)
 {
-	(void)id;
-	return NONE;
+	return input_at(id) != NULL ? id : NONE;
 }
 
 wchar *InputGetName(uint32_t id)
@@ -914,14 +917,18 @@ int DispObjChangeOrder(uint32_t id, int direction, uint32_t options)
 {
 	static struct dispobj tmp;
 	uint32_t other = id + (uint32_t)direction;
-	(void)options;
 	if (object_at(id) == NULL)
 		return last_code;
 	if (id == 0 || other == 0 || other >= state.object_count)
 		return set_code(MSG_FAILED);
-	tmp = state.objects[id];
-	state.objects[id] = state.objects[other];
-	state.objects[other] = tmp;
+	/* Option 1 moves the object all the way, one step at a time, to the end it moves to. */
+	do {
+		tmp = state.objects[id];
+		state.objects[id] = state.objects[other];
+		state.objects[other] = tmp;
+		id = other;
+		other = id + (uint32_t)direction;
+	} while (options == 1 && direction != 0 && other != 0 && other < state.object_count);
 	return ok();
 }
 
@@ -1100,21 +1107,49 @@ uint32_t DispObjImportStyleCreateSimplePreview(void *hwnd, uint32_t width, uint3
 
 int DispObjBitmapClear(uint32_t id)
 {
-	return object_at(id) != NULL ? ok() : last_code;
+	struct dispobj *o = object_at(id);
+	if (o == NULL)
+		return last_code;
+	o->bitmap_path[0] = 0;
+	return ok();
 }
 
+/* The object keeps the image file's path; it is not decoded. */
 int DispObjBitmapImport(uint32_t id, const wchar *path)
 {
-	if (object_at(id) == NULL)
+	struct dispobj *o = object_at(id);
+	if (o == NULL)
 		return last_code;
-	return file_exists(path) ? ok() : set_code(MSG_NOFILE);
+	if (!file_exists(path))
+		return set_code(MSG_NOFILE);
+	wcopy(o->bitmap_path, path, PATH_LEN);
+	return ok();
 }
 
+/* Writes the bytes of the image the object holds; without one there is nothing to export. */
 int DispObjBitmapExport(uint32_t id, const wchar *path)
 {
-	if (object_at(id) == NULL)
+	struct dispobj *o = object_at(id);
+	FILE *in, *out;
+	char buf[4096];
+	size_t n;
+	if (o == NULL)
 		return last_code;
-	return write_standin_file(path, "bitmap export");
+	if (o->bitmap_path[0] == 0)
+		return set_code(MSG_FAILED);
+	in = wopen(o->bitmap_path, "rb");
+	if (in == NULL)
+		return set_code(MSG_NOFILE);
+	out = wopen(path, "wb");
+	if (out == NULL) {
+		fclose(in);
+		return set_code(MSG_NOFILE);
+	}
+	while ((n = fread(buf, 1, sizeof(buf), in)) > 0)
+		fwrite(buf, 1, n, out);
+	fclose(in);
+	fclose(out);
+	return ok();
 }
 
 uint8_t DispObjBitmapGetOptions(uint32_t id)
@@ -1180,7 +1215,10 @@ void SimplePreviewRedraw(uint32_t preview)
 
 int MainPreviewInit(void *hwnd, uint32_t resolutionX, uint32_t resolutionY, uint32_t width, uint32_t height, float frameRate, uint32_t quality, uint32_t options)
 {
-	(void)hwnd; (void)resolutionX; (void)resolutionY; (void)width; (void)height; (void)quality; (void)options;
+	(void)hwnd; (void)quality; (void)options;
+	/* A width or height of 0 is the window's own size. */
+	preview_width = width != 0 ? width : resolutionX;
+	preview_height = height != 0 ? height : resolutionY;
 	if (frameRate > 0)
 		preview_step = 1.0f / frameRate;
 	return ok();
@@ -1198,7 +1236,8 @@ void MainPreviewRun(float start, float frameRate, uint32_t flags)
 	if (frameRate > 0)
 		preview_step = 1.0f / frameRate;
 	preview_time = start;
-	preview_running = 1;
+	/* Frame rate 0 draws the one frame at start: the preview does not run. */
+	preview_running = frameRate > 0;
 }
 
 void MainPreviewRedraw(void)
@@ -1223,10 +1262,21 @@ float MainPreviewGetTime(void)
 	return preview_time;
 }
 
-/* Nothing is drawn, so a click hits no object. */
+/* The topmost shown object (the last one) whose rectangle holds the clicked pixel; not the root. */
 uint32_t MainPreviewGetObjFromClick(int x, int y, uint32_t options, float time)
 {
-	(void)x; (void)y; (void)options; (void)time;
+	uint32_t id;
+	float px, py, r[4];
+	(void)options; (void)time;
+	if (preview_width == 0 || preview_height == 0)
+		return NONE;
+	px = x * 100.0f / preview_width;
+	py = (float)((int)preview_height - y) * 100.0f / preview_height;
+	for (id = state.object_count; id-- > 1; ) {
+		memcpy(r, state.objects[id].info + INFO_RECT, sizeof(r));
+		if (state.objects[id].info[INFO_VISIBLE] && px >= r[0] && px <= r[0] + r[2] && py >= r[1] && py <= r[1] + r[3])
+			return id;
+	}
 	return NONE;
 }
 
@@ -1305,12 +1355,6 @@ static void clear_project(void)
 }
 
 void ProjectNew(void)
-{
-	clear_project();
-	ok();
-}
-
-void ProjectClose(void)
 {
 	clear_project();
 	ok();
@@ -1526,6 +1570,11 @@ int TemplateImportLoad(const wchar *path, uint32_t options, uint32_t flags)
 		return set_code(MSG_NOFILE);
 	while (fgets(line, sizeof(line), f) != NULL) {
 		char *comma;
+		/* A saved project is no template: the caller then opens it as a project. */
+		if (strcmp(line, project_header) == 0) {
+			fclose(f);
+			return set_code(MSG_FAILED);
+		}
 		line[strcspn(line, "\r\n")] = 0;
 		if (strncmp(line, "object=", 7) == 0 && tpl_object_count < MAX_OBJECTS) {
 			char *end;

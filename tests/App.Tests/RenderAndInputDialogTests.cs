@@ -1,138 +1,321 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Xunit;
 
 namespace App.Tests
 {
 	/// <summary>
-	/// The render/export dialogs (ConfigurationForm, ProgressForm, AboutForm) and the input
-	/// properties dialogs (ConverterForm, CaptureSettingsForm, ScaleDialog, LayerDialog) against
-	/// the engine stand-in.
+	/// Issues 6 and 7: the export dialog (ConfigurationForm with ProgressForm and AboutForm) from
+	/// the main window's render menu item, and the input properties (ConverterForm with its
+	/// sub-dialogs) from the input list's properties command, against the engine stand-in.
 	/// </summary>
 	public class RenderAndInputDialogTests
 	{
-		private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+		private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-		private static uint AddInput()
+		/// <summary>The project length typed into the main window's length label.</summary>
+		private static void SetLength(MainForm form, string text)
 		{
-			string path = Path.Combine(Path.GetTempPath(), "dialog-test-input.mp4");
-			File.WriteAllText(path, "x");
-			uint id = Native.InputApi.InputAdd(path);
-			Assert.NotEqual(uint.MaxValue, id);
-			return id;
+			MainWindow.WhenShown<InputKind>(prompt =>
+			{
+				MainWindow.Get<TextBox>(prompt, "inputBox").Text = text;
+				MainWindow.Get<Button>(prompt, "okButton").PerformClick();
+			});
+			MainWindow.Click(MainWindow.Get<Label>(form, "targetLabel"));
 		}
 
-		private static T Field<T>(object form, string name)
+		/// <summary>Fills in and accepts a file dialog (Mono's own) the next call opens.</summary>
+		private static void WhenFileDialog(FileDialog dialog, string path)
 		{
-			return (T)form.GetType().GetField(name, Private).GetValue(form);
+			Form window = (Form)typeof(CommonDialog).GetField("form", Any).GetValue(dialog);
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += (s, e) =>
+			{
+				if (window.Visible)
+				{
+					timer.Dispose();
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+					typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+				}
+			};
+			timer.Start();
 		}
 
-		private static void Call(object form, string name)
+		/// <summary>Acts on the next message box (Mono's MessageBoxForm) and closes it with result.</summary>
+		private static void WhenMessage(DialogResult result, Action<string> seen)
 		{
-			form.GetType().GetMethod(name, Private).Invoke(form, new object[] { null, EventArgs.Empty });
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+					{
+						timer.Dispose();
+						seen((string)open.GetType().GetField("msgbox_text", Any).GetValue(open));
+						open.DialogResult = result;
+						return;
+					}
+				}
+			};
+			timer.Start();
 		}
+
+		private static ConfigurationForm OpenExport(MainForm form)
+		{
+			MainWindow.Menu(form, "renderMenuItem");
+			ConfigurationForm export = MainWindow.Slot<ConfigurationForm>("Component17");
+			Assert.True(export.Visible);
+			return export;
+		}
+
+		/// <summary>Range radio, both ends ticked, times typed.</summary>
+		private static void SetRange(ConfigurationForm export, string from, string to)
+		{
+			MainWindow.Get<RadioButton>(export, "allPagesRadio").Checked = true;
+			MainWindow.Get<CheckBox>(export, "checkBoxAverage").Checked = true;
+			MainWindow.Get<CheckBox>(export, "checkBoxLive").Checked = true;
+			MainWindow.Get<TextBox>(export, "textBoxFrom").Text = from;
+			MainWindow.Get<TextBox>(export, "textBoxFiltered").Text = to;
+		}
+
+		private static int Saved(int slot)
+		{
+			return Program.GetUserInt(StringTable.GetText(slot), -1);
+		}
+
+		[Fact]
+		public void ExportDialogShowsTheSavedSettingsAndTakesRangeSizeAndQuality()
+		{
+			Program.SetUserInt(StringTable.GetText(43614), 1920);
+			Program.SetUserInt(StringTable.GetText(43637), 1080);
+			Program.SetUserInt(StringTable.GetText(43741), 10000);
+			MainWindow.Run("", form =>
+			{
+				MainWindow.AddInput(form, "render-open.mp4");
+				SetLength(form, "0:00:05.000");
+				ConfigurationForm export = OpenExport(form);
+				ComboBox size = MainWindow.Get<ComboBox>(export, "comboBoxQuality");
+				ComboBox quality = MainWindow.Get<ComboBox>(export, "comboBoxMode");
+				Assert.Equal(3, size.SelectedIndex);
+				Assert.Equal(2, quality.SelectedIndex);
+				Assert.True(MainWindow.Get<RadioButton>(export, "rangeRadio").Checked);
+				Assert.False(MainWindow.Get<TextBox>(export, "textBoxFrom").Enabled);
+
+				size.SelectedIndex = 1;
+				quality.SelectedIndex = 0;
+				SetRange(export, "0:00:01.000", "0:00:03.000");
+				Assert.Equal(854u, MainWindow.Get<uint>(export, "colorDepth"));
+				Assert.Equal(480u, MainWindow.Get<uint>(export, "compressionLevel"));
+				Assert.Equal(2000, (int)MainWindow.Get<Native.PaperSize>(export, "activeTheme"));
+				Assert.True(MainWindow.Get<TextBox>(export, "textBoxFrom").Enabled);
+				Assert.True(MainWindow.Get<TextBox>(export, "textBoxFiltered").Enabled);
+				MainWindow.Get<Button>(export, "cancelButton").PerformClick();
+				Assert.False(export.Visible);
+			});
+		}
+
+		[Fact]
+		public void ExportWritesTheFileCountsToTheEndAndKeepsTheSettings()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "render-export-test.mp4");
+			File.Delete(path);
+			MainWindow.Run("", form =>
+			{
+				MainWindow.AddInput(form, "render-export.mp4");
+				SetLength(form, "0:00:02.000");
+				ConfigurationForm export = OpenExport(form);
+				MainWindow.Get<ComboBox>(export, "comboBoxQuality").SelectedIndex = 4;
+				MainWindow.Get<CheckBox>(export, "checkBoxHardware").Checked = true;
+				SetRange(export, "0:00:01.000", "0:00:01.400");
+				WhenFileDialog(MainWindow.Get<SaveFileDialog>(export, "saveDialog"), path);
+				int details = 0;
+				int progress = -1;
+				string message = null;
+				Timer watch = new Timer();
+				watch.Interval = 20;
+				watch.Tick += (s, e) =>
+				{
+					foreach (Form open in Application.OpenForms)
+					{
+						AboutForm about = open as AboutForm;
+						if (about != null && about.Visible && about.DialogResult == DialogResult.None)
+						{
+							details++;
+							MainWindow.Get<Button>(about, "okButton").PerformClick();
+						}
+						ProgressForm running = open as ProgressForm;
+						if (running != null && running.Visible)
+						{
+							progress = MainWindow.Get<ProgressBar>(running, "_progressBar").Value;
+							if (message == null)
+							{
+								WhenMessage(DialogResult.OK, text => message = text);
+								message = "";
+							}
+						}
+					}
+				};
+				watch.Start();
+				MainWindow.Get<Button>(export, "okButton").PerformClick();
+				watch.Dispose();
+
+				Assert.True(File.Exists(path));
+				Assert.Equal(100, progress);
+				Assert.Equal(StringTable.GetText(42728), message);
+				Assert.Equal(2, details);
+				Assert.Equal(DialogResult.OK, export.DialogResult);
+				Assert.Equal(3840, Saved(43614));
+				Assert.Equal(2160, Saved(43637));
+				Assert.Equal(2, Saved(43808));
+				ConfigurationForm again = OpenExport(form);
+				Assert.Equal(4, MainWindow.Get<ComboBox>(again, "comboBoxQuality").SelectedIndex);
+				Assert.True(MainWindow.Get<CheckBox>(again, "checkBoxHardware").Checked);
+				again.Close();
+			});
+		}
+
+		[Fact]
+		public void ExportCancelledWhileRunningAsksOnceAndAnEmptyRangeIsRefused()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "render-cancel-test.mp4");
+			MainWindow.Run("", form =>
+			{
+				MainWindow.AddInput(form, "render-cancel.mp4");
+				SetLength(form, "0:00:09.000");
+				ConfigurationForm export = OpenExport(form);
+				MainWindow.Get<CheckBox>(export, "checkBoxHardware").Checked = false;
+				SetRange(export, "0:00:02.000", "0:00:02.000");
+				string refused = null;
+				WhenMessage(DialogResult.OK, text => refused = text);
+				MainWindow.Get<Button>(export, "okButton").PerformClick();
+				Assert.Equal(StringTable.GetText(46955), refused);
+				Assert.True(export.Visible);
+
+				SetRange(export, "0:00:01.000", "0:00:08.000");
+				WhenFileDialog(MainWindow.Get<SaveFileDialog>(export, "saveDialog"), path);
+				int asked = 0;
+				bool stoppedOnNo = false;
+				MainWindow.WhenShown<ProgressForm>(running =>
+				{
+					// The close box: No keeps it running, Yes stops it.
+					WhenMessage(DialogResult.No, text => asked++);
+					running.Close();
+					stoppedOnNo = Native.Renderer.GetState() == 0;
+					WhenMessage(DialogResult.Yes, text => asked++);
+					running.Close();
+				});
+				MainWindow.Get<Button>(export, "okButton").PerformClick();
+				Assert.Equal(2, asked);
+				Assert.False(stoppedOnNo);
+				Assert.Equal(0u, Native.Renderer.GetState());
+				Assert.True(Native.Renderer.GetCurrentTime() < 8f);
+				Assert.True(export.Visible);
+				export.Close();
+			});
+		}
+
+		// ---- input properties ----
 
 		private static NativeMethods.Codec.RecordStatus Adjust(uint id)
 		{
 			return (NativeMethods.Codec.RecordStatus)Marshal.PtrToStructure(NativeMethods.Codec.GetRecordStatus(id), typeof(NativeMethods.Codec.RecordStatus));
 		}
 
-		[Fact]
-		public void InputPropertiesOkKeepsAndCancelDrops()
+		private static NativeMethods.Codec.DeviceRecord Main(uint id)
 		{
-			uint id = AddInput();
-			ConverterForm form = new ConverterForm();
-			form.HandleStateChange(id, 0f);
-			Field<NumericUpDown>(form, "levelUpDown").Value = 77;
-			Call(form, "HandleOkClick");
-			Assert.Equal(77, Adjust(id).Level);
-
-			ConverterForm again = new ConverterForm();
-			again.HandleStateChange(id, 0f);
-			Assert.Equal(77m, Field<NumericUpDown>(again, "levelUpDown").Value);
-			Field<NumericUpDown>(again, "levelUpDown").Value = 99;
-			Assert.Equal(99, Adjust(id).Level);
-			Call(again, "HandleCancelClick");
-			Assert.Equal(77, Adjust(id).Level);
+			return (NativeMethods.Codec.DeviceRecord)Marshal.PtrToStructure(NativeMethods.Codec.GetDeviceRecord(id), typeof(NativeMethods.Codec.DeviceRecord));
 		}
 
-		[Fact]
-		public void ScaleAndLayerDialogsWriteTheirRecordAndReturnOk()
+		/// <summary>A video input whose frame size the engine reports as 640 x 360.</summary>
+		private static uint AddVideo(MainForm form, string name)
 		{
-			uint id = AddInput();
-			ScaleDialog scale = new ScaleDialog();
-			scale.Initialize(id, 1f);
-			Field<NumericUpDown>(scale, "scaleUpDown").Value = 2.5m;
-			Call(scale, "OkButton_Click");
-			Assert.Equal(DialogResult.OK, scale.DialogResult);
-			Assert.Equal(2.5f, Adjust(id).Scale);
-
-			LayerDialog layer = new LayerDialog();
-			layer.Initialize(id);
-			Field<NumericUpDown>(layer, "offsetUpDown").Value = 1.5m;
-			Call(layer, "OkButton_Click");
-			Assert.Equal(DialogResult.OK, layer.DialogResult);
-			NativeMethods.Codec.DeviceRecord main = (NativeMethods.Codec.DeviceRecord)Marshal.PtrToStructure(NativeMethods.Codec.GetDeviceRecord(id), typeof(NativeMethods.Codec.DeviceRecord));
-			Assert.Equal(1.5f, main.Offset);
+			uint id = MainWindow.AddInput(form, name);
+			NativeMethods.Codec.DeviceRecord main = Main(id);
+			main.Width = 640;
+			main.Height = 360;
+			Native.NativeMethods.SetPrimaryRecord(id, ref main);
+			return id;
 		}
 
-		[Fact]
-		public void ViewDialogCancelAfterAFailedLoadDoesNotThrow()
+		/// <summary>Selects the input in the main window's list and runs its properties command.</summary>
+		private static ConverterForm OpenProperties(MainForm form, uint id)
 		{
-			CaptureSettingsForm form = new CaptureSettingsForm();
-			form.LoadWindow(12345);
-			Call(form, "btnCancelB_Click");
-			Assert.Equal(DialogResult.Cancel, form.DialogResult);
-		}
-
-		[Fact]
-		public void ProgressWithAnEmptyRangeFinishesWithoutCrashing()
-		{
-			MainForm owner = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
-			ProgressForm form = new ProgressForm(owner);
-			form.SetProgress(1f, 1f);
-			for (int i = 0; i < 12; i++)
+			ListView inputs = MainWindow.Get<ListView>(form, "itemList");
+			string name = Native.NativeMethods.GetRecordName(id);
+			inputs.SelectedItems.Clear();
+			foreach (ListViewItem item in inputs.Items)
 			{
-				Call(form, "Timer_Tick");
+				item.Selected = item.Text == name;
 			}
-			Assert.Equal(DialogResult.OK, form.DialogResult);
+			MainWindow.Menu(form, "inputPropertiesMenuItem");
+			ConverterForm window = MainWindow.Slot<ConverterForm>("Component04");
+			Assert.True(window.Visible);
+			return window;
+		}
+
+		private static void Mouse(Control control, string method, int x, int y)
+		{
+			typeof(Control).GetMethod(method, Any).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
 		}
 
 		[Fact]
-		public void ExportSettingsLoadIntoTheFieldsExportReads()
+		public void InputPropertiesOkKeepsTheEditsAndCancelDropsThem()
 		{
-			string width = StringTable.GetText(43614);
-			int saved = Program.GetUserInt(width, 1280);
-			Program.SetUserInt(width, 1920);
-			try
+			MainWindow.Run("", form =>
 			{
-				ConfigurationForm form = new ConfigurationForm(null, false);
-				form.LoadSettings();
-				Assert.Equal(1920u, Field<uint>(form, "colorDepth"));
-				Assert.Equal(1080u, Field<uint>(form, "compressionLevel"));
-				Assert.False(Field<bool>(form, "suppressEvents"));
-			}
-			finally
-			{
-				Program.SetUserInt(width, saved);
-			}
-		}
+				uint id = AddVideo(form, "props-video.mp4");
+				ConverterForm window = OpenProperties(form, id);
+				Assert.Equal("props-video", MainWindow.Get<Label>(window, "nameLabel").Text);
+				MainWindow.Get<NumericUpDown>(window, "levelUpDown").Value = 77;
+				Form picker = (Form)typeof(CommonDialog).GetField("form", Any).GetValue(Native.ColorPicker);
+				Timer timer = new Timer();
+				timer.Interval = 50;
+				timer.Tick += (s, e) =>
+				{
+					if (picker.Visible)
+					{
+						timer.Dispose();
+						Native.ColorPicker.Color = Color.FromArgb(200, 10, 20);
+						typeof(ColorDialog).GetMethod("OnClickOkButton", Any).Invoke(Native.ColorPicker, new object[] { null, EventArgs.Empty });
+					}
+				};
+				timer.Start();
+				MainWindow.Click(MainWindow.Get<PictureBox>(window, "logoPicture"));
+				MainWindow.Get<NumericUpDown>(window, "leftMarginUpDown").Value = 40;
+				MainWindow.Get<NumericUpDown>(window, "topMarginUpDown").Value = 30;
+				Panel preview = MainWindow.Get<Panel>(window, "previewPanel");
+				Mouse(preview, "OnMouseDown", 100, 100);
+				Mouse(preview, "OnMouseMove", 90, 95);
+				Mouse(preview, "OnMouseUp", 90, 95);
+				MainWindow.Get<TextBox>(window, "intervalTextBox").Text = "2.5";
+				MainWindow.Call(window, "HandleIdleTick", null, EventArgs.Empty);
+				MainWindow.Get<Button>(window, "okButton").PerformClick();
 
-		[Fact]
-		public void DetailsDialogCarriesItsFields()
-		{
-			AboutForm form = new AboutForm("out.mp4", true);
-			form.Field1 = "a";
-			form.FieldFlag = true;
-			form.ApplyFields();
-			Call(form, "OkButton_Click");
-			Assert.Equal("a", form.Field1);
-			Assert.True(form.FieldFlag);
-			Assert.Equal(DialogResult.OK, form.DialogResult);
+				Assert.Equal(77, Adjust(id).Level);
+				Assert.Equal(200, Adjust(id).ColorR);
+				Assert.Equal(2.5f, Main(id).Interval);
+				window = OpenProperties(form, id);
+				Assert.Equal(77m, MainWindow.Get<NumericUpDown>(window, "levelUpDown").Value);
+				Assert.Equal(Color.FromArgb(200, 10, 20).ToArgb(), MainWindow.Get<PictureBox>(window, "logoPicture").BackColor.ToArgb());
+				Assert.Equal(30m, MainWindow.Get<NumericUpDown>(window, "leftMarginUpDown").Value);
+				Assert.Equal(25m, MainWindow.Get<NumericUpDown>(window, "topMarginUpDown").Value);
+				Assert.Equal("2.5", MainWindow.Get<TextBox>(window, "intervalTextBox").Text);
+
+				MainWindow.Get<NumericUpDown>(window, "levelUpDown").Value = 99;
+				Assert.Equal(99, Adjust(id).Level);
+				MainWindow.Get<Button>(window, "cancelButton").PerformClick();
+				Assert.Equal(77, Adjust(id).Level);
+				window = OpenProperties(form, id);
+				Assert.Equal(77m, MainWindow.Get<NumericUpDown>(window, "levelUpDown").Value);
+				window.Hide();
+			});
 		}
 	}
 }

@@ -1,0 +1,486 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace App.Tests
+{
+	/// <summary>
+	/// Issue 3: the main window's six jobs, each run in MainForm as Program.Main makes it (shown, on
+	/// an STA thread in its message loop). Modal dialogs are answered from timers.
+	/// </summary>
+	public class MainWindowTests
+	{
+		private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+		private const uint None = 0xFFFFFFFF;
+
+		private static void Run(string file, Action<MainForm> body)
+		{
+			Exception error = null;
+			Thread thread = new Thread(() =>
+			{
+				MainForm form = new MainForm(file);
+				form.Shown += (s, e) => form.BeginInvoke(new MethodInvoker(() =>
+				{
+					try
+					{
+						body(form);
+					}
+					catch (Exception ex)
+					{
+						error = ex;
+					}
+					// A job may close the window itself (exit); otherwise it closes unmodified.
+					if (!form.IsDisposed)
+					{
+						form.IsModified = false;
+						form.Close();
+					}
+				}));
+				Application.Run(form);
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			Assert.True(thread.Join(60000), "the main window did not close");
+			if (error != null)
+			{
+				ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
+			}
+		}
+
+		private static T Get<T>(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, Any | BindingFlags.DeclaredOnly);
+				if (field != null)
+				{
+					return (T)field.GetValue(owner);
+				}
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		private static T Slot<T>(string name)
+		{
+			return (T)typeof(MainForm).GetNestedType("FlagStore", BindingFlags.NonPublic).GetField(name).GetValue(null);
+		}
+
+		/// <summary>Raises a control's event as Windows Forms does (OnClick, OnKeyDown, ...).</summary>
+		private static void Raise(Control control, string method, EventArgs args)
+		{
+			typeof(Control).GetMethod(method, Any, null, new Type[] { args.GetType() }, null).Invoke(control, new object[] { args });
+		}
+
+		private static void Menu(MainForm form, string item)
+		{
+			Get<ToolStripMenuItem>(form, item).PerformClick();
+		}
+
+		private static void Pump(int milliseconds)
+		{
+			Stopwatch watch = Stopwatch.StartNew();
+			while (watch.ElapsedMilliseconds < milliseconds)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		/// <summary>
+		/// Acts on each next shown window that matches, in turn (one act per window); the timer is
+		/// returned so a caller can stop it if a window never came.
+		/// </summary>
+		private static System.Windows.Forms.Timer WhenShown(Func<Form, bool> match, params Action<Form>[] acts)
+		{
+			Queue<Action<Form>> pending = new Queue<Action<Form>>(acts);
+			List<Form> done = new List<Form>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 50;
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.Visible && !open.IsDisposed && match(open) && !done.Contains(open))
+					{
+						done.Add(open);
+						pending.Dequeue()(open);
+						if (pending.Count == 0)
+						{
+							timer.Stop();
+						}
+						return;
+					}
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
+		/// <summary>Answers the next message boxes in turn; their texts are collected.</summary>
+		private static List<string> AnswerMessages(params DialogResult[] answers)
+		{
+			List<string> texts = new List<string>();
+			List<Action<Form>> acts = new List<Action<Form>>();
+			foreach (DialogResult answer in answers)
+			{
+				acts.Add(box =>
+				{
+					texts.Add(Get<string>(box, "msgbox_text"));
+					box.DialogResult = answer;
+				});
+			}
+			WhenShown(f => f.GetType().Name == "MessageBoxForm", acts.ToArray());
+			return texts;
+		}
+
+		/// <summary>Answers the next showing of a file dialog (Mono's own form) with the file.</summary>
+		private static void AnswerFile(FileDialog dialog, string path)
+		{
+			WhenShown(f => f == Get<Form>(dialog, "form"), f =>
+			{
+				Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+				Get<Button>(dialog, "openSaveButton").PerformClick();
+			});
+		}
+
+		/// <summary>Types the text into the next number/text prompt (InputKind) and presses OK.</summary>
+		private static void AnswerPrompt(string text)
+		{
+			WhenShown(f => f is InputKind, f =>
+			{
+				Get<TextBox>(f, "inputBox").Text = text;
+				Get<Button>(f, "okButton").PerformClick();
+			});
+		}
+
+		private static string TempFile(string name)
+		{
+			string path = Path.Combine(Path.GetTempPath(), "mainwindow_" + Guid.NewGuid().ToString("N").Substring(0, 8) + "_" + name);
+			File.WriteAllText(path, "x");
+			return path;
+		}
+
+		private static Native.ArchiveReader.DeviceInfo Info(uint id)
+		{
+			return (Native.ArchiveReader.DeviceInfo)Marshal.PtrToStructure(Native.ArchiveReader.GetInfo(id), typeof(Native.ArchiveReader.DeviceInfo));
+		}
+
+		private static string[] Texts(ListView list)
+		{
+			List<string> texts = new List<string>();
+			foreach (ListViewItem item in list.Items)
+			{
+				texts.Add(item.Text);
+			}
+			return texts.ToArray();
+		}
+
+		private static void SelectOnly(ListView list, params string[] names)
+		{
+			list.SelectedItems.Clear();
+			foreach (ListViewItem item in list.Items)
+			{
+				item.Selected = Array.IndexOf(names, item.Text) >= 0;
+			}
+		}
+
+		/// <summary>
+		/// Job 1: the start restores the registry settings (preview size, frame rate), titles the
+		/// window with product, version and edition, lays it out around the preview and hands the
+		/// preview window to the engine.
+		/// </summary>
+		[Fact]
+		public void StartRestoresSettingsTitlesAndLaysOutTheWindow()
+		{
+			string[] names = { StringTable.GetText(74598), StringTable.GetText(74615), StringTable.GetText(74565) };
+			Program.SetUserInt(names[0], 800);
+			Program.SetUserInt(names[1], 450);
+			Program.SetUserInt(names[2], 25000);
+			try
+			{
+				Run("", form =>
+				{
+					PictureBox preview = Get<PictureBox>(form, "imageBox");
+					Assert.Equal(800, preview.Width);
+					Assert.Equal(450, preview.Height);
+					Assert.Equal(25F, form.Scale);
+					string edition = NativeMethods.Counter.EditionNames[(int)NativeMethods.Counter.GetEdition()];
+					Assert.EndsWith(NativeMethods.Counter.GetProductName() + StringTable.GetText(24487) + NativeMethods.Counter.GetVersion() + StringTable.GetText(24487) + edition, form.Text);
+					Assert.StartsWith(StringTable.GetText(105074), form.Text);
+					// The side groups sit right of the preview group, the slider spans the preview.
+					Assert.True(Get<GroupBox>(form, "leftGroup").Left > Get<GroupBox>(form, "imageGroup").Right);
+					Assert.True(Get<TrackBar>(form, "levelTrack").Width >= preview.Width);
+					// The engine runs the preview for the window: the end of the project's length
+					// is the slider's length.
+					Assert.True(Get<System.Windows.Forms.Timer>(form, "RefreshTimer").Enabled);
+					Assert.Equal(0U, Native.Session.GetActiveCount());
+				});
+			}
+			finally
+			{
+				using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Virtual Store\RR", true))
+				{
+					foreach (string name in names)
+					{
+						key.DeleteValue(name, false);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Job 2: a project saved from the menu (asked for a name), the save asked for on exit (Cancel
+		/// stays, Yes saves and exits), reopened from the command line and through the Open menu.
+		/// </summary>
+		[Fact]
+		public void SaveAskOnExitAndReopenTheProject()
+		{
+			string first = TempFile("first.mp4");
+			string second = TempFile("second.wav");
+			string project = Path.Combine(Path.GetTempPath(), "mainwindow_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".prj");
+			string title = Path.Combine(Path.GetDirectoryName(project), Path.GetFileNameWithoutExtension(project));
+			Run("", form =>
+			{
+				form.AddFile(first);
+				AnswerFile(Get<SaveFileDialog>(form, "SaveDialog"), project);
+				Menu(form, "saveMenuItem");
+				Assert.True(File.Exists(project));
+				Assert.False(form.IsModified);
+				Assert.StartsWith(title, form.Text);
+
+				form.AddFile(second);
+				AnswerMessages(DialogResult.Cancel);
+				Menu(form, "exitMenuItem");
+				Assert.False(form.IsDisposed);
+				Assert.True(form.Visible);
+				List<string> asked = AnswerMessages(DialogResult.Yes);
+				Menu(form, "exitMenuItem");
+				Assert.Equal(StringTable.GetText(104963), asked[0]);
+			});
+			Run(project, form =>
+			{
+				Assert.StartsWith(title, form.Text);
+				Assert.Equal(2, Get<ListView>(form, "itemList").Items.Count);
+			});
+			Run("", form =>
+			{
+				WhenShown(f => f is FileBrowserForm, f =>
+				{
+					AnswerFile(Get<OpenFileDialog>(f, "fileDialog"), project);
+					Get<Button>(f, "confirmButton").PerformClick();
+				});
+				Menu(form, "openMenuItem");
+				Assert.StartsWith(title, form.Text);
+				Assert.Equal(2, Get<ListView>(form, "itemList").Items.Count);
+			});
+		}
+
+		/// <summary>
+		/// Job 3: inputs added from the menu and by dropping a file, renamed in the list's label
+		/// edit opened by the Rename button, exported at a typed value, removed (Delete key); the
+		/// remove is refused while the entry picker shows.
+		/// </summary>
+		[Fact]
+		public void InputsAddDropRenameExportAndRemove()
+		{
+			string first = TempFile("first.mp4");
+			string dropped = TempFile("dropped.wav");
+			string export = Path.Combine(Path.GetTempPath(), "mainwindow_" + Guid.NewGuid().ToString("N").Substring(0, 8) + "_export.wav");
+			Run("", form =>
+			{
+				ListView inputs = Get<ListView>(form, "itemList");
+				AnswerFile(Get<OpenFileDialog>(form, "openDialog"), first);
+				Menu(form, "addMediaMenuItem");
+				Raise(inputs, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new string[] { dropped }), 0, 10, 10, DragDropEffects.Copy, DragDropEffects.Copy));
+				string firstName = Path.GetFileNameWithoutExtension(first);
+				string droppedName = Path.GetFileNameWithoutExtension(dropped);
+				Assert.Equal(new string[] { firstName, droppedName }, Texts(inputs));
+
+				SelectOnly(inputs, firstName);
+				Get<Button>(form, "ButtonReset").PerformClick();
+				Pump(200);
+				object editor = Get<object>(inputs, "item_control");
+				Assert.NotNull(Get<ListViewItem>(editor, "edit_item"));
+				Get<TextBox>(editor, "edit_text_box").Text = "Main camera";
+				editor.GetType().GetMethod("LabelEditFinished", Any).Invoke(editor, new object[] { null, EventArgs.Empty });
+				uint renamed = Native.NativeMethods.FindByName("Main camera");
+				Assert.NotEqual(None, renamed);
+				Assert.Equal("Main camera", inputs.Items[0].Text);
+
+				SelectOnly(inputs, "Main camera");
+				AnswerPrompt("25");
+				AnswerFile(Get<SaveFileDialog>(form, "SaveDialog"), export);
+				Menu(form, "exportMenuItem");
+				Assert.StartsWith("Written by the engine stand-in", File.ReadAllText(export));
+
+				Menu(form, "entryPickerMenuItem");
+				SelectOnly(inputs, droppedName);
+				List<string> refused = AnswerMessages(DialogResult.Yes, DialogResult.OK);
+				Get<Button>(form, "ButtonRemove").PerformClick();
+				Assert.Equal(StringTable.GetText(107375), refused[1]);
+				Assert.Equal(2, inputs.Items.Count);
+				Slot<Form>("Component06").Close();
+
+				SelectOnly(inputs, droppedName);
+				AnswerMessages(DialogResult.Yes);
+				Raise(inputs, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+				Assert.Equal(new string[] { "Main camera" }, Texts(inputs));
+				Assert.Equal(None, Native.NativeMethods.FindByName(droppedName));
+			});
+		}
+
+		/// <summary>
+		/// Job 4: a typed length and position, the slider, the two marks at the position and the
+		/// slider following playback on the timer. The basic edition caps the position at 60 s
+		/// (gate 3); a still frame does not run the preview.
+		/// </summary>
+		[Fact]
+		public void PositionLengthMarksAndPlayback()
+		{
+			Run("", form =>
+			{
+				TrackBar slider = Get<TrackBar>(form, "levelTrack");
+				AnswerPrompt("0:02:00");
+				Raise(Get<Label>(form, "targetLabel"), "OnClick", EventArgs.Empty);
+				Assert.Equal(120F, Native.DeviceSession.GetLimit(0));
+
+				slider.Value = 250;
+				Assert.Equal(30F, form.CurrentLevel);
+				Assert.Equal(0U, Native.Session.GetActiveCount());
+
+				AnswerPrompt("0:00:45");
+				Raise(Get<Label>(form, "valueLabel"), "OnClick", EventArgs.Empty);
+				Assert.Equal(45F, form.CurrentLevel);
+				Assert.Equal(375, slider.Value);
+				Get<Button>(form, "ButtonBack").PerformClick();
+				Assert.Equal(45F, Native.DeviceSession.GetMarkerPosition(0));
+
+				AnswerPrompt("0:01:30");
+				Raise(Get<Label>(form, "valueLabel"), "OnClick", EventArgs.Empty);
+				Assert.Equal(60F, form.CurrentLevel);
+				Get<Button>(form, "ButtonUpdate").PerformClick();
+				Assert.Equal(60F, Native.DeviceSession.GetMarkerPosition(1));
+
+				slider.Value = 0;
+				Pump(100);
+				Get<Button>(form, "zoomInButton").PerformClick();
+				Stopwatch watch = Stopwatch.StartNew();
+				while (slider.Value == 0 && watch.ElapsedMilliseconds < 5000)
+				{
+					Pump(50);
+				}
+				Assert.True(slider.Value > 0);
+				Assert.Equal((int)(form.CurrentLevel / 120F * slider.Maximum), slider.Value);
+				Get<Button>(form, "zoomInButton").PerformClick();
+				Assert.Equal(0U, Native.Session.GetActiveCount());
+			});
+		}
+
+		/// <summary>
+		/// Job 5: objects added through the style gallery, listed with check boxes, hidden by the
+		/// check box, moved (two selected one step up together; to the top), dragged in the
+		/// preview, opened in the properties window and removed.
+		/// </summary>
+		[Fact]
+		public void ObjectsAddShowReorderDragOpenAndRemove()
+		{
+			Run("", form =>
+			{
+				ListView objects = Get<ListView>(form, "fileList");
+				for (int i = 0; i < 3; i++)
+				{
+					System.Windows.Forms.Timer pick = WhenShown(f => f is PageSelectorForm, f =>
+					{
+						Get<Button>(f, "commandButton3").PerformClick();
+						Raise(Get<PictureBox>(f, "pictureOne"), "OnClick", EventArgs.Empty);
+					});
+					Get<Button>(form, "ButtonAbout").PerformClick();
+					pick.Stop();
+				}
+				Assert.Equal(3, objects.Items.Count);
+				Assert.True(objects.CheckBoxes);
+				string[] added = Texts(objects);
+				string top = added[0], middle = added[1], bottom = added[2];
+				Assert.True(Native.ArchiveReader.FindIdByName(top) > Native.ArchiveReader.FindIdByName(bottom));
+
+				objects.Items[2].Checked = false;
+				Assert.Equal(0, Info(Native.ArchiveReader.FindIdByName(bottom)).Visible);
+
+				SelectOnly(objects, middle, bottom);
+				Get<Button>(form, "ButtonNext").PerformClick();
+				Assert.Equal(new string[] { middle, bottom, top }, Texts(objects));
+				SelectOnly(objects, top);
+				Menu(form, "clearMenuItem");
+				Assert.Equal(new string[] { top, middle, bottom }, Texts(objects));
+
+				uint id = Native.ArchiveReader.FindIdByName(middle);
+				Native.ArchiveReader.DeviceInfo info = Info(id);
+				info.X = 10F;
+				info.Y = 10F;
+				info.Width = 30F;
+				info.Height = 30F;
+				Native.ArchiveReader.SetInfo(id, ref info);
+				PictureBox preview = Get<PictureBox>(form, "imageBox");
+				int x = preview.Width / 4, y = preview.Height - preview.Height / 4, step = preview.Width / 10;
+				Raise(preview, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+				Raise(preview, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x + step, y, 0));
+				Raise(preview, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x + step, y, 0));
+				Assert.InRange(Info(id).X, 19.5F, 20.5F);
+				Assert.Equal(10F, Info(id).Y);
+				Assert.Equal(new string[] { middle }, new string[] { objects.SelectedItems[0].Text });
+
+				Slot<Form>("Component08").Hide();
+				Get<Button>(form, "ButtonHelp").PerformClick();
+				Assert.True(Slot<Form>("Component08").Visible);
+
+				SelectOnly(objects, top);
+				AnswerMessages(DialogResult.Yes);
+				Get<Button>(form, "ButtonOptions").PerformClick();
+				Assert.Equal(new string[] { middle, bottom }, Texts(objects));
+				Assert.Equal(None, Native.ArchiveReader.FindIdByName(top));
+			});
+		}
+
+		/// <summary>
+		/// Job 6: help and about go through Program.OpenFile (the placeholder names cannot be
+		/// shell-opened here, so its warning names them; basic level opens S106901); the tool
+		/// windows hide with the main window when the progress window is minimised and return with
+		/// it.
+		/// </summary>
+		[Fact]
+		public void HelpOpensThroughTheShellAndToolWindowsFollowTheMainWindow()
+		{
+			Run("", form =>
+			{
+				List<string> shown = AnswerMessages(DialogResult.OK, DialogResult.OK);
+				Menu(form, "aboutMenuItem");
+				Menu(form, "manualMenuItem");
+				Assert.Contains(StringTable.GetText(106821), shown[0]);
+				Assert.Contains(StringTable.GetText(106901), shown[1]);
+
+				Menu(form, "renderMenuItem");
+				Menu(form, "entryPickerMenuItem");
+				Form render = Slot<Form>("Component17");
+				Form picker = Slot<Form>("Component06");
+				Assert.True(render.Visible && picker.Visible);
+				ProgressForm progress = new ProgressForm(form);
+				progress.Show();
+				progress.WindowState = FormWindowState.Minimized;
+				Pump(100);
+				Assert.False(form.Visible || render.Visible || picker.Visible);
+				progress.WindowState = FormWindowState.Normal;
+				Pump(100);
+				Assert.True(form.Visible && render.Visible && picker.Visible);
+				progress.Dispose();
+			});
+		}
+	}
+}
