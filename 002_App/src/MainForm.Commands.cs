@@ -527,6 +527,8 @@ namespace App
 			}
 			FlagStore.Component03.Show();
 			FlagStore.Component03.BringToFront();
+			// Filled here as the other MainForm callers do: Mono raises no Activated on Show.
+			FlagStore.Component03.RefreshView();
 		}
 
 		private void OnEntryPickerClick(object sender, EventArgs e)

@@ -233,8 +233,8 @@ namespace App
                 }
                 combo.Items.Clear();
                 combo.Items.Add(Strings.GetString(1476));
-                // Records sit 48 bytes apart, so offset advances by 48 and ends at the size the
-                // table reports. A table of 96 bytes gives offsets 0 and 48.
+                // Records are read by id, as SelectDevice reads them: one step per record up to
+                // the count the table reports.
                 for (uint offset = 0; offset < NativeMethods.Codec.GetTableSize(); offset += 1)
                 {
                     IntPtr recordPtr = NativeMethods.Codec.GetRecord(offset);
@@ -483,8 +483,8 @@ namespace App
             SelectDevice(7, device);
         }
         /// <summary>
-        /// Cancel also reports OK and only hides the form. It does not undo anything, but it
-        /// destroys the preview.
+        /// Cancel reports Cancel and only hides the form: LoadDocument then drops the template
+        /// import. It destroys the preview.
         /// </summary>
         private void CancelButton_Click(object sender, EventArgs e)
         {
@@ -495,8 +495,9 @@ namespace App
         private void MainForm2_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Only a user close goes through the cancel path, so the preview is released when the
-            // window is closed from its frame.
-            if (e.CloseReason == CloseReason.UserClosing)
+            // window is closed from its frame. Mono also reports a Done (DialogResult OK, Hide) as
+            // a user close, which must keep its OK.
+            if (e.CloseReason == CloseReason.UserClosing && this.DialogResult != DialogResult.OK)
             {
                 CancelButton_Click(sender, EventArgs.Empty);
             }

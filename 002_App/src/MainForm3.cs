@@ -245,7 +245,9 @@ namespace App
         private void btnClose_Click(object sender, System.EventArgs e)
         {
             // The form is hidden, not closed, so it and its preview survive. LoadDevice can reuse
-            // it for another device.
+            // it for another device. Both openers show it modally: the result ends ShowDialog (Mono
+            // leaves the owner disabled when a modal form is only hidden).
+            this.DialogResult = DialogResult.Cancel;
             this.Hide();
         }
         

@@ -110,8 +110,8 @@ namespace App {
         private void HandleThresholdKeyDown(object sender, KeyEventArgs e) {
             if (((int)e.KeyCode == ConstantTable.GetInt(6252)) || ((int)e.KeyCode == ConstantTable.GetInt(6256)) || ((int)e.KeyCode == ConstantTable.GetInt(6260))) {
                 // Text at or below the length limit gets a default value instead of being parsed;
-                // float.Parse throws on text that is not a number, and it uses the current
-                // culture.
+                // text that is not a number (in the current culture) is refused and leaves the
+                // value as it was.
                 if (statusBox.Text.Length > ConstantTable.GetInt(6264)) {
                     if (!float.TryParse(statusBox.Text, out float typedValue)) return; parsedValue = typedValue;
                     // Values below the lower bound are replaced, so parsedValue never drops under

@@ -186,6 +186,7 @@ namespace App.Tests
 				Assert.Equal(listed + 1, Objects(form).Items.Count);
 			});
 		}
+
 		/// <summary>
 		/// Templates listed by the browser (its document mode lists the names with pattern S35720)
 		/// in the data folder; 15 show on a page.
@@ -229,7 +230,7 @@ namespace App.Tests
 						MainWindow.Click(MainWindow.Get<Control>(browser, "headerIcon"));
 					});
 					MainWindow.Menu(form, "fileBrowserMenuItem");
-					Assert.Equal(DialogResult.OK, MainWindow.Slot<FileBrowserForm>("Component14").DialogResult);
+					Assert.False(MainWindow.Slot<FileBrowserForm>("Component14").Visible);
 					Assert.Equal(objects + 2, Native.DispObjApi.DispObjCount());
 				});
 				Assert.Equal(1, Program.GetUserInt(show, 0));
@@ -264,7 +265,6 @@ namespace App.Tests
 				MainWindow.Menu(form, "recordPickerMenuItem");
 				SettingsForm3 records = MainWindow.Slot<SettingsForm3>("Component03");
 				Assert.True(records.Visible);
-				records.RefreshView();
 				MainWindow.Get<ComboBox>(records, "vehicleToPlayerComboBox").SelectedItem = "records-video";
 				MainWindow.Get<ComboBox>(records, "vehicleToCpu2ComboBox").SelectedItem = "records-data";
 				Assert.Equal(video, Native.DeviceSession.GetPlayerId());

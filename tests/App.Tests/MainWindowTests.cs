@@ -144,11 +144,26 @@ namespace App.Tests
 		/// <summary>Answers the next showing of a file dialog (Mono's own form) with the file.</summary>
 		private static void AnswerFile(FileDialog dialog, string path)
 		{
-			WhenShown(f => f == Get<Form>(dialog, "form"), f =>
+			// The answer is given again on each tick until the dialog has gone (Mono may still
+			// be filling in the dialog when it first shows).
+			bool seen = false;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 50;
+			timer.Tick += (s, e) =>
 			{
-				Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-				Get<Button>(dialog, "openSaveButton").PerformClick();
-			});
+				Form shown = Get<Form>(dialog, "form");
+				if (shown != null && shown.Visible)
+				{
+					seen = true;
+					Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+					Get<Button>(dialog, "openSaveButton").PerformClick();
+				}
+				else if (seen)
+				{
+					timer.Stop();
+				}
+			};
+			timer.Start();
 		}
 
 		/// <summary>Types the text into the next number/text prompt (InputKind) and presses OK.</summary>
@@ -161,9 +176,25 @@ namespace App.Tests
 			});
 		}
 
-		private static string TempFile(string name)
+		/// <summary>
+		/// A new folder for a test's files, made the media, export and project folder the dialogs
+		/// open in: it holds no pictures, so Mono's file dialog makes no thumbnails (closing the
+		/// dialog while it makes them can deadlock).
+		/// </summary>
+		private static string Folder()
 		{
-			string path = Path.Combine(Path.GetTempPath(), "mainwindow_" + Guid.NewGuid().ToString("N").Substring(0, 8) + "_" + name);
+			string folder = Path.Combine(Path.GetTempPath(), "mainwindow_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Directory.CreateDirectory(folder);
+			foreach (int slot in new int[] { 18680, 23147, 36347 })
+			{
+				Program.SetUserString(StringTable.GetText(slot), folder);
+			}
+			return folder;
+		}
+
+		private static string TempFile(string folder, string name)
+		{
+			string path = Path.Combine(folder, name);
 			File.WriteAllText(path, "x");
 			return path;
 		}
@@ -243,9 +274,10 @@ namespace App.Tests
 		[Fact]
 		public void SaveAskOnExitAndReopenTheProject()
 		{
-			string first = TempFile("first.mp4");
-			string second = TempFile("second.wav");
-			string project = Path.Combine(Path.GetTempPath(), "mainwindow_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".prj");
+			string folder = Folder();
+			string first = TempFile(folder, "first.mp4");
+			string second = TempFile(folder, "second.wav");
+			string project = Path.Combine(folder, "project.prj");
 			string title = Path.Combine(Path.GetDirectoryName(project), Path.GetFileNameWithoutExtension(project));
 			Run("", form =>
 			{
@@ -291,17 +323,17 @@ namespace App.Tests
 		[Fact]
 		public void InputsAddDropRenameExportAndRemove()
 		{
-			string first = TempFile("first.mp4");
-			string dropped = TempFile("dropped.wav");
-			string export = Path.Combine(Path.GetTempPath(), "mainwindow_" + Guid.NewGuid().ToString("N").Substring(0, 8) + "_export.wav");
+			string folder = Folder();
+			string first = TempFile(folder, "first.mp4");
+			string dropped = TempFile(folder, "dropped.wav");
+			string export = Path.Combine(folder, "export.wav");
 			Run("", form =>
 			{
 				ListView inputs = Get<ListView>(form, "itemList");
 				AnswerFile(Get<OpenFileDialog>(form, "openDialog"), first);
 				Menu(form, "addMediaMenuItem");
 				Raise(inputs, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new string[] { dropped }), 0, 10, 10, DragDropEffects.Copy, DragDropEffects.Copy));
-				string firstName = Path.GetFileNameWithoutExtension(first);
-				string droppedName = Path.GetFileNameWithoutExtension(dropped);
+				string firstName = "first", droppedName = "dropped";
 				Assert.Equal(new string[] { firstName, droppedName }, Texts(inputs));
 
 				SelectOnly(inputs, firstName);
@@ -471,13 +503,14 @@ namespace App.Tests
 				Form render = Slot<Form>("Component17");
 				Form picker = Slot<Form>("Component06");
 				Assert.True(render.Visible && picker.Visible);
+				// No window manager runs under Xvfb to minimise a window, so the progress window's
+				// Resize is raised with the state it would have (its handle not yet made).
 				ProgressForm progress = new ProgressForm(form);
-				progress.Show();
 				progress.WindowState = FormWindowState.Minimized;
-				Pump(100);
+				Raise(progress, "OnResize", EventArgs.Empty);
 				Assert.False(form.Visible || render.Visible || picker.Visible);
 				progress.WindowState = FormWindowState.Normal;
-				Pump(100);
+				Raise(progress, "OnResize", EventArgs.Empty);
 				Assert.True(form.Visible && render.Visible && picker.Visible);
 				progress.Dispose();
 			});

@@ -142,7 +142,7 @@ namespace App.Tests
 				watch.Interval = 20;
 				watch.Tick += (s, e) =>
 				{
-					foreach (Form open in Application.OpenForms)
+					foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
 					{
 						AboutForm about = open as AboutForm;
 						if (about != null && about.Visible && about.DialogResult == DialogResult.None)
@@ -185,6 +185,7 @@ namespace App.Tests
 		public void ExportCancelledWhileRunningAsksOnceAndAnEmptyRangeIsRefused()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "render-cancel-test.mp4");
+			File.Delete(path);
 			MainWindow.Run("", form =>
 			{
 				MainWindow.AddInput(form, "render-cancel.mp4");
@@ -231,6 +232,11 @@ namespace App.Tests
 		private static NativeMethods.Codec.DeviceRecord Main(uint id)
 		{
 			return (NativeMethods.Codec.DeviceRecord)Marshal.PtrToStructure(NativeMethods.Codec.GetDeviceRecord(id), typeof(NativeMethods.Codec.DeviceRecord));
+		}
+
+		private static NativeMethods.Codec.CaptureOptions Data(uint id)
+		{
+			return (NativeMethods.Codec.CaptureOptions)Marshal.PtrToStructure(NativeMethods.Codec.GetCaptureOptions(id), typeof(NativeMethods.Codec.CaptureOptions));
 		}
 
 		/// <summary>A video input whose frame size the engine reports as 640 x 360.</summary>
@@ -308,12 +314,104 @@ namespace App.Tests
 				Assert.Equal(25m, MainWindow.Get<NumericUpDown>(window, "topMarginUpDown").Value);
 				Assert.Equal("2.5", MainWindow.Get<TextBox>(window, "intervalTextBox").Text);
 
+				window.Hide();
+				uint data = MainWindow.AddInput(form, "props-data.gpx");
+				window = OpenProperties(form, data);
+				MainWindow.Get<NumericUpDown>(window, "triggerLevelUpDown").Value = 12;
+				MainWindow.Get<Button>(window, "okButton").PerformClick();
+				Assert.Equal(12, Data(data).TriggerLevel);
+				window = OpenProperties(form, data);
+				Assert.Equal(12m, MainWindow.Get<NumericUpDown>(window, "triggerLevelUpDown").Value);
+				window.Hide();
+
+				window = OpenProperties(form, id);
 				MainWindow.Get<NumericUpDown>(window, "levelUpDown").Value = 99;
 				Assert.Equal(99, Adjust(id).Level);
 				MainWindow.Get<Button>(window, "cancelButton").PerformClick();
 				Assert.Equal(77, Adjust(id).Level);
 				window = OpenProperties(form, id);
 				Assert.Equal(77m, MainWindow.Get<NumericUpDown>(window, "levelUpDown").Value);
+				window.Hide();
+			});
+		}
+	
+		[Fact]
+		public void InputSettingsGoToAFileAndIntoTheOtherInputAndTheMediaIsReplaced()
+		{
+			string profile = Path.Combine(Path.GetTempPath(), "props-profile.dat");
+			string media = Path.Combine(Path.GetTempPath(), "props-replaced.mov");
+			File.Delete(profile);
+			File.WriteAllText(media, "x");
+			MainWindow.Run("", form =>
+			{
+				uint video = AddVideo(form, "props-target.mp4");
+				uint data = MainWindow.AddInput(form, "props-source.gpx");
+				ConverterForm window = OpenProperties(form, data);
+				MainWindow.Get<NumericUpDown>(window, "triggerLevelUpDown").Value = 33;
+				WhenFileDialog(MainWindow.Get<SaveFileDialog>(window, "saveDialog"), profile);
+				MainWindow.Get<Button>(window, "exportButton").PerformClick();
+				Assert.True(File.Exists(profile));
+				MainWindow.Get<Button>(window, "okButton").PerformClick();
+
+				window = OpenProperties(form, video);
+				WhenFileDialog(MainWindow.Get<OpenFileDialog>(window, "openDialog"), profile);
+				MainWindow.Get<Button>(window, "importButton").PerformClick();
+				Assert.Equal(33, Data(video).TriggerLevel);
+				Assert.Equal(33m, MainWindow.Get<NumericUpDown>(window, "triggerLevelUpDown").Value);
+
+				WhenFileDialog(MainWindow.Get<OpenFileDialog>(window, "openDialog"), media);
+				MainWindow.Get<Button>(window, "replaceButton").PerformClick();
+				Assert.Equal(media, Native.ToFileName(Main(video).FilePath));
+				MainWindow.Get<Button>(window, "okButton").PerformClick();
+				Assert.Equal(media, Native.ToFileName(Main(video).FilePath));
+			});
+		}
+
+		[Fact]
+		public void SubDialogsWriteTheRecordOnOkAndTheViewDialogCancelRestores()
+		{
+			MainWindow.Run("", form =>
+			{
+				uint id = AddVideo(form, "props-sub.mp4");
+				ConverterForm window = OpenProperties(form, id);
+				MainWindow.WhenShown<ScaleDialog>(scale =>
+				{
+					MainWindow.Get<NumericUpDown>(scale, "scaleUpDown").Value = 2.5m;
+					MainWindow.Get<Button>(scale, "okButton").PerformClick();
+				});
+				MainWindow.Get<Button>(window, "scaleButton").PerformClick();
+				Assert.Equal(2.5f, Adjust(id).Scale);
+
+				MainWindow.WhenShown<LayerDialog>(layer =>
+				{
+					MainWindow.Get<NumericUpDown>(layer, "offsetUpDown").Value = 1.5m;
+					MainWindow.Get<Button>(layer, "okButton").PerformClick();
+				});
+				MainWindow.Get<Button>(window, "layerButton").PerformClick();
+				Assert.Equal(1.5f, Main(id).Offset);
+
+				double before = Data(id).Width;
+				MainWindow.WhenShown<CaptureSettingsForm>(view =>
+				{
+					NumericUpDown field = MainWindow.Get<NumericUpDown>(view, "numFOVV");
+					field.Value = field.Value == 40m ? 41m : 40m;
+					MainWindow.Get<Button>(view, "btnOkayB").PerformClick();
+				});
+				MainWindow.Get<Button>(window, "viewButton").PerformClick();
+				double kept = Data(id).Width;
+				Assert.NotEqual(before, kept);
+				Assert.True(kept == 40.0 || kept == 41.0);
+
+				MainWindow.WhenShown<CaptureSettingsForm>(view =>
+				{
+					NumericUpDown field = MainWindow.Get<NumericUpDown>(view, "numFOVV");
+					Assert.Equal((decimal)kept, field.Value);
+					field.Value = 50m;
+					Assert.Equal(50.0, Data(id).Width);
+					MainWindow.Get<Button>(view, "btnCancelB").PerformClick();
+				});
+				MainWindow.Get<Button>(window, "viewButton").PerformClick();
+				Assert.Equal(kept, Data(id).Width);
 				window.Hide();
 			});
 		}

@@ -28,6 +28,11 @@ namespace App.Tests
 			}
 		}
 
+		private static Native.ArchiveReader.DeviceInfo Object(uint id)
+		{
+			return (Native.ArchiveReader.DeviceInfo)Marshal.PtrToStructure(Native.ArchiveReader.GetEntry(id), typeof(Native.ArchiveReader.DeviceInfo));
+		}
+
 		/// <summary>
 		/// Answers the next showing of a file dialog (Mono's own dialog form) with the given file.
 		/// </summary>
@@ -56,6 +61,11 @@ namespace App.Tests
 			MainWindow.Run("", form =>
 			{
 				uint image = MainWindow.AddInput(form, "picker-image.png");
+				// the stand-in decodes no media: the image gets its length (the opacity range) here
+				Native.NativeMethods.PageEntry prepared = Entry(image);
+				prepared.Length = 60f;
+				prepared.MaxOpacity = 100f;
+				Native.NativeMethods.SetEntry(image, ref prepared);
 				Select(form, "picker-image");
 				MainWindow.Menu(form, "entryPickerMenuItem");
 				EntryPickerForm picker = MainWindow.Slot<EntryPickerForm>("Component06");
@@ -68,7 +78,7 @@ namespace App.Tests
 				Assert.Equal(2f, Entry(image).Scale);
 				MainWindow.Get<Button>(picker, "ButtonOk").PerformClick();
 				Assert.False(picker.Visible);
-				float kept = Entry(image).Opacity;
+				Assert.Equal(30f, Entry(image).Opacity);
 				Assert.Equal(2f, Entry(image).Scale);
 
 				MainWindow.Menu(form, "entryPickerMenuItem");
@@ -76,9 +86,10 @@ namespace App.Tests
 				MainWindow.Call(picker, "textLayerScale_KeyDown", scale, new KeyEventArgs(Keys.Enter));
 				opacity.Value = 0;
 				Assert.Equal(3f, Entry(image).Scale);
+				Assert.Equal(0f, Entry(image).Opacity);
 				MainWindow.Get<Button>(picker, "ButtonCancel").PerformClick();
 				Assert.Equal(2f, Entry(image).Scale);
-				Assert.Equal(kept, Entry(image).Opacity);
+				Assert.Equal(30f, Entry(image).Opacity);
 			});
 		}
 
@@ -138,8 +149,8 @@ namespace App.Tests
 				Assert.Equal(inputs + 1, Native.InputApi.InputCount());
 				uint added = Native.NativeMethods.FindByName("template-new");
 				Assert.Equal(objects + 2, Native.DispObjApi.DispObjCount());
-				Assert.Equal((byte)video, Marshal.ReadByte(Native.ArchiveReader.GetEntry(objects), 1));
-				Assert.Equal((byte)added, Marshal.ReadByte(Native.ArchiveReader.GetEntry(objects + 1), 1));
+				Assert.Equal((byte)video, Object(objects).Input);
+				Assert.Equal((byte)added, Object(objects + 1).Input);
 			});
 		}
 
@@ -152,6 +163,7 @@ namespace App.Tests
 				uint reference = MainWindow.AddInput(form, "align-reference.mp4");
 				Native.DeviceSession.SetMemorySize(100f);
 				Select(form, "align-item");
+				float zoom = -1f, target = -1f;
 				MainWindow.WhenShown<MainForm6>(align =>
 				{
 					MainWindow.Get<ComboBox>(align, "primaryList").SelectedItem = "align-item";
@@ -172,12 +184,15 @@ namespace App.Tests
 					speed.Text = "2";
 					MainWindow.Call(align, "HandleThresholdKeyDown", speed, new KeyEventArgs(Keys.Enter));
 					Assert.Equal(2.0, MainWindow.Get<double>(align, "parsedValue"));
+					zoom = (float)MainWindow.Get<double>(align, "zoomValue");
+					target = (float)MainWindow.Get<double>(align, "targetValue");
 					MainWindow.Get<Button>(align, "applyButton").PerformClick();
 				});
 				MainWindow.Menu(form, "alignMenuItem");
 				Native.NativeMethods.PageEntry entry = Entry(item);
 				Assert.Equal(2f, entry.Parsed);
-				Assert.NotEqual(0f, entry.Zoom);
+				Assert.Equal(zoom, entry.Zoom);
+				Assert.Equal(target, entry.Target);
 				Assert.NotEqual(0f, entry.Target);
 			});
 		}
