@@ -12,6 +12,10 @@ namespace App
         public int ClientHeight;
         private Native.ArchiveReader.DeviceInfo deviceInfo;
         private bool Runs;
+        // Set while PrepareLayout closes and reopens the panels. A panel that saves when it loses
+        // focus (OptionsForm3's name box) then calls UpdateChildModes, which must not push the new
+        // mode into the panels of the previous object that are still open.
+        private bool layingOut;
         private MainForm Player;
         private ConsoleWindow consoleWindow;
         private DeviceSettingsForm deviceSettingsForm;
@@ -88,6 +92,10 @@ namespace App
         /// </summary>
         public void UpdateChildModes()
         {
+            if (layingOut)
+            {
+                return;
+            }
             if (consoleWindow != null && !consoleWindow.IsDisposed)
             {
                 if (consoleWindow.Visible)
@@ -199,6 +207,7 @@ namespace App
             // this method is the matching call; an early return or throw between the two would
             // leave the window without redraw.
             Program.NativeMethods.SetRedraw(this);
+            layingOut = true;
             // Every panel is closed before the layout is rebuilt, so each one that is shown again
             // is created or reshown in stack order with a fresh Top. A form whose Close leaves it
             // disposed is replaced with a new instance below. That is why each block tests
@@ -602,6 +611,7 @@ namespace App
             // earlier were folded into ClientHeight and ClientWidth.
             this.Height = this.ClientHeight;
             this.Width = this.ClientWidth;
+            layingOut = false;
             Program.NativeMethods.ForceRepaint(this);
         }
 

@@ -39,11 +39,23 @@ namespace App.Tests
 			WithMainWindow("", body);
 		}
 
+		/// <summary>
+		/// The properties window and the gallery are kept in static slots; each test's windows
+		/// live on its own thread, so no test may reuse another's.
+		/// </summary>
+		private static void ForgetWindows()
+		{
+			Type store = typeof(MainForm).GetNestedType("FlagStore", BindingFlags.NonPublic);
+			store.GetField("Component07").SetValue(null, null);
+			store.GetField("Component08").SetValue(null, null);
+		}
+
 		private static void WithMainWindow(string file, Action<MainForm> body)
 		{
 			Exception failure = null;
 			Thread thread = new Thread(() =>
 			{
+				ForgetWindows();
 				MainForm main = new MainForm(file);
 				main.Shown += (s, e) => main.BeginInvoke(new MethodInvoker(() =>
 				{
@@ -55,11 +67,7 @@ namespace App.Tests
 					{
 						failure = ex;
 					}
-					// The properties window and the gallery are kept in static slots; each test's
-					// windows live on its own thread, so the next test must not reuse them.
-					Type store = typeof(MainForm).GetNestedType("FlagStore", BindingFlags.NonPublic);
-					store.GetField("Component07").SetValue(null, null);
-					store.GetField("Component08").SetValue(null, null);
+					ForgetWindows();
 					main.IsModified = false;
 					main.Close();
 				}));

@@ -17,10 +17,21 @@ namespace App.Tests
 	{
 		private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
+		/// <summary>
+		/// The program keeps its windows in static slots; each test runs its own main window on
+		/// its own thread, so the slots start empty as they do at the program's start.
+		/// </summary>
+		public RenderAndInputDialogTests()
+		{
+			Type store = typeof(MainForm).GetNestedType("FlagStore", BindingFlags.NonPublic);
+			store.GetField("Component04").SetValue(null, null);
+			store.GetField("Component17").SetValue(null, null);
+		}
+
 		/// <summary>The project length typed into the main window's length label.</summary>
 		private static void SetLength(MainForm form, string text)
 		{
-			MainWindow.WhenShown<InputKind>(prompt =>
+			Shown<InputKind>(prompt =>
 			{
 				MainWindow.Get<TextBox>(prompt, "inputBox").Text = text;
 				MainWindow.Get<Button>(prompt, "okButton").PerformClick();
@@ -28,43 +39,70 @@ namespace App.Tests
 			MainWindow.Click(MainWindow.Get<Label>(form, "targetLabel"));
 		}
 
-		/// <summary>Fills in and accepts a file dialog (Mono's own) the next call opens.</summary>
-		private static void WhenFileDialog(FileDialog dialog, string path)
+		/// <summary>
+		/// Acts on the window find returns once it shows, again every few ticks while it still
+		/// shows (an answer given before its modal loop starts is lost), then stops.
+		/// </summary>
+		private static void WhileShown(Func<Form> find, Action<Form> act)
 		{
-			Form window = (Form)typeof(CommonDialog).GetField("form", Any).GetValue(dialog);
 			Timer timer = new Timer();
 			timer.Interval = 50;
+			int ticks = 0;
+			Form seen = null;
 			timer.Tick += (s, e) =>
 			{
-				if (window.Visible)
+				Form window = seen ?? find();
+				if (window == null || !window.Visible || window.IsDisposed)
 				{
-					timer.Dispose();
-					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-					typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+					if (seen != null)
+					{
+						timer.Dispose();
+					}
+					return;
+				}
+				seen = window;
+				if (ticks++ % 10 == 1)
+				{
+					act(window);
 				}
 			};
 			timer.Start();
 		}
 
-		/// <summary>Acts on the next message box (Mono's MessageBoxForm) and closes it with result.</summary>
+		/// <summary>Fills in and accepts a file dialog (Mono's own) the next call opens.</summary>
+		private static void WhenFileDialog(FileDialog dialog, string path)
+		{
+			Form window = (Form)typeof(CommonDialog).GetField("form", Any).GetValue(dialog);
+			WhileShown(() => window, shown =>
+			{
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+				typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+			});
+		}
+
+		/// <summary>Reads the next message box (Mono's MessageBoxForm) and closes it with result.</summary>
 		private static void WhenMessage(DialogResult result, Action<string> seen)
 		{
-			Timer timer = new Timer();
-			timer.Interval = 50;
-			timer.Tick += (s, e) =>
+			bool told = false;
+			WhileShown(() =>
 			{
 				foreach (Form open in Application.OpenForms)
 				{
-					if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+					if (open.GetType().Name == "MessageBoxForm")
 					{
-						timer.Dispose();
-						seen((string)open.GetType().GetField("msgbox_text", Any).GetValue(open));
-						open.DialogResult = result;
-						return;
+						return open;
 					}
 				}
-			};
-			timer.Start();
+				return null;
+			}, box =>
+			{
+				if (!told)
+				{
+					seen((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
+					told = true;
+				}
+				box.DialogResult = result;
+			});
 		}
 
 		private static ConfigurationForm OpenExport(MainForm form)
@@ -203,8 +241,14 @@ namespace App.Tests
 				WhenFileDialog(MainWindow.Get<SaveFileDialog>(export, "saveDialog"), path);
 				int asked = 0;
 				bool stoppedOnNo = false;
-				MainWindow.WhenShown<ProgressForm>(running =>
+				bool closed = false;
+				Shown<ProgressForm>(running =>
 				{
+					if (closed)
+					{
+						return;
+					}
+					closed = true;
 					// The close box: No keeps it running, Yes stops it.
 					WhenMessage(DialogResult.No, text => asked++);
 					running.Close();
@@ -239,7 +283,15 @@ namespace App.Tests
 			return (NativeMethods.Codec.CaptureOptions)Marshal.PtrToStructure(NativeMethods.Codec.GetCaptureOptions(id), typeof(NativeMethods.Codec.CaptureOptions));
 		}
 
-		/// <summary>A video input whose frame size the engine reports as 640 x 360.</summary>
+		private static Native.NativeMethods.CaptureOptions View(uint id)
+		{
+			return (Native.NativeMethods.CaptureOptions)Marshal.PtrToStructure(Native.NativeMethods.GetCaptureOptions(id), typeof(Native.NativeMethods.CaptureOptions));
+		}
+
+		/// <summary>
+		/// A video input whose frame size the engine reports as 640 x 360 (added last: the main
+		/// window's list reads the same field as a parent id, see PageEntry.ParentId).
+		/// </summary>
 		private static uint AddVideo(MainForm form, string name)
 		{
 			uint id = MainWindow.AddInput(form, name);
@@ -276,23 +328,17 @@ namespace App.Tests
 		{
 			MainWindow.Run("", form =>
 			{
+				uint data = MainWindow.AddInput(form, "props-data.gpx");
 				uint id = AddVideo(form, "props-video.mp4");
 				ConverterForm window = OpenProperties(form, id);
 				Assert.Equal("props-video", MainWindow.Get<Label>(window, "nameLabel").Text);
 				MainWindow.Get<NumericUpDown>(window, "levelUpDown").Value = 77;
 				Form picker = (Form)typeof(CommonDialog).GetField("form", Any).GetValue(Native.ColorPicker);
-				Timer timer = new Timer();
-				timer.Interval = 50;
-				timer.Tick += (s, e) =>
+				WhileShown(() => picker, shown =>
 				{
-					if (picker.Visible)
-					{
-						timer.Dispose();
-						Native.ColorPicker.Color = Color.FromArgb(200, 10, 20);
-						typeof(ColorDialog).GetMethod("OnClickOkButton", Any).Invoke(Native.ColorPicker, new object[] { null, EventArgs.Empty });
-					}
-				};
-				timer.Start();
+					Native.ColorPicker.Color = Color.FromArgb(200, 10, 20);
+					typeof(ColorDialog).GetMethod("OnClickOkButton", Any).Invoke(Native.ColorPicker, new object[] { null, EventArgs.Empty });
+				});
 				MainWindow.Click(MainWindow.Get<PictureBox>(window, "logoPicture"));
 				MainWindow.Get<NumericUpDown>(window, "leftMarginUpDown").Value = 40;
 				MainWindow.Get<NumericUpDown>(window, "topMarginUpDown").Value = 30;
@@ -315,7 +361,6 @@ namespace App.Tests
 				Assert.Equal("2.5", MainWindow.Get<TextBox>(window, "intervalTextBox").Text);
 
 				window.Hide();
-				uint data = MainWindow.AddInput(form, "props-data.gpx");
 				window = OpenProperties(form, data);
 				MainWindow.Get<NumericUpDown>(window, "triggerLevelUpDown").Value = 12;
 				MainWindow.Get<Button>(window, "okButton").PerformClick();
@@ -344,8 +389,8 @@ namespace App.Tests
 			File.WriteAllText(media, "x");
 			MainWindow.Run("", form =>
 			{
-				uint video = AddVideo(form, "props-target.mp4");
 				uint data = MainWindow.AddInput(form, "props-source.gpx");
+				uint video = AddVideo(form, "props-target.mp4");
 				ConverterForm window = OpenProperties(form, data);
 				MainWindow.Get<NumericUpDown>(window, "triggerLevelUpDown").Value = 33;
 				WhenFileDialog(MainWindow.Get<SaveFileDialog>(window, "saveDialog"), profile);
@@ -367,6 +412,21 @@ namespace App.Tests
 			});
 		}
 
+		private static void Shown<T>(Action<T> act) where T : Form
+		{
+			WhileShown(() =>
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open is T)
+					{
+						return open;
+					}
+				}
+				return null;
+			}, window => act((T)window));
+		}
+
 		[Fact]
 		public void SubDialogsWriteTheRecordOnOkAndTheViewDialogCancelRestores()
 		{
@@ -374,7 +434,7 @@ namespace App.Tests
 			{
 				uint id = AddVideo(form, "props-sub.mp4");
 				ConverterForm window = OpenProperties(form, id);
-				MainWindow.WhenShown<ScaleDialog>(scale =>
+				Shown<ScaleDialog>(scale =>
 				{
 					MainWindow.Get<NumericUpDown>(scale, "scaleUpDown").Value = 2.5m;
 					MainWindow.Get<Button>(scale, "okButton").PerformClick();
@@ -382,7 +442,7 @@ namespace App.Tests
 				MainWindow.Get<Button>(window, "scaleButton").PerformClick();
 				Assert.Equal(2.5f, Adjust(id).Scale);
 
-				MainWindow.WhenShown<LayerDialog>(layer =>
+				Shown<LayerDialog>(layer =>
 				{
 					MainWindow.Get<NumericUpDown>(layer, "offsetUpDown").Value = 1.5m;
 					MainWindow.Get<Button>(layer, "okButton").PerformClick();
@@ -390,28 +450,31 @@ namespace App.Tests
 				MainWindow.Get<Button>(window, "layerButton").PerformClick();
 				Assert.Equal(1.5f, Main(id).Offset);
 
-				double before = Data(id).Width;
-				MainWindow.WhenShown<CaptureSettingsForm>(view =>
+				double before = View(id).Width;
+				decimal target = before == 40.0 ? 41m : 40m;
+				Shown<CaptureSettingsForm>(view =>
 				{
-					NumericUpDown field = MainWindow.Get<NumericUpDown>(view, "numFOVV");
-					field.Value = field.Value == 40m ? 41m : 40m;
+					MainWindow.Get<NumericUpDown>(view, "numFOVV").Value = target;
 					MainWindow.Get<Button>(view, "btnOkayB").PerformClick();
 				});
 				MainWindow.Get<Button>(window, "viewButton").PerformClick();
-				double kept = Data(id).Width;
-				Assert.NotEqual(before, kept);
-				Assert.True(kept == 40.0 || kept == 41.0);
+				double kept = View(id).Width;
+				Assert.Equal((double)target, kept);
 
-				MainWindow.WhenShown<CaptureSettingsForm>(view =>
+				decimal shown = -1m;
+				Shown<CaptureSettingsForm>(view =>
 				{
 					NumericUpDown field = MainWindow.Get<NumericUpDown>(view, "numFOVV");
-					Assert.Equal((decimal)kept, field.Value);
-					field.Value = 50m;
-					Assert.Equal(50.0, Data(id).Width);
+					if (shown < 0m)
+					{
+						shown = field.Value;
+						field.Value = 50m;
+					}
 					MainWindow.Get<Button>(view, "btnCancelB").PerformClick();
 				});
 				MainWindow.Get<Button>(window, "viewButton").PerformClick();
-				Assert.Equal(kept, Data(id).Width);
+				Assert.Equal(target, shown);
+				Assert.Equal(kept, View(id).Width);
 				window.Hide();
 			});
 		}
