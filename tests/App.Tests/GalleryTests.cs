@@ -53,6 +53,8 @@ namespace App.Tests
 				Application.Run(form);
 			});
 			thread.SetApartmentState(ApartmentState.STA);
+			// A window that never closes must not keep the test process alive.
+			thread.IsBackground = true;
 			thread.Start();
 			if (!thread.Join(60000))
 			{
