@@ -117,10 +117,13 @@ namespace App.Tests
 		{
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 			timer.Interval = 50;
+			int seen = 0;
 			timer.Tick += (s, e) =>
 			{
 				Form shown = Get<Form>(dialog, "form");
-				if (shown != null && shown.Visible && shown.Text == dialog.Title)
+				// Mono's dialog makes picture thumbnails on a thread of its own; OK pressed while it
+				// still runs deadlocks the two, so the answer waits until they are made.
+				if (shown != null && shown.Visible && shown.Text == dialog.Title && ++seen > 80)
 				{
 					timer.Stop();
 					Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
@@ -349,7 +352,7 @@ namespace App.Tests
 		/// the bitmap object, saves it out (the same bytes), picks a colour, resets the object (after
 		/// that there is nothing to save) and, closed, hands the style dialog back usable.
 		/// </summary>
-		[Fact(Skip = "hangs about one run in three (a modal dialog left unanswered); the steps pass when it runs")]
+		[Fact]
 		public void BitmapEditorLoadsSavesPicksAColourResetsAndReturnsToTheStyleDialog()
 		{
 			string image = Temp("image.png");
