@@ -81,6 +81,7 @@ namespace App
         // config reads the newly opened state.
         Native.DeviceSession.Refresh();
         this.config.ReloadItems((uint) ConstantTable.GetInt(19788));
+        this.config.LoadEntries(0U);
         this.config.SetView((uint) ConstantTable.GetInt(19792));
         this.config.IsModified = ConstantTable.GetInt(19796) != 0;
         this.config.CurrentLevel = ConstantTable.GetFloat(19800);

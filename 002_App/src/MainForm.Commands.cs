@@ -165,19 +165,31 @@ namespace App
 			this.SetFileName(path);
 		}
 
-		private void OnNewClick(object sender, EventArgs e)
+		/// <summary>
+		/// Asks to save a modified document before New or Open replaces it; false when cancelled.
+		/// </summary>
+		private bool AskToSave(object sender, EventArgs e)
 		{
 			if (this.IsModified)
 			{
 				DialogResult answer = MessageBox.Show(StringTable.GetText(104963), this.Caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				if (answer == DialogResult.Cancel)
 				{
-					return;
+					return false;
 				}
 				if (answer == DialogResult.Yes)
 				{
 					this.OnSaveClick(sender, e);
 				}
+			}
+			return true;
+		}
+
+		private void OnNewClick(object sender, EventArgs e)
+		{
+			if (!this.AskToSave(sender, e))
+			{
+				return;
 			}
 			NativeMethods.Device.Stop();
 			this.InitializeWorkspace();
@@ -193,7 +205,10 @@ namespace App
 		/// </summary>
 		private void OnOpenClick(object sender, EventArgs e)
 		{
-			this.ShowOptionsDialog(0u, 0u);
+			if (this.AskToSave(sender, e))
+			{
+				this.ShowOptionsDialog(0u, 0u);
+			}
 		}
 
 		private void ShowOptionsDialog(uint mode, uint limit)

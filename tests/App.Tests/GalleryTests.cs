@@ -210,6 +210,8 @@ namespace App.Tests
 				{
 					MainWindow.AddInput(form, "browser-video.mp4");
 					MainWindow.AddInput(form, "browser-data.csv");
+					// The gallery asks first to save a modified document; this one counts as saved.
+					form.IsModified = false;
 					uint objects = Native.DispObjApi.DispObjCount();
 					MainWindow.WhenShown<FileBrowserForm>(browser =>
 					{

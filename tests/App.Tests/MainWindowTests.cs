@@ -269,7 +269,8 @@ namespace App.Tests
 
 		/// <summary>
 		/// Job 2: a project saved from the menu (asked for a name), the save asked for on exit (Cancel
-		/// stays, Yes saves and exits), reopened from the command line and through the Open menu.
+		/// stays, Yes saves and exits), reopened from the command line and through the Open menu
+		/// (which asks first to save a modified document), inputs and objects.
 		/// </summary>
 		[Fact]
 		public void SaveAskOnExitAndReopenTheProject()
@@ -282,6 +283,12 @@ namespace App.Tests
 			Run("", form =>
 			{
 				form.AddFile(first);
+				WhenShown(f => f is PageSelectorForm, f =>
+				{
+					Get<Button>(f, "commandButton3").PerformClick();
+					Raise(Get<PictureBox>(f, "pictureOne"), "OnClick", EventArgs.Empty);
+				});
+				Get<Button>(form, "ButtonAbout").PerformClick();
 				AnswerFile(Get<SaveFileDialog>(form, "SaveDialog"), project);
 				Menu(form, "saveMenuItem");
 				Assert.True(File.Exists(project));
@@ -304,14 +311,18 @@ namespace App.Tests
 			});
 			Run("", form =>
 			{
+				form.AddFile(TempFile(folder, "unsaved.mp4"));
+				List<string> asked = AnswerMessages(DialogResult.No);
 				WhenShown(f => f is FileBrowserForm, f =>
 				{
 					AnswerFile(Get<OpenFileDialog>(f, "fileDialog"), project);
 					Get<Button>(f, "confirmButton").PerformClick();
 				});
 				Menu(form, "openMenuItem");
+				Assert.Equal(StringTable.GetText(104963), asked[0]);
 				Assert.StartsWith(title, form.Text);
 				Assert.Equal(2, Get<ListView>(form, "itemList").Items.Count);
+				Assert.Equal(1, Get<ListView>(form, "fileList").Items.Count);
 			});
 		}
 
