@@ -102,6 +102,8 @@ namespace App
 			Native.FileLoader.Finish();
 			if (answer != DialogResult.OK)
 			{
+				// An input a slot's browse added stays.
+				this.ReloadItems(0xFFFFFFFF);
 				return -1;
 			}
 			if (result < 0)

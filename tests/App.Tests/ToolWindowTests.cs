@@ -127,15 +127,24 @@ namespace App.Tests
 			File.WriteAllText(template, "slot=Video,1\nslot=Data,4\nobject=10,0\nobject=30,1\n");
 			string media = Path.Combine(Path.GetTempPath(), "template-new.csv");
 			File.WriteAllText(media, "x");
+			string dropped = Path.Combine(Path.GetTempPath(), "template-dropped.csv");
+			File.WriteAllText(dropped, "x");
 			MainWindow.Run("", form =>
 			{
 				uint video = MainWindow.AddInput(form, "template-video.mp4");
 				uint objects = Native.DispObjApi.DispObjCount();
-				uint inputs = Native.InputApi.InputCount();
 
-				MainWindow.WhenShown<MainForm2>(window => MainWindow.Get<Button>(window, "cancelButton").PerformClick());
+				// A file a slot's browse added stays an input after Cancel, and the list shows it.
+				MainWindow.WhenShown<MainForm2>(window =>
+				{
+					AnswerFileDialog(MainWindow.Get<OpenFileDialog>(window, "openFileDialog"), dropped);
+					MainWindow.Get<Button>(window, "browseButton2").PerformClick();
+					MainWindow.Get<Button>(window, "cancelButton").PerformClick();
+				});
 				Assert.True(form.LoadDocument(template, 0u) < 0);
 				Assert.Equal(objects, Native.DispObjApi.DispObjCount());
+				Assert.Equal("template-dropped", MainWindow.Get<ListView>(form, "itemList").Items[1].Text);
+				uint inputs = Native.InputApi.InputCount();
 
 				MainWindow.WhenShown<MainForm2>(window =>
 				{
