@@ -348,8 +348,11 @@ namespace App.Tests
 				Mouse(preview, "OnMouseUp", 90, 95);
 				MainWindow.Get<TextBox>(window, "intervalTextBox").Text = "2.5";
 				MainWindow.Call(window, "HandleIdleTick", null, EventArgs.Empty);
+				// A number typed into a spin box at the window's first opening is taken.
+				MainWindow.Get<NumericUpDown>(window, "gainUpDown").Text = "3";
 				MainWindow.Get<Button>(window, "okButton").PerformClick();
 
+				Assert.Equal(3, Adjust(id).Gain);
 				Assert.Equal(77, Adjust(id).Level);
 				Assert.Equal(200, Adjust(id).ColorR);
 				Assert.Equal(2.5f, Main(id).Interval);
@@ -377,6 +380,12 @@ namespace App.Tests
 				window = OpenProperties(form, id);
 				Assert.Equal(77m, MainWindow.Get<NumericUpDown>(window, "levelUpDown").Value);
 				window.Hide();
+
+				// A new name kept by OK shows in the main window's list.
+				window = OpenProperties(form, data);
+				MainWindow.Get<TextBox>(window, "nameTextBox").Text = "props-track";
+				MainWindow.Get<Button>(window, "okButton").PerformClick();
+				Assert.Equal("props-track", MainWindow.Get<ListView>(form, "itemList").Items[0].Text);
 			});
 		}
 	
