@@ -100,7 +100,7 @@ namespace App
             {
                 this.opacity = ConstantTable.GetFloat(50944);
             }
-            this.textLayerOpacity.Text = Native.FloatText.Format(this.opacity);
+            this.textLayerOpacity.Text = this.opacity.ToString();
             if (this.maxOpacity > ConstantTable.GetFloat(50948))
             {
                 this.trackBarLayOpacity.Value = (int)(this.opacity / this.maxOpacity * this.trackBarRange);
@@ -113,7 +113,7 @@ namespace App
             {
                 this.scale = ConstantTable.GetFloat(50960);
             }
-            this.textLayerScale.Text = Native.FloatText.Format(this.scale);
+            this.textLayerScale.Text = this.scale.ToString();
             this.textLayerOpacity2.Text = string.Format(StringTable.GetText(9845), this.opacity2);
             if (Native.Level >= (uint)ConstantTable.GetInt(50964) && (int)this.entryType != ConstantTable.GetInt(50968) && (int)this.entryType != ConstantTable.GetInt(50972) && (int)this.entryType != ConstantTable.GetInt(50976))
             {

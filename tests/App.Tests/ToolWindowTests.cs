@@ -76,6 +76,7 @@ namespace App.Tests
 				TrackBar opacity = MainWindow.Get<TrackBar>(picker, "trackBarLayOpacity");
 				opacity.Value = opacity.Maximum / 2;
 				Assert.Equal(2f, Entry(image).Scale);
+				Assert.Equal("2", scale.Text);
 				MainWindow.Get<Button>(picker, "ButtonOk").PerformClick();
 				Assert.False(picker.Visible);
 				Assert.Equal(30f, Entry(image).Opacity);
