@@ -9,22 +9,62 @@ using System.Windows.Forms;
 public partial class MainForm4 : Form {
 
   /// <summary>
-  /// The style block of one object as the engine keeps it. The handlers edit this copy and
+  /// The param block of the bitmap object as the engine keeps it, laid out as
+  /// Native.DispObjApi.DispObjBitmapParam (the bitmap panel's layout), field for field: the style
+  /// is Characters (Text4), Opacity and Scale (Amount1, Amount2), Amount (Number3), Flags and Size
+  /// (Flag3, Flag4), Depth and Width (Size8, Size9) and Colors. The handlers edit this copy and
   /// ResetState writes the whole block back.
   /// </summary>
   [StructLayout(LayoutKind.Sequential, Pack = 8, CharSet = CharSet.Unicode)]
   public struct StyleSettings {
     [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+    public char[] Text1;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+    public char[] Text2;
+    public double Number1;
+    public double Number2;
+    public double Amount;
+    public ushort Size1;
+    public ushort Size2;
+    public byte Flag1;
+    public byte Flag2;
+    public ushort Size3;
+    public uint Value1;
+    public uint Value2;
+    public ushort Size4;
+    public ushort Size5;
+    public ushort Size6;
+    public ushort Size7;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+    public char[] Text3;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
     public char[] Characters;
     public float Opacity;
     public float Scale;
-    public float Amount;
     public byte Flags;
     public byte Size;
     public ushort Depth;
     public ushort Width;
+    public byte Flag5;
+    public byte Flag6;
     [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
     public uint[] Colors;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 192)]
+    public char[] Text5;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+    public double[] NumberSet1;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+    public double[] NumberSet2;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+    public double[] NumberSet3;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+    public double[] NumberSet4;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 192)]
+    public char[] Text6;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32768)]
+    public byte[] Data1;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32768)]
+    public byte[] Data2;
   }
 
   private MainForm context;

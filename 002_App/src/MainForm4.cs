@@ -206,11 +206,12 @@ public partial class MainForm4 : Form {
   private void ShowAboutDialog(object sender,
                EventArgs e) {
     // The preview is refreshed before and after the modal device dialog, because that dialog works
-    // on the same handle.
+    // on the same handle; its edits are read back before the block is written again.
     ResetState();
     MainForm3 deviceForm = new MainForm3();
     deviceForm.LoadDevice(handle);
     DialogResult re = deviceForm.ShowDialog();
+    LoadSettings(handle);
     ResetState();
   }
   private void SizeValueChanged(object sender,

@@ -421,6 +421,7 @@ namespace App.Tests
 				Assert.Equal(new string[] { StringTable.GetText(1528) + Native.Session.LevelNames[Native.Session.GetLevel()] + StringTable.GetText(4898) }, refusals.ToArray());
 				Assert.Equal(2, Style(bitmap).Size);
 				Assert.Equal(0xC0C0C0u, Style(bitmap).Colors[1]);
+				Assert.Equal(0xC0C0C0u, Get<Native.DispObjApi.DispObjBitmapParam>(panel, "param").Colors[1]);
 				Assert.Equal(0, Native.ArchiveReader.Save(bitmap, file));
 
 				SettingsForm2 otherPanel = Panel<SettingsForm2>(form, other, "settingsForm2");
