@@ -87,7 +87,7 @@ namespace App
             activeTheme = (Native.PaperSize)Program.GetUserInt(StringTable.GetText(43741), ConstantTable.GetInt(25492));
             footerHeight = (uint)Program.GetUserInt(StringTable.GetText(43770), ConstantTable.GetInt(25496));
             lineSpacing = (uint)Program.GetUserInt(StringTable.GetText(43789), ConstantTable.GetInt(25500));
-            // With useDefaults set, the saved hardware level is ignored and a fixed value is used.
+            // With showOnStart set, the saved hardware level is ignored and a fixed value is used.
             if (showOnStart)
             {
                 previewMode = (uint)ConstantTable.GetInt(25504);
@@ -272,7 +272,7 @@ namespace App
                     fStart = fSplit;
                 }
             }
-            // statusShown is set again only after all controls are filled, so it gets its final
+            // suppressEvents is set again only after all controls are filled, so it gets its final
             // value last.
             suppressEvents = ConstantTable.GetInt(25668) != 0;
             UpdateControls();

@@ -78,15 +78,13 @@ namespace App
                 // from them, not from the previous move.
                 maxPages = e.X;
                 minPages = e.Y;
-                // X moves the right/left margins and Y the bottom/top ones, as in ScaleSelection.
-                // Below, "bottom"/"top" stand for the right/left margin, "right"/"left" for bottom/top.
                 minWidth = this.rightMarginUpDown.Value;
                 maxWidth = this.bottomMarginUpDown.Value;
-                // minRatio is the part of primaryRecord.Width not taken by top plus bottom.
-                // Holding it fixed during the drag keeps top + bottom constant: Width 100, top 10,
-                // bottom 20 gives minRatio 70.
+                // minRatio is the part of primaryRecord.Width not taken by left plus right.
+                // Holding it fixed during the drag keeps left + right constant: Width 100, left 10,
+                // right 20 gives minRatio 70.
                 minRatio = (decimal)primaryRecord.Width - (this.leftMarginUpDown.Value + this.rightMarginUpDown.Value);
-                // The same for left plus right against primaryRecord.Height, which the drag also
+                // The same for top plus bottom against primaryRecord.Height, which the drag also
                 // keeps constant.
                 maxRatio = (decimal)primaryRecord.Height - (this.topMarginUpDown.Value + this.bottomMarginUpDown.Value);
             }
@@ -111,7 +109,7 @@ namespace App
             }
             if (((int)e.Button) == ConstantTable.GetInt(65308))
             {
-                // Start minus current, so moving the pointer left or up grows bottom or right.
+                // Start minus current, so moving the pointer left or up grows the right or bottom margin.
                 int deltaX = maxPages - e.X;
                 int deltaY = minPages - e.Y;
                 // The programmatic margin updates are bracketed by updateDepth. Handlers guarded
@@ -136,11 +134,11 @@ namespace App
                     right = (decimal)primaryRecord.Height - maxRatio;
                 }
                 Native.SetNumericValue(this.rightMarginUpDown, bottom);
-                // top is derived from bottom so the sum holds. With minRatio 70 and a drag of 5,
-                // bottom goes 20→25 and top 10→5.
+                // The left margin is derived from the right so the sum holds. With minRatio 70 and a
+                // drag of 5, right goes 20→25 and left 10→5.
                 Native.SetNumericValue(this.leftMarginUpDown, (decimal)primaryRecord.Width - (minRatio + bottom));
                 Native.SetNumericValue(this.bottomMarginUpDown, right);
-                // left is derived from right the same way against Height.
+                // The top margin is derived from the bottom the same way against Height.
                 Native.SetNumericValue(this.topMarginUpDown, (decimal)primaryRecord.Height - (maxRatio + right));
                 updateDepth -= ConstantTable.GetInt(65332);
                 isShowHidden = ConstantTable.GetInt(65336) != 0;

@@ -154,7 +154,7 @@ namespace App
 			// The next button's visibility is decided by comparing the selection flag, as 0 or 1,
 			// against a table value instead of using the flag directly.
 			this.nextButton.Visible = (this.allowSelection ? 1 : 0) == ConstantTable.GetInt(19304);
-			// Cleared before the controls are touched so that the changes made below are not taken
+			// Raised before the controls are touched so that the changes made below are not taken
 			// as user edits.
 			this.isDirty = ConstantTable.GetInt(19308) != 0;
 			switch (this.dialogMode)

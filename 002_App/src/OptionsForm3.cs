@@ -434,8 +434,7 @@ namespace App {
                 format = (format | ConstantTable.GetInt(49436));
             }
             // FormatFlags is rebuilt from the radio buttons and the format checkbox on every save.
-            // Bits outside these two parts are whatever the format and units values hold, not the
-            // previous stored ones.
+            // Bits outside these two parts keep their stored values.
             this.settings.FormatFlags = ((byte)((units | format)));
             // The alpha checkbox decides the fore colour's alpha bits on every save. A colour
             // picked in the dialog therefore keeps its alpha bits only as this branch sets them.

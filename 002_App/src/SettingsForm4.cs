@@ -416,8 +416,7 @@ public class SettingsForm4 : Form
             checkBox111.Checked = ConstantTable.GetInt(46788) != 0;
         }
 
-        // Runs last so edition gating overrides any Enabled state set while filling, including the
-        // state set by UpdateLiveState.
+        // Edition gating overrides any Enabled state set while filling.
         UpdateSettings();
         // The live bit outranks the edition gate for the shading controls.
         UpdateLiveState();
