@@ -59,7 +59,7 @@ namespace App
 
 			// = Native.DispObjApi.DispObjGaugeParam (same layout, field for field). One field per
 			// engine slot; the other names the OptionsForm / OptionsForm2 pieces use are properties
-			// over these fields (helper D's mapping). Fields passed by ref (nameChars, portChars,
+			// over these fields. Fields passed by ref (nameChars, portChars,
 			// ProfileName) must stay fields.
 			[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode, Pack = 8)]
 			public struct EffectSettings
