@@ -452,13 +452,6 @@ namespace App
 			}
 
 			/// <summary>
-			/// The object options panel uses App.NativeMethods.Options.EffectSettings.
-			/// </summary>
-			public struct EffectSettings
-			{
-			}
-
-			/// <summary>
 			/// Param block of a text object, laid out as DispObjApi.DispObjTextParam.
 			/// </summary>
 			[StructLayout(LayoutKind.Sequential, CharSet=CharSet.Unicode, Pack=8)]

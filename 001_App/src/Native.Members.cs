@@ -153,11 +153,6 @@ namespace App
 			return CharsToString(chars);
 		}
 
-		public static string ReadString(IntPtr text)
-		{
-			return Marshal.PtrToStringUni(text);
-		}
-
 		public static string GetString(char[] chars)
 		{
 			return CharsToString(chars);
@@ -181,11 +176,6 @@ namespace App
 		public static string PtrToString(char[] chars)
 		{
 			return CharsToString(chars);
-		}
-
-		public static string PtrToString(IntPtr text)
-		{
-			return Marshal.PtrToStringUni(text);
 		}
 
 		public static IntPtr StructureToPtr(object data)
@@ -235,20 +225,6 @@ namespace App
 			T result = (T)Marshal.PtrToStructure(pointer, typeof(T));
 			Marshal.FreeHGlobal(pointer);
 			return result;
-		}
-
-		/// <summary>
-		/// Copies an engine-owned block into the caller's struct. A null pointer leaves the struct
-		/// unchanged and returns -1, otherwise 0.
-		/// </summary>
-		private static int ReadStruct<T>(IntPtr pointer, ref T data)
-		{
-			if (pointer == IntPtr.Zero)
-			{
-				return -1;
-			}
-			data = (T)Marshal.PtrToStructure(pointer, typeof(T));
-			return 0;
 		}
 
 		/// <summary>

@@ -98,21 +98,6 @@ namespace App
 				return InputApi.InputGetAdjust(id);
 			}
 
-			public static int GetPrimaryRecord<T>(uint id, ref T record)
-			{
-				return ReadStruct(InputApi.InputGetMain(id), ref record);
-			}
-
-			public static int GetSecondaryRecord<T>(uint id, ref T record)
-			{
-				return ReadStruct(InputApi.InputGetData(id), ref record);
-			}
-
-			public static int GetAuxRecord<T>(uint id, ref T record)
-			{
-				return ReadStruct(InputApi.InputGetAdjust(id), ref record);
-			}
-
 			public static int SetPageEntry<T>(uint id, ref T record)
 			{
 				InputApi.InputMainInfo info = ConvertStruct<InputApi.InputMainInfo>(record);

@@ -10,13 +10,11 @@ namespace App
 	/// </summary>
 	public class ActivationForm : Form
 	{
-		private MainForm owner;
 		private Label messageLabel;
 		private Button closeButton;
 
 		public ActivationForm(MainForm owner)
 		{
-			this.owner = owner;
 			this.messageLabel = new Label();
 			this.closeButton = new Button();
 			this.SuspendLayout();

@@ -56,11 +56,6 @@ namespace App
 			return value;
 		}
 
-		public static bool Contains(int offset)
-		{
-			return values.ContainsKey(offset);
-		}
-
 		public static int GetInt(int offset)
 		{
 			string value = Slot(offset);

@@ -10,10 +10,5 @@ namespace App
 		{
 			return ConstantTable.GetInt(offset);
 		}
-
-		public static int ReadFlag(uint offset)
-		{
-			return ConstantTable.GetInt((int)offset);
-		}
 	}
 }

@@ -135,7 +135,6 @@ namespace App
 
 				// Other names for the same fields.
 				public char[] labelText { get { return nameChars; } set { nameChars = value; } }
-				public char[] OutputPath { get { return nameChars; } set { nameChars = value; } }
 				public char[] fontName { get { return ProfileName; } set { ProfileName = value; } }
 				public char[] deviceName { get { return portChars; } set { portChars = value; } }
 				public char[] profileName { get { return portChars; } set { portChars = value; } }

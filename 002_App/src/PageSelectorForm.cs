@@ -16,7 +16,6 @@ namespace App
         public uint Kind;
         /// <summary>The object type of the chosen category; it picks the style folder.</summary>
         public uint Status;
-        private MainForm mainForm;
         private uint pageCount;
         private uint[] handles = new uint[16];
         private string[] itemNames = new string[16];
@@ -29,7 +28,6 @@ namespace App
 
         public PageSelectorForm(MainForm mainForm)
         {
-            this.mainForm = mainForm;
             InitializeComponent();
         }
 
