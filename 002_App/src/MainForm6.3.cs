@@ -113,7 +113,8 @@ namespace App {
                 // text that is not a number (in the current culture) is refused and leaves the
                 // value as it was.
                 if (statusBox.Text.Length > ConstantTable.GetInt(6264)) {
-                    if (!float.TryParse(statusBox.Text, out float typedValue)) return; parsedValue = typedValue;
+                    if (!float.TryParse(statusBox.Text, out float typedValue)) return;
+                    parsedValue = typedValue;
                     // Values below the lower bound are replaced, so parsedValue never drops under
                     // that bound after a parse.
                     if (parsedValue < ConstantTable.GetDouble(6268)) {
@@ -130,7 +131,8 @@ namespace App {
 
         private void HandleThresholdChanged(object sender, System.EventArgs e) {
             if (statusBox.Text.Length > ConstantTable.GetInt(6300)) {
-                if (!float.TryParse(statusBox.Text, out float typedValue)) return; parsedValue = typedValue;
+                if (!float.TryParse(statusBox.Text, out float typedValue)) return;
+                parsedValue = typedValue;
                 if (parsedValue < ConstantTable.GetDouble(6304)) {
                     parsedValue = ConstantTable.GetDouble(6312);
                 }
