@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -13,184 +9,12 @@ using Xunit;
 namespace App.Tests
 {
 	/// <summary>
-	/// Issue 3: the main window's six jobs, each run in MainForm as Program.Main makes it (shown, on
+	/// The main window's six jobs, each run in MainForm as Program.Main makes it (shown, on
 	/// an STA thread in its message loop). Modal dialogs are answered from timers.
 	/// </summary>
 	public class MainWindowTests
 	{
-		private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
 		private const uint None = 0xFFFFFFFF;
-
-		private static void Run(string file, Action<MainForm> body)
-		{
-			Exception error = null;
-			Thread thread = new Thread(() =>
-			{
-				MainForm form = new MainForm(file);
-				form.Shown += (s, e) => form.BeginInvoke(new MethodInvoker(() =>
-				{
-					try
-					{
-						body(form);
-					}
-					catch (Exception ex)
-					{
-						error = ex;
-					}
-					// A job may close the window itself (exit); otherwise it closes unmodified.
-					if (!form.IsDisposed)
-					{
-						form.IsModified = false;
-						form.Close();
-					}
-				}));
-				Application.Run(form);
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			Assert.True(thread.Join(60000), "the main window did not close");
-			if (error != null)
-			{
-				ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
-			}
-		}
-
-		private static T Get<T>(object owner, string name)
-		{
-			for (Type type = owner.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, Any | BindingFlags.DeclaredOnly);
-				if (field != null)
-				{
-					return (T)field.GetValue(owner);
-				}
-			}
-			throw new MissingFieldException(owner.GetType().Name, name);
-		}
-
-		private static T Slot<T>(string name)
-		{
-			return (T)typeof(MainForm).GetNestedType("FlagStore", BindingFlags.NonPublic).GetField(name).GetValue(null);
-		}
-
-		/// <summary>Raises a control's event as Windows Forms does (OnClick, OnKeyDown, ...).</summary>
-		private static void Raise(Control control, string method, EventArgs args)
-		{
-			typeof(Control).GetMethod(method, Any, null, new Type[] { args.GetType() }, null).Invoke(control, new object[] { args });
-		}
-
-		private static void Menu(MainForm form, string item)
-		{
-			Get<ToolStripMenuItem>(form, item).PerformClick();
-		}
-
-		private static void Pump(int milliseconds)
-		{
-			Stopwatch watch = Stopwatch.StartNew();
-			while (watch.ElapsedMilliseconds < milliseconds)
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-		}
-
-		/// <summary>
-		/// Acts on each next shown window that matches, in turn (one act per window); the timer is
-		/// returned so a caller can stop it if a window never came.
-		/// </summary>
-		private static System.Windows.Forms.Timer WhenShown(Func<Form, bool> match, params Action<Form>[] acts)
-		{
-			Queue<Action<Form>> pending = new Queue<Action<Form>>(acts);
-			List<Form> done = new List<Form>();
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 50;
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form open in Application.OpenForms)
-				{
-					if (open.Visible && !open.IsDisposed && match(open) && !done.Contains(open))
-					{
-						done.Add(open);
-						pending.Dequeue()(open);
-						if (pending.Count == 0)
-						{
-							timer.Stop();
-						}
-						return;
-					}
-				}
-			};
-			timer.Start();
-			return timer;
-		}
-
-		/// <summary>Answers the next message boxes in turn; their texts are collected.</summary>
-		private static List<string> AnswerMessages(params DialogResult[] answers)
-		{
-			List<string> texts = new List<string>();
-			List<Action<Form>> acts = new List<Action<Form>>();
-			foreach (DialogResult answer in answers)
-			{
-				acts.Add(box =>
-				{
-					texts.Add(Get<string>(box, "msgbox_text"));
-					box.DialogResult = answer;
-				});
-			}
-			WhenShown(f => f.GetType().Name == "MessageBoxForm", acts.ToArray());
-			return texts;
-		}
-
-		/// <summary>Answers the next showing of a file dialog (Mono's own form) with the file.</summary>
-		private static void AnswerFile(FileDialog dialog, string path)
-		{
-			// The answer is given again on each tick until the dialog has gone (Mono may still
-			// be filling in the dialog when it first shows).
-			bool seen = false;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 50;
-			timer.Tick += (s, e) =>
-			{
-				Form shown = Get<Form>(dialog, "form");
-				if (shown != null && shown.Visible)
-				{
-					seen = true;
-					Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-					Get<Button>(dialog, "openSaveButton").PerformClick();
-				}
-				else if (seen)
-				{
-					timer.Stop();
-				}
-			};
-			timer.Start();
-		}
-
-		/// <summary>Types the text into the next number/text prompt (InputKind) and presses OK.</summary>
-		private static void AnswerPrompt(string text)
-		{
-			WhenShown(f => f is InputKind, f =>
-			{
-				Get<TextBox>(f, "inputBox").Text = text;
-				Get<Button>(f, "okButton").PerformClick();
-			});
-		}
-
-		/// <summary>
-		/// A new folder for a test's files, made the media, export and project folder the dialogs
-		/// open in: it holds no pictures, so Mono's file dialog makes no thumbnails (closing the
-		/// dialog while it makes them can deadlock).
-		/// </summary>
-		private static string Folder()
-		{
-			string folder = Path.Combine(Path.GetTempPath(), "mainwindow_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Directory.CreateDirectory(folder);
-			foreach (int slot in new int[] { 18680, 23147, 36347 })
-			{
-				Program.SetUserString(StringTable.GetText(slot), folder);
-			}
-			return folder;
-		}
 
 		private static string TempFile(string folder, string name)
 		{
@@ -201,7 +25,7 @@ namespace App.Tests
 
 		private static Native.ArchiveReader.DeviceInfo Info(uint id)
 		{
-			return (Native.ArchiveReader.DeviceInfo)Marshal.PtrToStructure(Native.ArchiveReader.GetInfo(id), typeof(Native.ArchiveReader.DeviceInfo));
+			return Read<Native.ArchiveReader.DeviceInfo>(Native.ArchiveReader.GetInfo(id));
 		}
 
 		private static string[] Texts(ListView list)
@@ -212,15 +36,6 @@ namespace App.Tests
 				texts.Add(item.Text);
 			}
 			return texts.ToArray();
-		}
-
-		private static void SelectOnly(ListView list, params string[] names)
-		{
-			list.SelectedItems.Clear();
-			foreach (ListViewItem item in list.Items)
-			{
-				item.Selected = Array.IndexOf(names, item.Text) >= 0;
-			}
 		}
 
 		/// <summary>
@@ -326,7 +141,7 @@ namespace App.Tests
 			string folder = Folder();
 			string first = TempFile(folder, "first.mp4");
 			string dropped = TempFile(folder, "dropped.wav");
-			string export = Path.Combine(folder, "export.wav");
+			string export = Path.Combine(Directory.CreateDirectory(Path.Combine(folder, "exports")).FullName, "export.wav");
 			Run("", form =>
 			{
 				ListView inputs = Get<ListView>(form, "itemList");
@@ -342,7 +157,7 @@ namespace App.Tests
 				object editor = Get<object>(inputs, "item_control");
 				Assert.NotNull(Get<ListViewItem>(editor, "edit_item"));
 				Get<TextBox>(editor, "edit_text_box").Text = "Main camera";
-				editor.GetType().GetMethod("LabelEditFinished", Any).Invoke(editor, new object[] { null, EventArgs.Empty });
+				Call(editor, "LabelEditFinished", null, EventArgs.Empty);
 				uint renamed = Native.NativeMethods.FindByName("Main camera");
 				Assert.NotEqual(None, renamed);
 				Assert.Equal("Main camera", inputs.Items[0].Text);
@@ -351,7 +166,8 @@ namespace App.Tests
 				AnswerPrompt("25");
 				AnswerFile(Get<SaveFileDialog>(form, "SaveDialog"), export);
 				Menu(form, "exportMenuItem");
-				Assert.StartsWith("Written by the engine stand-in", File.ReadAllText(export));
+				Assert.True(File.Exists(export));
+				Assert.Equal(Path.GetDirectoryName(export), Program.GetUserString(StringTable.GetText(23147), ""));
 
 				Menu(form, "entryPickerMenuItem");
 				SelectOnly(inputs, droppedName);
@@ -372,7 +188,7 @@ namespace App.Tests
 		/// <summary>
 		/// Job 4: a typed length and position, the slider, the two marks at the position and the
 		/// slider following playback on the timer. The basic edition caps the position at 60 s
-		/// (gate 3); a still frame does not run the preview.
+		/// ; a still frame does not run the preview.
 		/// </summary>
 		[Fact]
 		public void PositionLengthMarksAndPlayback()
@@ -381,7 +197,7 @@ namespace App.Tests
 			{
 				TrackBar slider = Get<TrackBar>(form, "levelTrack");
 				AnswerPrompt("0:02:00");
-				Raise(Get<Label>(form, "targetLabel"), "OnClick", EventArgs.Empty);
+				Raise(Get<Label>(form, "targetLabel"), "OnClick");
 				Assert.Equal(120F, Native.DeviceSession.GetLimit(0));
 
 				slider.Value = 250;
@@ -389,14 +205,14 @@ namespace App.Tests
 				Assert.Equal(0U, Native.Session.GetActiveCount());
 
 				AnswerPrompt("0:00:45");
-				Raise(Get<Label>(form, "valueLabel"), "OnClick", EventArgs.Empty);
+				Raise(Get<Label>(form, "valueLabel"), "OnClick");
 				Assert.Equal(45F, form.CurrentLevel);
 				Assert.Equal(375, slider.Value);
 				Get<Button>(form, "ButtonBack").PerformClick();
 				Assert.Equal(45F, Native.DeviceSession.GetMarkerPosition(0));
 
 				AnswerPrompt("0:01:30");
-				Raise(Get<Label>(form, "valueLabel"), "OnClick", EventArgs.Empty);
+				Raise(Get<Label>(form, "valueLabel"), "OnClick");
 				Assert.Equal(60F, form.CurrentLevel);
 				Get<Button>(form, "ButtonUpdate").PerformClick();
 				Assert.Equal(60F, Native.DeviceSession.GetMarkerPosition(1));
@@ -429,13 +245,7 @@ namespace App.Tests
 				ListView objects = Get<ListView>(form, "fileList");
 				for (int i = 0; i < 3; i++)
 				{
-					System.Windows.Forms.Timer pick = WhenShown(f => f is PageSelectorForm, f =>
-					{
-						Get<Button>(f, "commandButton3").PerformClick();
-						Raise(Get<PictureBox>(f, "pictureOne"), "OnClick", EventArgs.Empty);
-					});
-					Get<Button>(form, "ButtonAbout").PerformClick();
-					pick.Stop();
+					AddObject(form, "commandButton3");
 				}
 				Assert.Equal(3, objects.Items.Count);
 				Assert.True(objects.CheckBoxes);
@@ -507,10 +317,10 @@ namespace App.Tests
 				// Resize is raised with the state it would have (its handle not yet made).
 				ProgressForm progress = new ProgressForm(form);
 				progress.WindowState = FormWindowState.Minimized;
-				Raise(progress, "OnResize", EventArgs.Empty);
+				Raise(progress, "OnResize");
 				Assert.False(form.Visible || render.Visible || picker.Visible);
 				progress.WindowState = FormWindowState.Normal;
-				Raise(progress, "OnResize", EventArgs.Empty);
+				Raise(progress, "OnResize");
 				Assert.True(form.Visible && render.Visible && picker.Visible);
 				progress.Dispose();
 			});

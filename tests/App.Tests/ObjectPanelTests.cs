@@ -1,138 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 namespace App.Tests
 {
 	/// <summary>
-	/// Issue 5: the object panels (SettingsForm, SettingsForm4, OptionsForm3, OptionsForm) and the
+	/// The object panels (SettingsForm, SettingsForm4, OptionsForm3, OptionsForm) and the
 	/// editors they lead to (OptionsForm2, MainForm4, MainForm3), each reached as a user does: from
 	/// MainForm as Program.Main makes it, objects added through the gallery, the properties window
 	/// opened from the Objects menu. Modal dialogs are answered from timers.
 	/// </summary>
 	public class ObjectPanelTests
 	{
-		private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-
-		private static void Run(string file, Action<MainForm> body)
-		{
-			Exception error = null;
-			Thread thread = new Thread(() =>
-			{
-				MainForm form = new MainForm(file);
-				form.Shown += (s, e) => form.BeginInvoke(new MethodInvoker(() =>
-				{
-					try
-					{
-						body(form);
-					}
-					catch (Exception ex)
-					{
-						error = ex;
-					}
-					form.IsModified = false;
-					form.Close();
-				}));
-				Application.Run(form);
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			Assert.True(thread.Join(60000), "the main window did not close");
-			if (error != null)
-			{
-				ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
-			}
-		}
-
-		private static T Get<T>(object owner, string name)
-		{
-			for (Type type = owner.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, Any | BindingFlags.DeclaredOnly);
-				if (field != null)
-				{
-					return (T)field.GetValue(owner);
-				}
-			}
-			throw new MissingFieldException(owner.GetType().Name, name);
-		}
-
-		private static void Raise(Control control, string method, EventArgs args)
-		{
-			typeof(Control).GetMethod(method, Any, null, new Type[] { args.GetType() }, null).Invoke(control, new object[] { args });
-		}
-
-		/// <summary>Acts on each next shown window that matches, in turn, after the tick returns.</summary>
-		private static void WhenShown(Func<Form, bool> match, params Action<Form>[] acts)
-		{
-			Queue<Action<Form>> pending = new Queue<Action<Form>>(acts);
-			List<Form> done = new List<Form>();
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 50;
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form open in Application.OpenForms)
-				{
-					if (open.Visible && !open.IsDisposed && match(open) && !done.Contains(open))
-					{
-						done.Add(open);
-						Action<Form> act = pending.Dequeue();
-						if (pending.Count == 0)
-						{
-							timer.Stop();
-						}
-						open.BeginInvoke(new MethodInvoker(() => act(open)));
-						return;
-					}
-				}
-			};
-			timer.Start();
-		}
-
-		/// <summary>Answers the next message boxes in turn; their texts are collected.</summary>
-		private static List<string> AnswerMessages(params DialogResult[] answers)
-		{
-			List<string> texts = new List<string>();
-			List<Action<Form>> acts = new List<Action<Form>>();
-			foreach (DialogResult answer in answers)
-			{
-				acts.Add(box =>
-				{
-					texts.Add(Get<string>(box, "msgbox_text"));
-					box.DialogResult = answer;
-				});
-			}
-			WhenShown(f => f.GetType().Name == "MessageBoxForm", acts.ToArray());
-			return texts;
-		}
-
-		/// <summary>Answers the next showing of a file dialog (Mono's own form) with the file.</summary>
-		private static void AnswerFile(FileDialog dialog, string path)
-		{
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 50;
-			int seen = 0;
-			timer.Tick += (s, e) =>
-			{
-				Form shown = Get<Form>(dialog, "form");
-				// Mono's dialog makes picture thumbnails on a thread of its own; OK pressed while it
-				// still runs deadlocks the two, so the answer waits until they are made.
-				if (shown != null && shown.Visible && shown.Text == dialog.Title && ++seen > 80)
-				{
-					timer.Stop();
-					Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-					Get<Button>(dialog, "openSaveButton").PerformClick();
-				}
-			};
-			timer.Start();
-		}
-
 		/// <summary>Picks base colour number <paramref name="index"/> in the next colour dialog.</summary>
 		private static void AnswerColour(int index)
 		{
@@ -140,7 +21,7 @@ namespace App.Tests
 			{
 				Control swatch = Find(f, "BaseColorControl").Controls[index];
 				Raise(swatch, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-				Raise(swatch, "OnClick", EventArgs.Empty);
+				Raise(swatch, "OnClick");
 				foreach (Control c in f.Controls)
 				{
 					if (c is Button && c.Text == "OK")
@@ -168,18 +49,6 @@ namespace App.Tests
 			return null;
 		}
 
-		/// <summary>Adds an object through the gallery (category button, first style).</summary>
-		private static uint AddObject(MainForm form, string category)
-		{
-			WhenShown(f => f is PageSelectorForm, f =>
-			{
-				Get<Button>(f, category).PerformClick();
-				Raise(Get<PictureBox>(f, "pictureOne"), "OnClick", EventArgs.Empty);
-			});
-			Get<Button>(form, "ButtonAbout").PerformClick();
-			return Native.ArchiveReader.FindIdByName(Get<ListView>(form, "fileList").SelectedItems[0].Text);
-		}
-
 		/// <summary>Selects the object in the list and opens its properties from the Objects menu.</summary>
 		private static T Panel<T>(MainForm form, uint id, string field)
 		{
@@ -189,21 +58,9 @@ namespace App.Tests
 			{
 				item.Selected = Native.ArchiveReader.FindIdByName(item.Text) == id;
 			}
-			Get<ToolStripMenuItem>(form, "objectPropertiesMenuItem").PerformClick();
-			for (int i = 0; i < 10; i++)
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-			object window = typeof(MainForm).GetNestedType("FlagStore", BindingFlags.NonPublic).GetField("Component08").GetValue(null);
-			return Get<T>(window, field);
-		}
-
-		/// <summary>Types a value into a number box as a user does (the box clamps it on leaving).</summary>
-		private static void TypeIn(NumericUpDown box, string text)
-		{
-			box.Text = text;
-			typeof(NumericUpDown).GetMethod("ValidateEditText", Any).Invoke(box, null);
+			Menu(form, "objectPropertiesMenuItem");
+			Pump(100);
+			return Get<T>(Slot<MainForm5>("Component08"), field);
 		}
 
 		/// <summary>
@@ -219,12 +76,12 @@ namespace App.Tests
 
 		private static NativeMethods.Options.EffectSettings Gauge(uint id)
 		{
-			return (NativeMethods.Options.EffectSettings)Marshal.PtrToStructure(NativeMethods.Options.GetEffectSettings(id), typeof(NativeMethods.Options.EffectSettings));
+			return Read<NativeMethods.Options.EffectSettings>(NativeMethods.Options.GetEffectSettings(id));
 		}
 
 		private static MainForm4.StyleSettings Style(uint id)
 		{
-			return (MainForm4.StyleSettings)Marshal.PtrToStructure(Native.ArchiveReader.GetSettings(id), typeof(MainForm4.StyleSettings));
+			return Read<MainForm4.StyleSettings>(Native.ArchiveReader.GetSettings(id));
 		}
 
 		/// <summary>
@@ -334,7 +191,7 @@ namespace App.Tests
 				AnswerMessages(DialogResult.OK);
 				WhenShown(f => f is OptionsForm2, editor =>
 				{
-					AnswerFile(Get<OpenFileDialog>(editor, "openDialog"), style);
+					AnswerFile(Get<OpenFileDialog>(editor, "openDialog"), style, 80);
 					Get<Button>(editor, "openButton").PerformClick();
 					loadedMaximum = Get<NumericUpDown>(editor, "maximumRangeInput").Value;
 					loadedNeedle = Gauge(other).needleWidth;
@@ -372,17 +229,17 @@ namespace App.Tests
 				});
 				WhenShown(f => f is MainForm3, editor =>
 				{
-					AnswerFile(Get<OpenFileDialog>(editor, "openFileDialog"), image);
+					AnswerFile(Get<OpenFileDialog>(editor, "openFileDialog"), image, 80);
 					Get<Button>(editor, "btnLoad").PerformClick();
-					AnswerFile(Get<SaveFileDialog>(editor, "saveFileDialog"), saved);
+					AnswerFile(Get<SaveFileDialog>(editor, "saveFileDialog"), saved, 80);
 					Get<Button>(editor, "btnSave").PerformClick();
 					AnswerColour(20);
 					Get<Button>(editor, "btnAtmColor").PerformClick();
-					Native.ArchiveReader.ViewData view = (Native.ArchiveReader.ViewData)Marshal.PtrToStructure(Native.ArchiveReader.GetViewData(bitmap), typeof(Native.ArchiveReader.ViewData));
+					Native.ArchiveReader.ViewData view = Read<Native.ArchiveReader.ViewData>(Native.ArchiveReader.GetViewData(bitmap));
 					colour = view.dFogMode;
 					AnswerMessages(DialogResult.Yes);
 					Get<Button>(editor, "btnReset").PerformClick();
-					AnswerFile(Get<SaveFileDialog>(editor, "saveFileDialog"), afterReset);
+					AnswerFile(Get<SaveFileDialog>(editor, "saveFileDialog"), afterReset, 80);
 					Get<Button>(editor, "btnSave").PerformClick();
 					Get<Button>(editor, "btnClose").PerformClick();
 				});
@@ -413,7 +270,7 @@ namespace App.Tests
 				{
 					Get<NumericUpDown>(style, "retryUpDown").Value = 2;
 					AnswerColour(20);
-					Raise(Get<PictureBox>(style, "iconBox8"), "OnClick", EventArgs.Empty);
+					Raise(Get<PictureBox>(style, "iconBox8"), "OnClick");
 					Get<Button>(style, "exportButton").PerformClick();
 					Get<Button>(style, "resetButton").PerformClick();
 				});
@@ -427,7 +284,7 @@ namespace App.Tests
 				decimal loadedSize = 0;
 				WhenShown(f => f is MainForm4, style =>
 				{
-					AnswerFile(Get<OpenFileDialog>(style, "openDialog"), file);
+					AnswerFile(Get<OpenFileDialog>(style, "openDialog"), file, 80);
 					Get<Button>(style, "scanButton").PerformClick();
 					loadedSize = Get<NumericUpDown>(style, "retryUpDown").Value;
 					Get<Button>(style, "applyButton").PerformClick();

@@ -1,93 +1,59 @@
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
 namespace App.Tests
 {
 	/// <summary>
-	/// Issue 9: the entry picker (EntryPickerForm), project settings (ConfigForm), template inputs
-	/// (MainForm2) and align (MainForm6), each opened from the main window (MainWindow in
-	/// GalleryTests.cs).
+	/// The entry picker (EntryPickerForm), project settings (ConfigForm), template inputs
+	/// (MainForm2) and align (MainForm6), each opened from the main window.
 	/// </summary>
 	public class ToolWindowTests
 	{
 		private static Native.NativeMethods.PageEntry Entry(uint input)
 		{
-			return (Native.NativeMethods.PageEntry)Marshal.PtrToStructure(Native.NativeMethods.GetEntry(input), typeof(Native.NativeMethods.PageEntry));
-		}
-
-		private static void Select(MainForm form, string name)
-		{
-			ListView inputs = MainWindow.Get<ListView>(form, "itemList");
-			inputs.SelectedItems.Clear();
-			foreach (ListViewItem item in inputs.Items)
-			{
-				item.Selected = item.Text == name;
-			}
+			return Read<Native.NativeMethods.PageEntry>(Native.NativeMethods.GetEntry(input));
 		}
 
 		private static Native.ArchiveReader.DeviceInfo Object(uint id)
 		{
-			return (Native.ArchiveReader.DeviceInfo)Marshal.PtrToStructure(Native.ArchiveReader.GetEntry(id), typeof(Native.ArchiveReader.DeviceInfo));
-		}
-
-		/// <summary>
-		/// Answers the next showing of a file dialog (Mono's own dialog form) with the given file.
-		/// </summary>
-		private static void AnswerFileDialog(FileDialog dialog, string path)
-		{
-			Timer timer = new Timer();
-			timer.Interval = 50;
-			timer.Tick += (s, e) =>
-			{
-				Form shown = MainWindow.Get<Form>(dialog, "form");
-				if (shown == null || !shown.Visible)
-				{
-					return;
-				}
-				timer.Stop();
-				timer.Dispose();
-				MainWindow.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-				MainWindow.Get<Button>(dialog, "openSaveButton").PerformClick();
-			};
-			timer.Start();
+			return Read<Native.ArchiveReader.DeviceInfo>(Native.ArchiveReader.GetEntry(id));
 		}
 
 		[Fact]
 		public void EntryPickerOkKeepsAndCancelRestores()
 		{
-			MainWindow.Run("", form =>
+			Run("", form =>
 			{
-				uint image = MainWindow.AddInput(form, "picker-image.png");
+				uint image = AddInput(form, "picker-image.png");
 				// the stand-in decodes no media: the image gets its length (the opacity range) here
 				Native.NativeMethods.PageEntry prepared = Entry(image);
 				prepared.Length = 60f;
 				prepared.MaxOpacity = 100f;
 				Native.NativeMethods.SetEntry(image, ref prepared);
-				Select(form, "picker-image");
-				MainWindow.Menu(form, "entryPickerMenuItem");
-				EntryPickerForm picker = MainWindow.Slot<EntryPickerForm>("Component06");
-				Assert.Equal("picker-image", MainWindow.Get<ComboBox>(picker, "comboBoxLayers").SelectedItem);
-				TextBox scale = MainWindow.Get<TextBox>(picker, "textLayerScale");
+				SelectOnly(Get<ListView>(form, "itemList"), "picker-image");
+				Menu(form, "entryPickerMenuItem");
+				EntryPickerForm picker = Slot<EntryPickerForm>("Component06");
+				Assert.Equal("picker-image", Get<ComboBox>(picker, "comboBoxLayers").SelectedItem);
+				TextBox scale = Get<TextBox>(picker, "textLayerScale");
 				scale.Text = "2";
-				MainWindow.Call(picker, "textLayerScale_KeyDown", scale, new KeyEventArgs(Keys.Enter));
-				TrackBar opacity = MainWindow.Get<TrackBar>(picker, "trackBarLayOpacity");
+				Call(picker, "textLayerScale_KeyDown", scale, new KeyEventArgs(Keys.Enter));
+				TrackBar opacity = Get<TrackBar>(picker, "trackBarLayOpacity");
 				opacity.Value = opacity.Maximum / 2;
 				Assert.Equal(2f, Entry(image).Scale);
-				MainWindow.Get<Button>(picker, "ButtonOk").PerformClick();
+				Get<Button>(picker, "ButtonOk").PerformClick();
 				Assert.False(picker.Visible);
 				Assert.Equal(30f, Entry(image).Opacity);
 				Assert.Equal(2f, Entry(image).Scale);
 
-				MainWindow.Menu(form, "entryPickerMenuItem");
+				Menu(form, "entryPickerMenuItem");
 				scale.Text = "3";
-				MainWindow.Call(picker, "textLayerScale_KeyDown", scale, new KeyEventArgs(Keys.Enter));
+				Call(picker, "textLayerScale_KeyDown", scale, new KeyEventArgs(Keys.Enter));
 				opacity.Value = 0;
 				Assert.Equal(3f, Entry(image).Scale);
 				Assert.Equal(0f, Entry(image).Opacity);
-				MainWindow.Get<Button>(picker, "ButtonCancel").PerformClick();
+				Get<Button>(picker, "ButtonCancel").PerformClick();
 				Assert.Equal(2f, Entry(image).Scale);
 				Assert.Equal(30f, Entry(image).Opacity);
 			});
@@ -96,56 +62,62 @@ namespace App.Tests
 		[Fact]
 		public void ProjectSettingsOkKeepsNameAndValueOnReopen()
 		{
-			MainWindow.Run("", form =>
+			Run("", form =>
 			{
-				MainWindow.WhenShown<ConfigForm>(settings =>
+				WhenShown<ConfigForm>(settings =>
 				{
-					MainWindow.Get<TextBox>(settings, "deviceNameTextBox").Text = "Track day";
-					MainWindow.Get<CheckBox>(settings, "memoryCheckBox").Checked = true;
-					MainWindow.Get<TextBox>(settings, "memoryTextBox").Text = "90";
-					MainWindow.Get<Button>(settings, "okButton").PerformClick();
+					Get<TextBox>(settings, "deviceNameTextBox").Text = "Track day";
+					Get<CheckBox>(settings, "memoryCheckBox").Checked = true;
+					Get<TextBox>(settings, "memoryTextBox").Text = "90";
+					Get<Button>(settings, "okButton").PerformClick();
 				});
-				MainWindow.Menu(form, "projectSettingsMenuItem");
+				Menu(form, "projectSettingsMenuItem");
 				Assert.Equal("Track day", Native.DeviceSession.GetDeviceName());
 				string name = null, value = null;
-				MainWindow.WhenShown<ConfigForm>(settings =>
+				WhenShown<ConfigForm>(settings =>
 				{
-					name = MainWindow.Get<TextBox>(settings, "deviceNameTextBox").Text;
-					value = MainWindow.Get<TextBox>(settings, "memoryTextBox").Text;
-					MainWindow.Get<Button>(settings, "cancelButton").PerformClick();
+					name = Get<TextBox>(settings, "deviceNameTextBox").Text;
+					value = Get<TextBox>(settings, "memoryTextBox").Text;
+					Get<Button>(settings, "cancelButton").PerformClick();
 				});
-				MainWindow.Menu(form, "projectSettingsMenuItem");
+				Menu(form, "projectSettingsMenuItem");
 				Assert.Equal("Track day", name);
 				Assert.Equal(90f, Native.FloatText.Parse(value));
 			});
 		}
 
+		/// <summary>
+		/// The template opened from the Open menu (its browser's file dialog): Cancel in the
+		/// template inputs loads nothing; Done, with a new input browsed for, adds the objects
+		/// bound to the chosen inputs.
+		/// </summary>
 		[Fact]
 		public void TemplateInputsDoneBindsTheObjectsAndCancelChangesNothing()
 		{
-			string template = Path.Combine(Path.GetTempPath(), "two-slots.template");
+			string folder = Folder();
+			string template = Path.Combine(folder, "two-slots.template");
 			File.WriteAllText(template, "slot=Video,1\nslot=Data,4\nobject=10,0\nobject=30,1\n");
-			string media = Path.Combine(Path.GetTempPath(), "template-new.csv");
+			string media = Path.Combine(folder, "template-new.csv");
 			File.WriteAllText(media, "x");
-			MainWindow.Run("", form =>
+			Run("", form =>
 			{
-				uint video = MainWindow.AddInput(form, "template-video.mp4");
+				uint video = AddInput(form, "template-video.mp4");
 				uint objects = Native.DispObjApi.DispObjCount();
 				uint inputs = Native.InputApi.InputCount();
 
-				MainWindow.WhenShown<MainForm2>(window => MainWindow.Get<Button>(window, "cancelButton").PerformClick());
-				Assert.True(form.LoadDocument(template, 0u) < 0);
+				WhenShown<MainForm2>(window => Get<Button>(window, "cancelButton").PerformClick());
+				Open(form, template);
 				Assert.Equal(objects, Native.DispObjApi.DispObjCount());
 
-				MainWindow.WhenShown<MainForm2>(window =>
+				WhenShown<MainForm2>(window =>
 				{
-					MainWindow.Get<ComboBox>(window, "slotCombo1").SelectedItem = "template-video";
-					AnswerFileDialog(MainWindow.Get<OpenFileDialog>(window, "openFileDialog"), media);
-					MainWindow.Get<Button>(window, "browseButton2").PerformClick();
-					Assert.Equal("template-new", MainWindow.Get<ComboBox>(window, "slotCombo2").SelectedItem);
-					MainWindow.Get<Button>(window, "doneButton").PerformClick();
+					Get<ComboBox>(window, "slotCombo1").SelectedItem = "template-video";
+					AnswerFile(Get<OpenFileDialog>(window, "openFileDialog"), media);
+					Get<Button>(window, "browseButton2").PerformClick();
+					Assert.Equal("template-new", Get<ComboBox>(window, "slotCombo2").SelectedItem);
+					Get<Button>(window, "doneButton").PerformClick();
 				});
-				Assert.True(form.LoadDocument(template, 0u) >= 0);
+				Open(form, template);
 				Assert.Equal(inputs + 1, Native.InputApi.InputCount());
 				uint added = Native.NativeMethods.FindByName("template-new");
 				Assert.Equal(objects + 2, Native.DispObjApi.DispObjCount());
@@ -154,41 +126,59 @@ namespace App.Tests
 			});
 		}
 
+		/// <summary>
+		/// File > Open with the file typed into the browser's file dialog; a file the program
+		/// refuses leaves the browser open, and it is closed.
+		/// </summary>
+		private static void Open(MainForm form, string file)
+		{
+			WhenShown<FileBrowserForm>(browser =>
+			{
+				AnswerFile(Get<OpenFileDialog>(browser, "fileDialog"), file);
+				Get<Button>(browser, "confirmButton").PerformClick();
+				if (browser.Visible)
+				{
+					browser.Close();
+				}
+			});
+			Menu(form, "openMenuItem");
+		}
+
 		[Fact]
 		public void AlignOkWritesTheThreeValuesAndRefusesATypedNonNumber()
 		{
-			MainWindow.Run("", form =>
+			Run("", form =>
 			{
-				uint item = MainWindow.AddInput(form, "align-item.mp4");
-				uint reference = MainWindow.AddInput(form, "align-reference.mp4");
+				uint item = AddInput(form, "align-item.mp4");
+				uint reference = AddInput(form, "align-reference.mp4");
 				Native.DeviceSession.SetMemorySize(100f);
-				Select(form, "align-item");
+				SelectOnly(Get<ListView>(form, "itemList"), "align-item");
 				float zoom = -1f, target = -1f;
-				MainWindow.WhenShown<MainForm6>(align =>
+				WhenShown<MainForm6>(align =>
 				{
-					MainWindow.Get<ComboBox>(align, "primaryList").SelectedItem = "align-item";
-					MainWindow.Get<ComboBox>(align, "secondaryList").SelectedItem = "align-reference";
-					TrackBar primary = MainWindow.Get<TrackBar>(align, "primaryTrackBar");
-					TrackBar secondary = MainWindow.Get<TrackBar>(align, "secondaryTrackBar");
+					Get<ComboBox>(align, "primaryList").SelectedItem = "align-item";
+					Get<ComboBox>(align, "secondaryList").SelectedItem = "align-reference";
+					TrackBar primary = Get<TrackBar>(align, "primaryTrackBar");
+					TrackBar secondary = Get<TrackBar>(align, "secondaryTrackBar");
 					primary.Value = primary.Maximum / 2;
 					secondary.Value = secondary.Maximum / 4;
-					Button play = MainWindow.Get<Button>(align, "browseButton");
+					Button play = Get<Button>(align, "browseButton");
 					play.PerformClick();
-					Assert.True(MainWindow.Get<Timer>(align, "refreshTimer").Enabled);
+					Assert.True(Get<Timer>(align, "refreshTimer").Enabled);
 					play.PerformClick();
-					TextBox speed = MainWindow.Get<TextBox>(align, "statusBox");
-					double before = MainWindow.Get<double>(align, "parsedValue");
+					TextBox speed = Get<TextBox>(align, "statusBox");
+					double before = Get<double>(align, "parsedValue");
 					speed.Text = "fast";
-					MainWindow.Call(align, "HandleThresholdKeyDown", speed, new KeyEventArgs(Keys.Enter));
-					Assert.Equal(before, MainWindow.Get<double>(align, "parsedValue"));
+					Call(align, "HandleThresholdKeyDown", speed, new KeyEventArgs(Keys.Enter));
+					Assert.Equal(before, Get<double>(align, "parsedValue"));
 					speed.Text = "2";
-					MainWindow.Call(align, "HandleThresholdKeyDown", speed, new KeyEventArgs(Keys.Enter));
-					Assert.Equal(2.0, MainWindow.Get<double>(align, "parsedValue"));
-					zoom = (float)MainWindow.Get<double>(align, "zoomValue");
-					target = (float)MainWindow.Get<double>(align, "targetValue");
-					MainWindow.Get<Button>(align, "applyButton").PerformClick();
+					Call(align, "HandleThresholdKeyDown", speed, new KeyEventArgs(Keys.Enter));
+					Assert.Equal(2.0, Get<double>(align, "parsedValue"));
+					zoom = (float)Get<double>(align, "zoomValue");
+					target = (float)Get<double>(align, "targetValue");
+					Get<Button>(align, "applyButton").PerformClick();
 				});
-				MainWindow.Menu(form, "alignMenuItem");
+				Menu(form, "alignMenuItem");
 				Native.NativeMethods.PageEntry entry = Entry(item);
 				Assert.Equal(2f, entry.Parsed);
 				Assert.Equal(zoom, entry.Zoom);
