@@ -105,8 +105,14 @@ namespace App.Tests
 				uint objects = Native.DispObjApi.DispObjCount();
 				uint inputs = Native.InputApi.InputCount();
 
-				WhenShown<MainForm2>(window => Get<Button>(window, "cancelButton").PerformClick());
+				bool asked = false;
+				WhenShown<MainForm2>(window =>
+				{
+					asked = true;
+					Get<Button>(window, "cancelButton").PerformClick();
+				});
 				Open(form, template);
+				Assert.True(asked);
 				Assert.Equal(objects, Native.DispObjApi.DispObjCount());
 
 				WhenShown<MainForm2>(window =>
