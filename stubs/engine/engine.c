@@ -40,6 +40,7 @@ typedef uint16_t wchar;
 #define MAIN_PATH   128
 #define MAIN_TYPE   2176
 #define MAIN_LENGTH 2184
+#define MAIN_MAXTIME 2204
 #define INFO_NAME   0
 #define INFO_RECT   260    /* X, Y, Width, Height: floats, percent of the frame, Y from the bottom */
 #define INFO_TYPE   280
@@ -466,12 +467,15 @@ wchar *MessageGetText(int code)
 
 /* ---------- inputs ---------- */
 
+/* No media is decoded: an input lasts as long as the project, which is also its latest time. */
 static struct input *input_at(uint32_t id)
 {
 	if (id >= state.input_count) {
 		set_code(MSG_BADID);
 		return NULL;
 	}
+	memcpy(state.inputs[id].main + MAIN_LENGTH, &state.length, sizeof(float));
+	memcpy(state.inputs[id].main + MAIN_MAXTIME, &state.length, sizeof(float));
 	return &state.inputs[id];
 }
 
@@ -633,13 +637,12 @@ uint32_t InputGetType(uint32_t id)
 	return in != NULL ? in->type : 0;
 }
 
+/* Every input is a single part here, so an input is its own parent and its own first part. */
 uint32_t InputGetParent(uint32_t id)
 {
-	(void)id;
-	return NONE;
+	return input_at(id) != NULL ? id : NONE;
 }
 
-/* Every input is a single part here, so an input is its own first part. */
 uint32_t InputGetFirstChild(uint32_t id)
 {
 	return input_at(id) != NULL ? id : NONE;
@@ -774,7 +777,40 @@ int InputImportDataProfile(uint32_t id, const wchar *path)
 	return ok();
 }
 
-/* ---------- input data (the stand-in reads no media, so inputs carry no data fields) ---------- */
+/*
+ * ---------- input data ----------
+ * A data input's file is text: a first line of comma-separated field names, then one line of
+ * comma-separated numbers per second from the start. Other inputs carry no data fields.
+ */
+
+/* Copies cell `field` of line `line` (0 = the names) of a data input's file; 0 if there is none. */
+static int data_cell(uint32_t id, uint32_t line, uint32_t field, char *cell, size_t cap)
+{
+	struct input *in = input_at(id);
+	wchar path[PATH_LEN];
+	char text[4096], *p = text;
+	FILE *f;
+	uint32_t i;
+	if (in == NULL || in->type != 4)
+		return 0;
+	rec_get(path, main_path(in), PATH_LEN);
+	f = wopen(path, "rb");
+	if (f == NULL)
+		return 0;
+	for (i = 0; i <= line && fgets(text, sizeof(text), f) != NULL; i++)
+		;
+	fclose(f);
+	if (i <= line)
+		return 0;
+	text[strcspn(text, "\r\n")] = 0;
+	while (p != NULL && field-- > 0)
+		if ((p = strchr(p, ',')) != NULL)
+			p++;
+	if (p == NULL)
+		return 0;
+	snprintf(cell, cap, "%.*s", (int)strcspn(p, ","), p);
+	return 1;
+}
 
 double InputHandlerGetDataTypeValue(uint32_t id, float time, uint32_t mode, uint32_t type)
 {
@@ -784,19 +820,36 @@ double InputHandlerGetDataTypeValue(uint32_t id, float time, uint32_t mode, uint
 
 double InputHandlerGetDataFieldValue(uint32_t id, float time, uint32_t mode, uint32_t field)
 {
-	(void)id; (void)time; (void)mode; (void)field;
-	return 0.0;
+	char cell[64];
+	(void)mode;
+	return data_cell(id, 1 + (uint32_t)(time > 0 ? time : 0), field, cell, sizeof(cell)) ? strtod(cell, NULL) : 0.0;
 }
 
 wchar *InputHandlerGetDataFieldName(uint32_t id, uint32_t field, uint32_t options)
 {
-	(void)id; (void)field; (void)options;
-	return NULL;
+	char name[NAME_LEN];
+	(void)options;
+	if (!data_cell(id, 0, field, name, sizeof(name))) {
+		set_code(MSG_BADID);
+		return NULL;
+	}
+	ok();
+	return wdupfromutf8(name);
 }
 
 uint32_t InputHandlerGetDataFieldIndex(uint32_t id, const wchar *name)
 {
-	(void)id; (void)name;
+	char cell[NAME_LEN];
+	wchar wcell[NAME_LEN];
+	uint32_t i;
+	for (i = 0; data_cell(id, 0, i, cell, sizeof(cell)); i++) {
+		wfromutf8(wcell, cell, NAME_LEN);
+		if (weq(wcell, name)) {
+			ok();
+			return i;
+		}
+	}
+	set_code(MSG_BADID);
 	return NONE;
 }
 
@@ -879,11 +932,15 @@ uint32_t DispObjCount(void)
 	return state.object_count;
 }
 
+uint32_t DispObjFind(const wchar *name);
+
+/* A new object is named "Object <n>", n from the count up to the first name no object has. */
 uint32_t DispObjAdd(uint32_t type, uint32_t input)
 {
 	struct dispobj *o;
 	char name[32];
 	wchar wname[32];
+	uint32_t n = state.object_count;
 	if (state.object_count >= MAX_OBJECTS) {
 		set_code(MSG_FAILED);
 		return NONE;
@@ -894,8 +951,10 @@ uint32_t DispObjAdd(uint32_t type, uint32_t input)
 	o->info[INFO_TYPE] = (uint8_t)type;
 	o->info[INFO_INPUT] = (uint8_t)input;
 	o->info[INFO_VISIBLE] = 1;
-	snprintf(name, sizeof(name), "Object %u", state.object_count);
-	wfromutf8(wname, name, 32);
+	do {
+		snprintf(name, sizeof(name), "Object %u", n++);
+		wfromutf8(wname, name, 32);
+	} while (DispObjFind(wname) != NONE);
 	rec_put(object_name(o), wname, NAME_LEN);
 	ok();
 	return state.object_count++;
@@ -1033,7 +1092,7 @@ int DispObjExportStyle(uint32_t id, const wchar *path)
 	return ok();
 }
 
-/* A file without the header (a style shipped as text) is accepted and leaves the block as is. */
+/* A file without the header is accepted and leaves the block as is. */
 int DispObjImportStyle(uint32_t id, const wchar *path, uint32_t flags)
 {
 	struct dispobj *o = object_at(id);

@@ -61,11 +61,8 @@ namespace App.Tests
 			MainWindow.Run("", form =>
 			{
 				uint image = MainWindow.AddInput(form, "picker-image.png");
-				// the stand-in decodes no media: the image gets its length (the opacity range) here
-				Native.NativeMethods.PageEntry prepared = Entry(image);
-				prepared.Length = 60f;
-				prepared.MaxOpacity = 100f;
-				Native.NativeMethods.SetEntry(image, ref prepared);
+				// an input lasts as long as the project: its length is the opacity range
+				Native.DeviceSession.SetLimit(60f);
 				Select(form, "picker-image");
 				MainWindow.Menu(form, "entryPickerMenuItem");
 				EntryPickerForm picker = MainWindow.Slot<EntryPickerForm>("Component06");
