@@ -324,7 +324,7 @@ namespace App
                 MainForm.FlagStore.Component07 = new PageSelectorForm(this);
                 this.AddOwnedForm((Form)MainForm.FlagStore.Component07);
             }
-            MainForm.FlagStore.Component07.LoadDevices(0);
+            MainForm.FlagStore.Component07.LoadDevices(0xFFFFFFFF);
             // The list is reloaded after the dialog closes, whatever result it returns.
             DialogResult RetRes = MainForm.FlagStore.Component07.ShowDialog();
             this.LoadEntries(MainForm.FlagStore.Component07.SessionId);//データ取り直し

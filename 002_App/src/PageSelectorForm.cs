@@ -12,7 +12,7 @@ namespace App
         /// clicked style on a pick, removed again when the dialog closes without a pick. 0 = none.
         /// </summary>
         public uint SessionId;
-        /// <summary>The input the new object is tied to (0 = none).</summary>
+        /// <summary>The input the new object is tied to (0xffffffff = none).</summary>
         public uint Kind;
         /// <summary>The object type of the chosen category; it picks the style folder.</summary>
         public uint Status;
@@ -47,7 +47,7 @@ namespace App
             Kind = input;
             pageComboBox.Items.Clear();
             pageComboBox.Items.Add(StringTable.GetText(1505));
-            if (Kind != 0)
+            if (Kind != 0xFFFFFFFF)
             {
                 for (uint field = 0; field < 256; field++)
                 {
