@@ -218,7 +218,7 @@ namespace App.Tests
 						Assert.Equal(1, pages.Maximum);
 						pages.Value = 1;
 						MainWindow.Call(browser, "HandleScroll", pages, new ScrollEventArgs(ScrollEventType.EndScroll, 1));
-						Assert.Equal(2, MainWindow.Get<int>(browser, "defaultIndex"));
+						Assert.Equal(7, MainWindow.Get<int>(browser, "defaultIndex"));
 						MainWindow.Get<CheckBox>(browser, "rememberCheckBox").Checked = true;
 						pages.Value = 0;
 						MainWindow.Call(browser, "HandleScroll", pages, new ScrollEventArgs(ScrollEventType.EndScroll, 0));

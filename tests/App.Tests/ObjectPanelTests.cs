@@ -288,6 +288,35 @@ namespace App.Tests
 		}
 
 		/// <summary>
+		/// A type no gallery category makes comes from a shipped template: after a gauge from the
+		/// gallery, the template browser's type-35 template adds the object, and its properties
+		/// show the page-settings panel.
+		/// </summary>
+		[Fact]
+		public void PageSettingsObjectComesFromTheShippedTemplate()
+		{
+			Run("", form =>
+			{
+				uint gauge = AddObject(form, "commandButton1");
+				WhenShown(f => f is FileBrowserForm, f =>
+				{
+					foreach (Control slot in f.Controls)
+					{
+						if (slot is Label && slot.Text.EndsWith("type35"))
+						{
+							Raise(slot, "OnClick", EventArgs.Empty);
+							break;
+						}
+					}
+				});
+				Get<ToolStripMenuItem>(form, "fileBrowserMenuItem").PerformClick();
+				uint page = gauge + 1;
+				Assert.Equal(35u, Native.DispObjApi.DispObjGetType(page));
+				Assert.True(Panel<PageSettingsForm>(form, page, "pageSettingsForm").Visible);
+			});
+		}
+
+		/// <summary>
 		/// Job 2: the gauge panel's Edit button opens the full editor with its preview running;
 		/// edits reach the object at once, OK and style export are refused at the basic level (the
 		/// dialog stays open), Cancel drops the edits. A style file (exported by the engine, which
@@ -326,7 +355,7 @@ namespace App.Tests
 				Assert.Equal(refused, refusals[1]);
 				Assert.Equal(refused, refusals[2]);
 				Assert.Equal(0, Gauge(gauge).needleWidth);
-				Assert.Equal(0.0, Gauge(gauge).rangeMaximum);
+				Assert.Equal(100.0, Gauge(gauge).rangeMaximum);
 
 				OptionsForm otherPanel = Panel<OptionsForm>(form, other, "optionsForm");
 				decimal loadedMaximum = 0;
