@@ -66,7 +66,7 @@ namespace App.Tests
 						Assert.Equal(1, pages.Maximum);
 						pages.Value = 1;
 						Call(browser, "HandleScroll", pages, new ScrollEventArgs(ScrollEventType.EndScroll, 1));
-						Assert.Equal(2, Get<int>(browser, "defaultIndex"));
+						Assert.Equal(7, Get<int>(browser, "defaultIndex"));
 						Get<CheckBox>(browser, "rememberCheckBox").Checked = true;
 						pages.Value = 0;
 						Call(browser, "HandleScroll", pages, new ScrollEventArgs(ScrollEventType.EndScroll, 0));

@@ -27,11 +27,8 @@ namespace App.Tests
 			Run("", form =>
 			{
 				uint image = AddInput(form, "picker-image.png");
-				// the stand-in decodes no media: the image gets its length (the opacity range) here
-				Native.NativeMethods.PageEntry prepared = Entry(image);
-				prepared.Length = 60f;
-				prepared.MaxOpacity = 100f;
-				Native.NativeMethods.SetEntry(image, ref prepared);
+				// an input lasts as long as the project: its length is the opacity range
+				Native.DeviceSession.SetLimit(60f);
 				SelectOnly(Get<ListView>(form, "itemList"), "picker-image");
 				Menu(form, "entryPickerMenuItem");
 				EntryPickerForm picker = Slot<EntryPickerForm>("Component06");
