@@ -184,7 +184,7 @@ namespace App {
 	                                    ConstantTable.GetInt(41568) != 0;
 			isSuspended = ConstantTable.GetInt(41572) != 0;
 			// The override bit is set when limitCheck is checked and masked out otherwise. The
-			// other bits in Flags are kept, and the result is narrowed back to a byte.
+			// other bits in fontStyle are kept, and the result is narrowed back to a byte.
 			if (limitCheck.Checked)
                 options.fontStyle = (byte) (options.fontStyle | ConstantTable.GetInt(41576));
             else

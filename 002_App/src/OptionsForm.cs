@@ -198,7 +198,7 @@ namespace App
             // Flag bits, tested with the masks their handlers set.
             authCheck.Checked = (options.flags & ConstantTable.GetInt(41244)) != 0;
             encodingCheck.Checked = (options.flags & ConstantTable.GetInt(41288)) != 0;
-            limitCheck.Checked = (options.Flags & ConstantTable.GetInt(41576)) != 0;
+            limitCheck.Checked = (options.fontStyle & ConstantTable.GetInt(41576)) != 0;
             encodingBox.Items.Clear();
             encodingBox.Items.Add(StringTable.GetText(53773));
             encodingBox.Items.Add(StringTable.GetText(53786));

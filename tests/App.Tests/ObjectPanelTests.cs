@@ -264,6 +264,7 @@ namespace App.Tests
 				Get<NumericUpDown>(of, "timeoutBox").Value = 5;
 				Get<NumericUpDown>(of, "retryBox").Value = 150;
 				TypeIn(Get<NumericUpDown>(of, "indexUpDown"), "500");
+				Get<CheckBox>(of, "limitCheck").Checked = true;
 
 				SettingsForm sfAgain = Panel<SettingsForm>(form, sectors, "settingsForm");
 				Assert.Equal(2, Get<ComboBox>(sfAgain, "mComboBoxChoice").SelectedIndex);
@@ -284,6 +285,7 @@ namespace App.Tests
 				Assert.Equal(5m, Get<NumericUpDown>(ofAgain, "timeoutBox").Value);
 				Assert.Equal(150m, Get<NumericUpDown>(ofAgain, "retryBox").Value);
 				Assert.Equal(100m, Get<NumericUpDown>(ofAgain, "indexUpDown").Value);
+				Assert.True(Get<CheckBox>(ofAgain, "limitCheck").Checked);
 			});
 		}
 
