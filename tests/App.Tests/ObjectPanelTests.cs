@@ -293,7 +293,7 @@ namespace App.Tests
 		/// Job 2: the gauge panel's Edit button opens the full editor with its preview running;
 		/// edits reach the object at once, OK and style export are refused at the basic level (the
 		/// dialog stays open), Cancel drops the edits. A style file (exported by the engine, which
-		/// the gate keeps from the user) loads into another gauge's editor.
+		/// the gate keeps from the user) loads into another gauge's editor, opened with its maximum off.
 		/// </summary>
 		[Fact]
 		public void GaugeEditorPreviewsEditsRefusesOkAndExportCancelDropsAndLoadsAStyle()
@@ -331,6 +331,7 @@ namespace App.Tests
 				Assert.Equal(0.0, Gauge(gauge).rangeMaximum);
 
 				OptionsForm otherPanel = Panel<OptionsForm>(form, other, "optionsForm");
+				Get<CheckBox>(otherPanel, "cacheCheck").Checked = false;
 				decimal loadedMaximum = 0;
 				byte loadedNeedle = 0;
 				AnswerMessages(DialogResult.OK);
