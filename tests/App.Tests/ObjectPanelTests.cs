@@ -25,6 +25,11 @@ namespace App.Tests
 			Exception error = null;
 			Thread thread = new Thread(() =>
 			{
+				// The gallery and the properties window are kept in static slots; each test's
+				// windows live on its own thread, so no test may reuse another's.
+				Type store = typeof(MainForm).GetNestedType("FlagStore", BindingFlags.NonPublic);
+				store.GetField("Component07").SetValue(null, null);
+				store.GetField("Component08").SetValue(null, null);
 				MainForm form = new MainForm(file);
 				form.Shown += (s, e) => form.BeginInvoke(new MethodInvoker(() =>
 				{
