@@ -26,16 +26,10 @@ install_data "$XDG_DATA_HOME"
 status=0
 : > "$tests/results.log"
 for class in $(sed -n 's/^\s*public class \([A-Za-z]*Tests\)\b.*/\1/p' tests/App.Tests/*.cs); do
-  # A class that fails is run once more (Mono's dialogs and timers under Xvfb are not always on
-  # time); the second run's result is the one that counts, and both runs are printed.
-  for attempt in 1 2; do
-    set +e
-    timeout 600 xvfb-run -a mono "$runner" "$tests/App.Tests.dll" -noappdomain -parallel none -class "App.Tests.$class" | tee "$tests/class.log"
-    code=${PIPESTATUS[0]}
-    set -e
-    if [ "$code" -eq 0 ]; then break; fi
-  done
-  cat "$tests/class.log" >> "$tests/results.log"
+  set +e
+  timeout 600 xvfb-run -a mono "$runner" "$tests/App.Tests.dll" -noappdomain -parallel none -class "App.Tests.$class" | tee -a "$tests/results.log"
+  code=${PIPESTATUS[0]}
+  set -e
   if [ "$code" -ne 0 ]; then status=1; fi
   if [ "$code" -eq 124 ]; then echo "   $class  Total: 1, Errors: 1, Failed: 0 (stopped: did not finish)" >> "$tests/results.log"; fi
 done
