@@ -121,6 +121,7 @@ namespace App.Tests
 				Get<NumericUpDown>(of, "timeoutBox").Value = 5;
 				Get<NumericUpDown>(of, "retryBox").Value = 150;
 				TypeIn(Get<NumericUpDown>(of, "indexUpDown"), "500");
+				Get<CheckBox>(of, "limitCheck").Checked = true;
 
 				SettingsForm sfAgain = Panel<SettingsForm>(form, sectors, "settingsForm");
 				Assert.Equal(2, Get<ComboBox>(sfAgain, "mComboBoxChoice").SelectedIndex);
@@ -141,6 +142,7 @@ namespace App.Tests
 				Assert.Equal(5m, Get<NumericUpDown>(ofAgain, "timeoutBox").Value);
 				Assert.Equal(150m, Get<NumericUpDown>(ofAgain, "retryBox").Value);
 				Assert.Equal(100m, Get<NumericUpDown>(ofAgain, "indexUpDown").Value);
+				Assert.True(Get<CheckBox>(ofAgain, "limitCheck").Checked);
 			});
 		}
 
@@ -178,7 +180,7 @@ namespace App.Tests
 		/// Job 2: the gauge panel's Edit button opens the full editor with its preview running;
 		/// edits reach the object at once, OK and style export are refused at the basic level (the
 		/// dialog stays open), Cancel drops the edits. A style file (exported by the engine, which
-		/// the gate keeps from the user) loads into another gauge's editor.
+		/// the gate keeps from the user) loads into another gauge's editor, opened with its maximum off.
 		/// </summary>
 		[Fact]
 		public void GaugeEditorPreviewsEditsRefusesOkAndExportCancelDropsAndLoadsAStyle()
@@ -216,6 +218,7 @@ namespace App.Tests
 				Assert.Equal(100.0, Gauge(gauge).rangeMaximum);
 
 				OptionsForm otherPanel = Panel<OptionsForm>(form, other, "optionsForm");
+				Get<CheckBox>(otherPanel, "cacheCheck").Checked = false;
 				decimal loadedMaximum = 0;
 				byte loadedNeedle = 0;
 				AnswerMessages(DialogResult.OK);
