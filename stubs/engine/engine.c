@@ -48,6 +48,9 @@ typedef uint16_t wchar;
 #define INFO_VISIBLE 283
 #define INFO_PARAMSIZE 328
 #define INFO_PARAM  336
+#define PARAM_DATAFIELD 480 /* Text4 of the gauge and graph param blocks: the data field name */
+#define TYPE_GAUGE  30
+#define TYPE_GRAPH  31
 
 #define NAME_LEN 64
 #define PATH_LEN 1024
@@ -76,7 +79,6 @@ struct dispobj {
 	uint32_t type;
 	uint8_t bitmap_options;
 	wchar bitmap_path[PATH_LEN];	/* the image a bitmap object holds ("" = none) */
-	wchar data_field[NAME_LEN];
 	uint8_t info[INFO_SIZE];
 	uint8_t param[PARAM_SIZE];
 };
@@ -1044,7 +1046,8 @@ int DispObjSetDataField(uint32_t id, const wchar *field)
 	struct dispobj *o = object_at(id);
 	if (o == NULL)
 		return last_code;
-	wcopy(o->data_field, field, NAME_LEN);
+	if (o->type == TYPE_GAUGE || o->type == TYPE_GRAPH)
+		rec_put(o->param + PARAM_DATAFIELD, field, NAME_LEN);
 	return ok();
 }
 
