@@ -22,7 +22,6 @@
 #include <stdio.h>
 #include <dirent.h>
 #include <malloc.h>
-#include <sys/stat.h>
 
 typedef uint16_t wchar;
 
@@ -48,9 +47,9 @@ typedef uint16_t wchar;
 #define INFO_VISIBLE 283
 #define INFO_PARAMSIZE 328
 #define INFO_PARAM  336
-#define PARAM_DATAFIELD 480 /* Text4 of the gauge and graph param blocks: the data field name */
+#define PARAM_DATAFIELD 480 /* Text4 of the gauge param block: the data field name */
 #define TYPE_GAUGE  30
-#define TYPE_GRAPH  31
+#define INPUT_IMAGE 2    /* input type of a still image */
 
 #define NAME_LEN 64
 #define PATH_LEN 1024
@@ -67,6 +66,8 @@ typedef uint16_t wchar;
 #define MSG_BADID     -3
 #define MSG_NOTHERE   -4
 #define MSG_REFUSED   -5
+#define MSG_NOSTYLE   -6
+#define MSG_NONAME    -7
 
 struct input {
 	uint32_t type;
@@ -256,6 +257,8 @@ static const char *message_text(int code)
 	case MSG_BADID:   return "No such item.";
 	case MSG_NOTHERE: return "Not available in the engine stand-in.";
 	case MSG_REFUSED: return "Registration is not available in the engine stand-in.";
+	case MSG_NOSTYLE: return "The file is not a style of this object's type.";
+	case MSG_NONAME:  return "A name can't be empty.";
 	default:          return "Unknown message.";
 	}
 }
@@ -469,15 +472,21 @@ wchar *MessageGetText(int code)
 
 /* ---------- inputs ---------- */
 
-/* No media is decoded: an input lasts as long as the project, which is also its latest time. */
+/*
+ * No media is decoded: an input lasts as long as the project, which is also its latest time.
+ * A still image has no length: both fields hold its full opacity, 100 (percent), the top of the
+ * entry picker's opacity.
+ */
 static struct input *input_at(uint32_t id)
 {
+	float top;
 	if (id >= state.input_count) {
 		set_code(MSG_BADID);
 		return NULL;
 	}
-	memcpy(state.inputs[id].main + MAIN_LENGTH, &state.length, sizeof(float));
-	memcpy(state.inputs[id].main + MAIN_MAXTIME, &state.length, sizeof(float));
+	top = state.inputs[id].type == INPUT_IMAGE ? 100.0f : state.length;
+	memcpy(state.inputs[id].main + MAIN_LENGTH, &top, sizeof(float));
+	memcpy(state.inputs[id].main + MAIN_MAXTIME, &top, sizeof(float));
 	return &state.inputs[id];
 }
 
@@ -629,6 +638,8 @@ int InputRename(uint32_t id, const wchar *name)
 	struct input *in = input_at(id);
 	if (in == NULL)
 		return last_code;
+	if (wlen(name) == 0)
+		return set_code(MSG_NONAME);
 	rec_put(main_name(in), name, NAME_LEN);
 	return ok();
 }
@@ -1046,7 +1057,7 @@ int DispObjSetDataField(uint32_t id, const wchar *field)
 	struct dispobj *o = object_at(id);
 	if (o == NULL)
 		return last_code;
-	if (o->type == TYPE_GAUGE || o->type == TYPE_GRAPH)
+	if (o->type == TYPE_GAUGE)
 		rec_put(o->param + PARAM_DATAFIELD, field, NAME_LEN);
 	return ok();
 }
@@ -1076,9 +1087,22 @@ int DispObjSetParam(uint32_t id, const void *param)
 	return ok();
 }
 
-/* ---------- styles: a style file is a header line and the param block ---------- */
+/*
+ * ---------- styles: a style file is a header line naming the object type it was saved from,
+ * then the start of that type's param block, as far as the file holds it ----------
+ */
 
-static const char style_header[] = "engine stand-in style\n";
+static const char style_header[] = "engine stand-in style %u\n";
+
+/* The object type in a style file's header; NONE when the file is not a style. */
+static uint32_t style_type(FILE *f)
+{
+	char line[64];
+	uint32_t type;
+	if (fgets(line, sizeof(line), f) == NULL || sscanf(line, style_header, &type) != 1)
+		return NONE;
+	return type;
+}
 
 int DispObjExportStyle(uint32_t id, const wchar *path)
 {
@@ -1089,17 +1113,16 @@ int DispObjExportStyle(uint32_t id, const wchar *path)
 	f = wopen(path, "wb");
 	if (f == NULL)
 		return set_code(MSG_NOFILE);
-	fwrite(style_header, 1, sizeof(style_header) - 1, f);
+	fprintf(f, style_header, o->type);
 	fwrite(o->param, 1, PARAM_SIZE, f);
 	fclose(f);
 	return ok();
 }
 
-/* A file without the header is accepted and leaves the block as is. */
+/* Only a style of the object's own type is applied; the block past the file's end stays. */
 int DispObjImportStyle(uint32_t id, const wchar *path, uint32_t flags)
 {
 	struct dispobj *o = object_at(id);
-	char header[sizeof(style_header)];
 	FILE *f;
 	(void)flags;
 	if (o == NULL)
@@ -1107,9 +1130,11 @@ int DispObjImportStyle(uint32_t id, const wchar *path, uint32_t flags)
 	f = wopen(path, "rb");
 	if (f == NULL)
 		return set_code(MSG_NOFILE);
-	if (fread(header, 1, sizeof(style_header) - 1, f) == sizeof(style_header) - 1
-		&& memcmp(header, style_header, sizeof(style_header) - 1) == 0)
-		fread(o->param, 1, PARAM_SIZE, f);
+	if (style_type(f) != o->type) {
+		fclose(f);
+		return set_code(MSG_NOSTYLE);
+	}
+	fread(o->param, 1, PARAM_SIZE, f);
 	fclose(f);
 	return ok();
 }
@@ -1119,30 +1144,36 @@ static int compare_names(const void *a, const void *b)
 	return strcmp(*(char *const *)a, *(char *const *)b);
 }
 
-/* Lists the plain files of a folder, sorted by name. */
+/* Lists the style files of a folder that are of the object's type, sorted by name. */
 int DispObjListStyleInit(uint32_t id, const wchar *folder)
 {
-	char *dir = toutf8(folder);
+	struct dispobj *o = object_at(id);
+	char *dir;
 	DIR *d;
 	struct dirent *e;
 	uint32_t i;
-	(void)id;
 	for (i = 0; i < style_count; i++)
 		free(style_names[i]);
 	style_count = 0;
+	if (o == NULL)
+		return last_code;
+	dir = toutf8(folder);
 	d = dir != NULL ? opendir(dir) : NULL;
 	if (d == NULL) {
 		free(dir);
 		return set_code(MSG_NOFILE);
 	}
 	while ((e = readdir(d)) != NULL && style_count < MAX_STYLES) {
-		struct stat st;
+		FILE *f;
 		char *full = malloc(strlen(dir) + strlen(e->d_name) + 2);
 		if (full == NULL)
 			break;
 		sprintf(full, "%s/%s", dir, e->d_name);
-		if (stat(full, &st) == 0 && S_ISREG(st.st_mode))
+		f = fopen(full, "rb");
+		if (f != NULL && style_type(f) == o->type)
 			style_names[style_count++] = strdup(e->d_name);
+		if (f != NULL)
+			fclose(f);
 		free(full);
 	}
 	closedir(d);

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -33,6 +34,43 @@ namespace App.Tests
 				Assert.Equal(before, Native.DispObjApi.DispObjCount());
 				Assert.Equal(listed, Objects(form).Items.Count);
 			});
+		}
+
+		/// <summary>
+		/// A style saved from a gauge into the gallery folder that gauges share with lap lists is
+		/// offered for gauges, beside the shipped plain one, and not for lap lists.
+		/// </summary>
+		[Fact]
+		public void AStyleSavedFromOneTypeIsNotOfferedForAnother()
+		{
+			string saved = Path.Combine(Program.GetDataFolder(StringTable.GetText(5401)), "saved.style");
+			try
+			{
+				Run("", form =>
+				{
+					Assert.Equal(0, NativeMethods.Options.Save(AddObject(form, "commandButton1"), saved));
+					string[] gaugeStyles = null, lapListStyles = null;
+					WhenShown<PageSelectorForm>(gallery =>
+					{
+						gaugeStyles = Offered(gallery);
+						Get<Button>(gallery, "commandButton8").PerformClick();
+						lapListStyles = Offered(gallery);
+						Get<Button>(gallery, "cancelButton").PerformClick();
+					});
+					Menu(form, "addObjectMenuItem");
+					Assert.Equal(new string[] { "plain gauge.style", "saved.style" }, gaugeStyles);
+					Assert.Equal(new string[] { "plain lap list.style" }, lapListStyles);
+				});
+			}
+			finally
+			{
+				File.Delete(saved);
+			}
+		}
+
+		private static string[] Offered(PageSelectorForm gallery)
+		{
+			return Array.ConvertAll(Array.FindAll(Get<string[]>(gallery, "itemNames"), name => !string.IsNullOrEmpty(name)), Path.GetFileName);
 		}
 
 		/// <summary>
