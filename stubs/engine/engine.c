@@ -474,8 +474,8 @@ wchar *MessageGetText(int code)
 
 /*
  * No media is decoded: an input lasts as long as the project, which is also its latest time.
- * A still image has no length: both fields hold its full opacity, 100 (percent), the top of the
- * entry picker's opacity.
+ * A still image has no length of its own: both fields hold 100, as the entry picker caps the
+ * image's Opacity % at them.
  */
 static struct input *input_at(uint32_t id)
 {
