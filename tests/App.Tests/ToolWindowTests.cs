@@ -27,8 +27,7 @@ namespace App.Tests
 			Run("", form =>
 			{
 				uint image = AddInput(form, "picker-image.png");
-				// an input lasts as long as the project: its length is the opacity range
-				Native.DeviceSession.SetLimit(60f);
+				// a still image's opacity goes up to 100, in a new project too
 				SelectOnly(Get<ListView>(form, "itemList"), "picker-image");
 				Menu(form, "entryPickerMenuItem");
 				EntryPickerForm picker = Slot<EntryPickerForm>("Component06");
@@ -42,7 +41,7 @@ namespace App.Tests
 				Assert.Equal("2", scale.Text);
 				Get<Button>(picker, "ButtonOk").PerformClick();
 				Assert.False(picker.Visible);
-				Assert.Equal(30f, Entry(image).Opacity);
+				Assert.Equal(50f, Entry(image).Opacity);
 				Assert.Equal(2f, Entry(image).Scale);
 
 				Menu(form, "entryPickerMenuItem");
@@ -53,7 +52,7 @@ namespace App.Tests
 				Assert.Equal(0f, Entry(image).Opacity);
 				Get<Button>(picker, "ButtonCancel").PerformClick();
 				Assert.Equal(2f, Entry(image).Scale);
-				Assert.Equal(30f, Entry(image).Opacity);
+				Assert.Equal(50f, Entry(image).Opacity);
 			});
 		}
 
