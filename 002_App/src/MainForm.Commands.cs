@@ -91,6 +91,7 @@ namespace App
 			}
 			// The template's inputs are assigned first (when it has any); only OK applies it.
 			DialogResult answer = DialogResult.OK;
+			uint inputs = Native.NativeMethods.GetCount();
 			if (NativeMethods.SlotStore.GetCount() > 0)
 			{
 				answer = this.ShowTemplateInputs();
@@ -102,7 +103,8 @@ namespace App
 			Native.FileLoader.Finish();
 			if (answer != DialogResult.OK)
 			{
-				// An input a slot's browse added stays.
+				// An input a slot's browse added stays, and changes the document.
+				this.IsModified |= Native.NativeMethods.GetCount() != inputs;
 				this.ReloadItems(0xFFFFFFFF);
 				return -1;
 			}
