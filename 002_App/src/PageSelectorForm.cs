@@ -111,6 +111,13 @@ namespace App
             {
                 BeginInvoke(new MethodInvoker(Close));
             }
+            // Mono's CenterParent does not keep the dialog on the screen (a small owner near the
+            // screen's corner), so it is moved into the working area as Windows does.
+            if (Visible)
+            {
+                Rectangle area = Screen.GetWorkingArea(this);
+                Location = new Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
+            }
         }
 
         /// <summary>
