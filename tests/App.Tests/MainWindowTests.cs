@@ -198,8 +198,8 @@ namespace App.Tests
 
 		/// <summary>
 		/// Job 4: a typed length and position, the slider, the two marks at the position and the
-		/// slider following playback on the timer. The basic edition caps the position at 60 s
-		/// ; a still frame does not run the preview.
+		/// slider following playback on the timer. The basic edition caps the position at 60 s; a
+		/// still frame does not run the preview.
 		/// </summary>
 		[Fact]
 		public void PositionLengthMarksAndPlayback()

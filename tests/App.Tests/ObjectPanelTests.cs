@@ -147,36 +147,6 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// A type no gallery category makes comes from a shipped template: after a gauge from the
-		/// gallery, the template browser's type-35 template adds the object, and its properties
-		/// show the page-settings panel.
-		/// </summary>
-		[Fact]
-		public void PageSettingsObjectComesFromTheShippedTemplate()
-		{
-			Run("", form =>
-			{
-				uint gauge = AddObject(form, "commandButton1");
-				WhenShown(f => f is FileBrowserForm, f =>
-				{
-					foreach (Control slot in f.Controls)
-					{
-						if (slot is Label && slot.Text.EndsWith("type35"))
-						{
-							Raise(slot, "OnClick", EventArgs.Empty);
-							break;
-						}
-					}
-				});
-				form.IsModified = false;
-				Get<ToolStripMenuItem>(form, "fileBrowserMenuItem").PerformClick();
-				uint page = gauge + 1;
-				Assert.Equal(35u, Native.DispObjApi.DispObjGetType(page));
-				Assert.True(Panel<PageSettingsForm>(form, page, "pageSettingsForm").Visible);
-			});
-		}
-
-		/// <summary>
 		/// Job 2: the gauge panel's Edit button opens the full editor with its preview running;
 		/// edits reach the object at once, OK and style export are refused at the basic level (the
 		/// dialog stays open), Cancel drops the edits. A style file (exported by the engine, which

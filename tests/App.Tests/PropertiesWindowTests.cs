@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -132,20 +131,20 @@ namespace App.Tests
 
 		/// <summary>
 		/// The page-settings panel (EnhancedGauge objects; the gallery has no such category, so
-		/// the object comes in a project file opened at start): a ticked colour box reloads
-		/// ticked and an unticked one unticked, positions and red lines above 255 keep their
-		/// value, a typed red line above the box's range is clamped, and an unticked gas tank
+		/// the object comes from the template browser's shipped type-35 template): a ticked colour
+		/// box reloads ticked and an unticked one unticked, positions and red lines above 255 keep
+		/// their value, a typed red line above the box's range is clamped, and an unticked gas tank
 		/// reloads unticked.
 		/// </summary>
 		[Fact]
 		public void PageSettingsReloadTicksAndValuesAbove255()
 		{
-			Native.ProjectApi.ProjectNew();
-			uint dash = Native.DispObjApi.DispObjAdd((uint)Native.DispObjApi.DispObjType.EnhancedGauge, 0xFFFFFFFF);
-			string file = Path.Combine(Path.GetTempPath(), "properties-window-test.prj");
-			Assert.Equal(0, Native.ProjectApi.ProjectSave(file));
-			Run(file, main =>
+			Run("", main =>
 			{
+				WhenShown<FileBrowserForm>(browser => Raise(browser.Controls.OfType<Label>().First(l => l.Text.EndsWith("type35")), "OnClick"));
+				Menu(main, "fileBrowserMenuItem");
+				uint dash = Native.DispObjApi.DispObjCount() - 1;
+				Assert.Equal(35u, Native.DispObjApi.DispObjGetType(dash));
 				MainForm5 window = OpenProperties(main, dash);
 				PageSettingsForm page = Get<PageSettingsForm>(window, "pageSettingsForm");
 				Assert.True(page.Visible);

@@ -290,8 +290,9 @@ namespace App.Tests
 		[Fact]
 		public void InputSettingsGoToAFileAndIntoTheOtherInputAndTheMediaIsReplaced()
 		{
-			string profile = Path.Combine(Path.GetTempPath(), "props-profile.dat");
-			string media = Path.Combine(Path.GetTempPath(), "props-replaced.mov");
+			string folder = Folder();
+			string profile = Path.Combine(folder, "props-profile.dat");
+			string media = Path.Combine(folder, "props-replaced.mov");
 			File.Delete(profile);
 			File.WriteAllText(media, "x");
 			Run("", form =>

@@ -197,8 +197,8 @@ namespace App.Tests
 				Assert.Equal(target, entry.Target);
 				Assert.NotEqual(0f, entry.Target);
 
-				MainWindow.WhenShown<MainForm6>(align => MainWindow.Get<Button>(align, "applyButton").PerformClick());
-				MainWindow.Menu(form, "alignMenuItem");
+				WhenShown<MainForm6>(align => Get<Button>(align, "applyButton").PerformClick());
+				Menu(form, "alignMenuItem");
 				Assert.Equal(entry.Zoom, Entry(item).Zoom);
 				Assert.Equal(entry.Target, Entry(item).Target);
 			});
