@@ -66,6 +66,7 @@ namespace App
             m_dblFullHeight=ConstantTable.GetDouble(46288);
             m_blAutoPosition=ConstantTable.GetInt(46296)!=0;
             InitializeComponent();
+            SpinBoxWrite.Clear(this);
             this.SetStyle((ControlStyles)ConstantTable.GetInt(46300),ConstantTable.GetInt(46304)!=0);
             this.SetStyle((ControlStyles)ConstantTable.GetInt(46308),ConstantTable.GetInt(46312)!=0);
         }

@@ -13,6 +13,7 @@ namespace App
             // reached from code that runs while the controls are being built.
             context = mainForm;
             InitializeComponent();
+            SpinBoxWrite.Clear(this);
             // This is set only after InitializeComponent returns, so anything that runs during
             // control setup still sees false here.
             showOnStart = showOnStartValue;

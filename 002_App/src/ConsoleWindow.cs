@@ -42,6 +42,7 @@ namespace App
 			this.mainForm = mainForm;
 			this.parentForm = parentForm;
 			InitializeComponent();
+			SpinBoxWrite.Clear(this);
 		}
 
 		/// <summary>

@@ -340,6 +340,7 @@ namespace App
 	{
 		previewHandle = (uint)ConstantTable.GetInt(64824);
 		InitializeComponent();
+		SpinBoxWrite.Clear(this);
 	}
 
 	private System.Windows.Forms.Panel headerPanel;
@@ -2027,13 +2028,6 @@ namespace App
 		this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ResetSelectionFlag);
 		this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.HandleFormClosing);
 		this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.HandleFormClosed);
-		// Mono's spin box starts as if a text write of its own were pending and takes the next
-		// text change, the first number typed, for it; a change here uses that up (EndInit
-		// writes the value back).
-		foreach (System.Windows.Forms.NumericUpDown box in new System.Windows.Forms.NumericUpDown[] { this.recordNumberUpDown, this.levelUpDown, this.gainUpDown, this.offsetUpDown, this.copiesUpDown, this.topMarginUpDown, this.bottomMarginUpDown, this.leftMarginUpDown, this.rightMarginUpDown, this.customScaleUpDown, this.borderWidthUpDown, this.paddingUpDown, this.thresholdUpDown, this.adjustmentUpDown, this.triggerLevelUpDown })
-		{
-			box.Text = "";
-		}
 		((System.ComponentModel.ISupportInitialize)(this.recordNumberUpDown)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.levelUpDown)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.gainUpDown)).EndInit();

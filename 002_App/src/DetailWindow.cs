@@ -29,6 +29,7 @@ namespace App
 		{
 			this.mainForm = mainForm;
 			InitializeComponent();
+			SpinBoxWrite.Clear(this);
 		}
 
 		/// <summary>

@@ -121,6 +121,7 @@ namespace App {
             // The id and the four limits are loaded before the controls are built, so anything run
             // from InitializeComponent sees them already set.
             InitializeComponent();
+            SpinBoxWrite.Clear(this);
         }
     }
 }

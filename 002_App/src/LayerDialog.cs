@@ -22,6 +22,7 @@ namespace App
         public LayerDialog()
         {
             InitializeComponent();
+            SpinBoxWrite.Clear(this);
         }
 
         public void Initialize(uint id)

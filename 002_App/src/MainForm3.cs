@@ -47,6 +47,7 @@ namespace App
             previewId = (uint)ConstantTable.GetInt(12700);
             redraw = ConstantTable.GetInt(12704) != 0;
             InitializeComponent();
+            SpinBoxWrite.Clear(this);
 
             this.SetStyle((ControlStyles)ConstantTable.GetInt(12708), ConstantTable.GetInt(12712) != 0);
             this.SetStyle((ControlStyles)ConstantTable.GetInt(12716), ConstantTable.GetInt(12720) != 0);

@@ -80,6 +80,7 @@ public partial class MainForm4 : Form {
   public MainForm4(MainForm context) {
     this.context = context;
     InitializeComponent();
+    SpinBoxWrite.Clear(this);
   }
 
   /// <summary>

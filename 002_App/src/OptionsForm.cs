@@ -76,6 +76,7 @@ namespace App
         {
             owner = mainForm;
             InitializeComponent();
+            SpinBoxWrite.Clear(this);
         }
 
         private void UpdateControlStates()

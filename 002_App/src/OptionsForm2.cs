@@ -193,6 +193,7 @@ namespace App
             // values belong above that call.
             context = owner;
             InitializeComponent();
+            SpinBoxWrite.Clear(this);
             // ControlStyles is a flags enum, so one stored value may switch several styles at
             // once. The second table value turns them on when nonzero and off when zero. Each call
             // carries its own on/off choice, which is why the styles are set in two calls rather

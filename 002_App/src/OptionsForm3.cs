@@ -101,6 +101,7 @@ namespace App {
             this.mainForm = owner;
             this.secondForm = secondOwner;
             this.InitializeComponent();
+            SpinBoxWrite.Clear(this);
         }
         
         /// <summary>

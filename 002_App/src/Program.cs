@@ -26,6 +26,7 @@ namespace App
       mainForm = form;
       mainForm5 = form5;
       InitializeComponent();
+      SpinBoxWrite.Clear(this);
     }
     /// <summary>
     /// Reads both structures for newHandle and fills every control from them. With a zero handle,

@@ -22,6 +22,7 @@ namespace App
         public ScaleDialog()
         {
             InitializeComponent();
+            SpinBoxWrite.Clear(this);
         }
 
         public void Initialize(uint id, float scale)

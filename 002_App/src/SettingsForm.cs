@@ -129,6 +129,7 @@ namespace App
             mMainForm5 = main_form5;
 
             InitializeComponent();
+            SpinBoxWrite.Clear(this);
         }
 
         #region Public method

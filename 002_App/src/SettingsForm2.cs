@@ -28,6 +28,7 @@ namespace App
 		{
 			this.mainForm = mainForm;
 			InitializeComponent();
+			SpinBoxWrite.Clear(this);
 		}
 
 		/// <summary>

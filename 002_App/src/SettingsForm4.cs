@@ -75,6 +75,7 @@ public class SettingsForm4 : Form
     {
         this.theParent = p;
         InitializeComponent();
+        SpinBoxWrite.Clear(this);
     }
 
     /// <summary>

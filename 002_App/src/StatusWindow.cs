@@ -27,6 +27,7 @@ namespace App
 			this.mainForm = mainForm;
 			this.parentForm = parentForm;
 			InitializeComponent();
+			SpinBoxWrite.Clear(this);
 		}
 
 		/// <summary>

@@ -89,6 +89,7 @@ namespace App
 			this.mainForm = mainForm;
 			this.parentForm = parentForm;
 			this.InitializeComponent();
+			SpinBoxWrite.Clear(this);
 		}//end ThemeEditorForm method    
 		#endregion
 		

@@ -237,7 +237,7 @@ namespace App.Tests
 		public static void TypeIn(NumericUpDown box, string text)
 		{
 			box.Text = text;
-			typeof(NumericUpDown).GetMethod("ValidateEditText", Any).Invoke(box, null);
+			typeof(NumericUpDown).GetMethod("OnLostFocus", Any).Invoke(box, new object[] { EventArgs.Empty });
 		}
 
 		public static void SelectOnly(ListView list, params string[] names)
