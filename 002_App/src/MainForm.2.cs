@@ -303,7 +303,7 @@ namespace App
 				{
 					num += ConstantTable.GetInt(78188);
 				}
-				if (num2 < ConstantTable.GetInt(78192) || num2 >= this.filePath.Length)
+				if (num2 < ConstantTable.GetInt(78192) || num2 >= this.filePath.Length || num2 < num)
 				{
 					num2 = this.filePath.Length;
 				}
