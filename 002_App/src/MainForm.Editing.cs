@@ -303,6 +303,8 @@ namespace App
                         // the image box erases it.
                         graphics.DrawRectangle(pen, left, top, width, height);
                         graphics.Flush();
+                        pen.Dispose();
+                        graphics.Dispose();
                     }
                 }
             }
