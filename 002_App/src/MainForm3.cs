@@ -365,7 +365,16 @@ namespace App
                 ret2 = process1.Start();
                 // Waiting here means the reload below sees the file the editor saved, not the one
                 // written before it started.
-                process1.WaitForExit();
+                if (ret2)
+                {
+                    process1.WaitForExit();
+                }
+                else
+                {
+                    // An editor that was already running took the file, so there is no process
+                    // to wait for; the message holds the reload until the user closes it.
+                    MessageBox.Show(lblEditing.Text, Application.ProductName);
+                }
             }
             catch (System.Exception result)
             {
