@@ -111,6 +111,7 @@ namespace App {
         /// </summary>
         public void LoadSettings(uint id) {
             this.configId = id;
+            this.isLoading = (ConstantTable.GetInt(48956) != 0);
             // A sentinel id leaves the stored settings and device blocks as they were, and no
             // control is refreshed.
             if ((((int)(this.configId)) == ConstantTable.GetInt(48944))) {
@@ -363,7 +364,7 @@ namespace App {
             this.Height = this.FormHeight = (this.generalPanel.Top + this.generalPanel.Height);
             this.UpdateControlStates();
             // Cleared only after all controls hold their loaded values. On the early returns above
-            // it is left as it was, so a failed load does not block or enable saving.
+            // it stays set, so nothing is saved under an id whose blocks were not loaded.
             this.isLoading = (ConstantTable.GetInt(49316) != 0);
         }
         
@@ -477,6 +478,9 @@ namespace App {
         }
         
         private void OnForeColorClick(object sender, System.EventArgs e) {
+            if (this.isLoading) {
+                return;
+            }
             Native.ColorPicker.Color = this.foreColorBox.BackColor;
             if ((((int)(Native.ColorPicker.ShowDialog())) == ConstantTable.GetInt(49452))) {
                 this.foreColorBox.BackColor = Native.ColorPicker.Color;
