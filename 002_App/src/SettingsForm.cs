@@ -139,6 +139,9 @@ namespace App
         public void LoadDevice(uint device_id)
         {
             mDeviceId = device_id;
+            // Raised before the early returns below, so no edit saves the previous device's
+            // settings under this identifier before a load has succeeded.
+            mSuppressEvents = ConstantTable.GetInt(10404) != 0;
 
             // The identifier is stored even when it matches this value, but the controls keep
             // whatever they showed before.
