@@ -124,6 +124,14 @@ namespace App.Tests
 				Assert.StartsWith(title, form.Text);
 				Assert.Equal(2, Get<ListView>(form, "itemList").Items.Count);
 			});
+			// A name with no extension in a folder whose name has a dot (Windows-style path).
+			Run("", form =>
+			{
+				AnswerFile(Get<SaveFileDialog>(form, "SaveDialog"), folder + "/v1.2\\project");
+				Menu(form, "saveMenuItem");
+				Assert.False(form.IsModified);
+				Assert.StartsWith("project", form.Text);
+			});
 			Run("", form =>
 			{
 				form.AddFile(TempFile(folder, "unsaved.mp4"));
