@@ -7,10 +7,10 @@ out=bin/Debug/net48
 tests=tests/App.Tests/bin/Debug/net48
 dotnet build App.csproj -nologo -v q
 gcc -shared -fPIC -O1 -Wall -o "$out/libFenbeLioc-64.dll.so" stubs/engine/engine.c
-# Shipped data 002_App/data/N goes where Program.GetDataFolder(StringTable.GetText(N)) reads it:
+# Shipped data data/N goes where Program.GetDataFolder(StringTable.GetText(N)) reads it:
 # the per-user data folder (under Mono ${XDG_DATA_HOME:-~/.local/share}), subfolder "#N|*".
 install_data() {
-  for dir in 002_App/data/*/; do n=$(basename "$dir"); mkdir -p "$1/#$n|*"; cp -r "$dir." "$1/#$n|*/"; done
+  for dir in data/*/; do n=$(basename "$dir"); mkdir -p "$1/#$n|*"; cp -r "$dir." "$1/#$n|*/"; done
 }
 install_data "${XDG_DATA_HOME:-$HOME/.local/share}"
 dotnet build tests/App.Tests/App.Tests.csproj -nologo -v q

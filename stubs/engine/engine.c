@@ -1,5 +1,5 @@
 /*
- * engine.c - a stand-in for the engine library "FenbeLioc-64.dll" that 001_App/src/Native.cs
+ * engine.c - a stand-in for the engine library "FenbeLioc-64.dll" that Native.cs
  * imports. The real engine is a native Windows library that is not available; this stand-in
  * keeps the program's data in memory and renders nothing. It exports the entry points the
  * program's facades call, with the C signatures of their DllImports:
