@@ -75,14 +75,14 @@ namespace App
             m_ptrX2Instance=uicX2Instance;
             m_flCameraAngle=ConstantTable.GetFloat(44564);
             IntPtr pConfigData=Native.NativeMethods.GetPageEntry(m_ptrX2Instance);
-            if(IntPtrEquality.IsEqual(pConfigData,IntToIntPtr.Convert(ConstantTable.GetInt(44568))))
+            if(pConfigData == new IntPtr(ConstantTable.GetInt(44568)))
             {
                 Native.ErrorHandling.ReportInvalidData();
                 return;
             }
             m_recConfigData=(Native.NativeMethods.PageEntry)Marshal.PtrToStructure(pConfigData,typeof(Native.NativeMethods.PageEntry));
             IntPtr pVidCapConfData=Native.NativeMethods.GetCaptureOptions(m_ptrX2Instance);
-            if(IntPtrEquality.IsEqual(pVidCapConfData,IntToIntPtr.Convert(ConstantTable.GetInt(44572))))
+            if(pVidCapConfData == new IntPtr(ConstantTable.GetInt(44572)))
             {
                 Native.ErrorHandling.ReportInvalidData();
                 return;
@@ -102,7 +102,7 @@ namespace App
             {
                 m_recVidCapConfData.Angle=ConstantTable.GetFloat(44588);
             }
-            Native.SetNumericValue(numFOVH,FloatToDecimal.ToDecimal((float)m_recVidCapConfData.Angle));
+            Native.SetNumericValue(numFOVH,(decimal)(float)m_recVidCapConfData.Angle);
             m_dblFullWidth=Native.Buffers.GetChannelValue(m_ptrX2Instance,ConstantTable.GetFloat(44592),(uint)ConstantTable.GetInt(44596),(uint)ConstantTable.GetInt(44600));
             m_dblFullHeight=Native.Buffers.GetChannelValue(m_ptrX2Instance,ConstantTable.GetFloat(44604),(uint)ConstantTable.GetInt(44608),(uint)ConstantTable.GetInt(44612));
 
@@ -111,7 +111,7 @@ namespace App
                 // The step is a fixed fraction of the full extent, so spinning the control moves
                 // in proportion to the data. When no extent is known, a fixed decimal step is
                 // built instead.
-                numFOVV.Increment=DoubleToDecimal.Convert(m_dblFullWidth/ConstantTable.GetDouble(44624));
+                numFOVV.Increment=(decimal)(m_dblFullWidth/ConstantTable.GetDouble(44624));
             }
             else
             {
@@ -120,36 +120,36 @@ namespace App
             // The value is moved to Minimum before Maximum is changed, so the new Maximum cannot
             // fall below the current value. NumericUpDown would otherwise clamp or throw.
             numFOVV.Value=numFOVV.Minimum;
-            decimal calculation=DoubleToDecimal.Convert(m_dblFullWidth/ConstantTable.GetDouble(44652));
+            decimal calculation=(decimal)(m_dblFullWidth/ConstantTable.GetDouble(44652));
             // The fallback chain for the upper bound runs from the data extent, to a multiple of
             // the stored width, to Minimum plus a fixed margin. It guarantees Maximum ends above
             // Minimum even when both sources are zero.
-            if(DecimalLessOrEqualComparer.IsLessOrEqual(calculation,numFOVV.Minimum))
+            if(calculation <= numFOVV.Minimum)
             {
-                calculation=DoubleToDecimal.Convert(m_recVidCapConfData.Width*ConstantTable.GetDouble(44660));
-                if(DecimalLessOrEqualComparer.IsLessOrEqual(calculation,numFOVV.Minimum))
+                calculation=(decimal)(m_recVidCapConfData.Width*ConstantTable.GetDouble(44660));
+                if(calculation <= numFOVV.Minimum)
                 {
-                    calculation=DecimalAdd.Add(numFOVV.Minimum,new decimal(ConstantTable.GetInt(44668)));
+                    calculation=numFOVV.Minimum + new decimal(ConstantTable.GetInt(44668));
                 }
             }
             numFOVV.Maximum=calculation;
 
             if(m_dblFullHeight>ConstantTable.GetDouble(44672))
             {
-                numResY.Increment=DoubleToDecimal.Convert(m_dblFullHeight/ConstantTable.GetDouble(44680));
+                numResY.Increment=(decimal)(m_dblFullHeight/ConstantTable.GetDouble(44680));
             }
             else
             {
                 numResY.Increment=new decimal(ConstantTable.GetInt(44688),ConstantTable.GetInt(44692),ConstantTable.GetInt(44696),ConstantTable.GetInt(44700)!=0,(byte)ConstantTable.GetInt(44704));
             }
             numResY.Value=numResY.Minimum;
-            calculation=DoubleToDecimal.Convert(m_dblFullHeight/ConstantTable.GetDouble(44708));
-            if(DecimalLessOrEqualComparer.IsLessOrEqual(calculation,numResY.Minimum))
+            calculation=(decimal)(m_dblFullHeight/ConstantTable.GetDouble(44708));
+            if(calculation <= numResY.Minimum)
             {
-                calculation=DoubleToDecimal.Convert(m_recVidCapConfData.Height*ConstantTable.GetDouble(44716));
-                if(DecimalLessOrEqualComparer.IsLessOrEqual(calculation,numResY.Minimum))
+                calculation=(decimal)(m_recVidCapConfData.Height*ConstantTable.GetDouble(44716));
+                if(calculation <= numResY.Minimum)
                 {
-                    calculation=DecimalAdd.Add(numResY.Minimum,new decimal(ConstantTable.GetInt(44724)));
+                    calculation=numResY.Minimum + new decimal(ConstantTable.GetInt(44724));
                 }
             }
             numResY.Maximum=calculation;
@@ -158,20 +158,20 @@ namespace App
             // then derives it from the full extent and clamps it into the control's range.
             if(m_recVidCapConfData.Width<=ConstantTable.GetDouble(44728))
             {
-                btnBackgroundColorB_Click(null,EventArgsHolder.Args);
+                btnBackgroundColorB_Click(null,EventArgs.Empty);
             }
             else
             {
-                Native.SetNumericValue(numFOVV,DoubleToDecimal.Convert(m_recVidCapConfData.Width));
+                Native.SetNumericValue(numFOVV,(decimal)m_recVidCapConfData.Width);
             }
             // This is the same unset-value rule as for the width, applied to the height.
             if(m_recVidCapConfData.Height<=ConstantTable.GetDouble(44736))
             {
-                btnW2SArgColorB_Click(null,EventArgsHolder.Args);
+                btnW2SArgColorB_Click(null,EventArgs.Empty);
             }
             else
             {
-                Native.SetNumericValue(numResY,DoubleToDecimal.Convert(m_recVidCapConfData.Height));
+                Native.SetNumericValue(numResY,(decimal)m_recVidCapConfData.Height);
             }
             // The mask-and-compare tests a single option bit in Flags. The matching bit is set or
             // cleared in chkMaintainCameraAspectFromConfig_CheckedChanged.
@@ -219,7 +219,7 @@ namespace App
                         nSize=(uint)ConstantTable.GetInt(44816);
                     }
                     IntPtr pCurrentPreset=Native.ResourceApi.GetPresetPointer(m_ptrX2Instance,nOffset,nSize);
-                    if(IntPtrEquality.IsEqual(pCurrentPreset,IntToIntPtr.Convert(ConstantTable.GetInt(44820))))
+                    if(pCurrentPreset == new IntPtr(ConstantTable.GetInt(44820)))
                     {
                         break;
                     }
@@ -477,7 +477,7 @@ namespace App
             // the native options are restored.
             if((int)e.CloseReason==ConstantTable.GetInt(45084))
             {
-                btnCancelB_Click(sender,EventArgsHolder.Args);
+                btnCancelB_Click(sender,EventArgs.Empty);
             }
         }
         private void timePreview_Tick(object sender,EventArgs e)
@@ -587,7 +587,7 @@ namespace App
             {
                 return;
             }
-            m_recVidCapConfData.Width=DecimalToDouble.ToDouble(numFOVV.Value);
+            m_recVidCapConfData.Width=(double)numFOVV.Value;
             HandleCameraResolutionChanged();
         }
         private void numResY_ValueChanged(object sender,EventArgs e)
@@ -596,7 +596,7 @@ namespace App
             {
                 return;
             }
-            m_recVidCapConfData.Height=DecimalToDouble.ToDouble(numResY.Value);
+            m_recVidCapConfData.Height=(double)numResY.Value;
             HandleCameraResolutionChanged();
         }
         private void numFOVH_ValueChanged(object sender,EventArgs e)
@@ -605,7 +605,7 @@ namespace App
             {
                 return;
             }
-            m_recVidCapConfData.Angle=(float)DecimalToFloat.Convert(numFOVH.Value);
+            m_recVidCapConfData.Angle=(float)numFOVH.Value;
             HandleCameraResolutionChanged();
         }
         private void btnBackgroundColorB_Click(object sender,EventArgs e)
@@ -614,12 +614,12 @@ namespace App
             // range before assigning it. Setting Value raises ValueChanged, which stores the
             // clamped size.
             m_recVidCapConfData.Width=m_dblFullWidth/ConstantTable.GetDouble(45136);
-            decimal decWidth=DoubleToDecimal.Convert(m_recVidCapConfData.Width);
-            if(DecimalLessThan.IsLessThan(decWidth,numFOVV.Minimum))
+            decimal decWidth=(decimal)m_recVidCapConfData.Width;
+            if(decWidth < numFOVV.Minimum)
             {
                 decWidth=numFOVV.Minimum;
             }
-            else if(DecimalGreaterComparer.IsGreater(decWidth,numFOVV.Maximum))
+            else if(decWidth > numFOVV.Maximum)
             {
                 decWidth=numFOVV.Maximum;
             }
@@ -628,12 +628,12 @@ namespace App
         private void btnW2SArgColorB_Click(object sender,EventArgs e)
         {
             m_recVidCapConfData.Height=m_dblFullHeight/ConstantTable.GetDouble(45144);
-            decimal decHeight=DoubleToDecimal.Convert(m_recVidCapConfData.Height);
-            if(DecimalLessThan.IsLessThan(decHeight,numResY.Minimum))
+            decimal decHeight=(decimal)m_recVidCapConfData.Height;
+            if(decHeight < numResY.Minimum)
             {
                 decHeight=numResY.Minimum;
             }
-            else if(DecimalGreaterComparer.IsGreater(decHeight,numResY.Maximum))
+            else if(decHeight > numResY.Maximum)
             {
                 decHeight=numResY.Maximum;
             }
@@ -673,9 +673,9 @@ namespace App
             {
                 return;
             }
-            // StringHolder.Text is used when nothing is selected. Titles at or below the length
+            // An empty title is used when nothing is selected. Titles at or below the length
             // limit are ignored.
-            string szTitle=StringHolder.Text;
+            string szTitle="";
             if(cmbCameraResolutionY.SelectedItem!=null)
             {
                 szTitle=cmbCameraResolutionY.SelectedItem.ToString();
@@ -689,12 +689,12 @@ namespace App
                         // Presets are located by title. The first match in offset order wins, so
                         // duplicate titles resolve to the earliest one.
                         IntPtr pCurrentPreset=Native.ResourceApi.GetPresetPointer(m_ptrX2Instance,nStructOffset,nStructOffset==0?(uint)ConstantTable.GetInt(44816):(uint)ConstantTable.GetInt(45176));
-                        if(IntPtrEquality.IsEqual(pCurrentPreset,IntToIntPtr.Convert(ConstantTable.GetInt(45180))))
+                        if(pCurrentPreset == new IntPtr(ConstantTable.GetInt(45180)))
                         {
                             return;
                         }
                         WindowEntry recPreset=(WindowEntry)Marshal.PtrToStructure(pCurrentPreset,typeof(WindowEntry));
-                        if(StringEquality.IsEqual(szTitle,Native.CharsToString(recPreset.Title)))
+                        if(szTitle == Native.CharsToString(recPreset.Title))
                         {
                             m_recVidCapConfData.CenterX=recPreset.OffsetX;
                             m_recVidCapConfData.CenterY=recPreset.OffsetY;
@@ -819,7 +819,7 @@ namespace App
         private void InitializeComponent()
         {
             this.components=new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(System.Type.GetTypeFromHandle(TypeHandleFifteen.GetTypeHandle()));
+            System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(typeof(CaptureSettingsForm));
             this.picPreviewPB=new System.Windows.Forms.PictureBox();
             this.trkCameraAngle=new System.Windows.Forms.TrackBar();
             this.lblCameraAngle=new System.Windows.Forms.Label();
@@ -956,17 +956,17 @@ namespace App
             // numFOVH
             // 
             this.numFOVH.Location=new System.Drawing.Point(ConstantTable.GetInt(45528),ConstantTable.GetInt(45532));
-            int[] fovMaximumBits=IntArrayCreator.CreateIntArray(ConstantTable.GetInt(45536));
+            int[] fovMaximumBits=new int[ConstantTable.GetInt(45536)];
             fovMaximumBits[ConstantTable.GetInt(45540)]=ConstantTable.GetInt(45544);
             this.numFOVH.Maximum=new decimal(fovMaximumBits);
-            int[] fovMinimumBits=IntArrayCreator.CreateIntArray(ConstantTable.GetInt(45548));
+            int[] fovMinimumBits=new int[ConstantTable.GetInt(45548)];
             fovMinimumBits[ConstantTable.GetInt(45552)]=ConstantTable.GetInt(45556);
             this.numFOVH.Minimum=new decimal(fovMinimumBits);
             this.numFOVH.Name=StringTable.GetText(65734);
             this.numFOVH.Size=new System.Drawing.Size(ConstantTable.GetInt(45560),ConstantTable.GetInt(45564));
             this.numFOVH.TabIndex=ConstantTable.GetInt(45568);
             this.tooltipTooltip.SetToolTip(this.numFOVH,StringTable.GetText(65755));
-            int[] fovValueBits=IntArrayCreator.CreateIntArray(ConstantTable.GetInt(45572));
+            int[] fovValueBits=new int[ConstantTable.GetInt(45572)];
             fovValueBits[ConstantTable.GetInt(45576)]=ConstantTable.GetInt(45580);
             this.numFOVH.Value=new decimal(fovValueBits);
             this.numFOVH.ValueChanged+=new System.EventHandler(this.numFOVH_ValueChanged);
@@ -975,7 +975,7 @@ namespace App
             // 
             this.numFOVV.DecimalPlaces=ConstantTable.GetInt(45584);
             this.numFOVV.Location=new System.Drawing.Point(ConstantTable.GetInt(45588),ConstantTable.GetInt(45592));
-            int[] widthMaximumBits=IntArrayCreator.CreateIntArray(ConstantTable.GetInt(45596));
+            int[] widthMaximumBits=new int[ConstantTable.GetInt(45596)];
             widthMaximumBits[ConstantTable.GetInt(45600)]=ConstantTable.GetInt(45604);
             this.numFOVV.Maximum=new decimal(widthMaximumBits);
             this.numFOVV.Name=StringTable.GetText(65818);
@@ -994,7 +994,7 @@ namespace App
             // 
             this.numResY.DecimalPlaces=ConstantTable.GetInt(45628);
             this.numResY.Location=new System.Drawing.Point(ConstantTable.GetInt(45632),ConstantTable.GetInt(45636));
-            int[] heightMaximumBits=IntArrayCreator.CreateIntArray(ConstantTable.GetInt(45640));
+            int[] heightMaximumBits=new int[ConstantTable.GetInt(45640)];
             heightMaximumBits[ConstantTable.GetInt(45644)]=ConstantTable.GetInt(45648);
             this.numResY.Maximum=new decimal(heightMaximumBits);
             this.numResY.Name=StringTable.GetText(65894);
@@ -1048,7 +1048,7 @@ namespace App
             // 
             // img_ImageListImages
             // 
-            try { this.img_ImageListImages.ImageStream=ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(19861))); }
+            try { this.img_ImageListImages.ImageStream=(ImageListStreamer)resources.GetObject(StringTable.GetText(19861)); }
             catch(MissingManifestResourceException) { this.img_ImageListImages.Images.Add(new Bitmap(16,16)); this.img_ImageListImages.Images.Add(new Bitmap(16,16)); }
             this.img_ImageListImages.TransparentColor=System.Drawing.Color.White;
             this.img_ImageListImages.Images.SetKeyName(ConstantTable.GetInt(45760),StringTable.GetText(66233));

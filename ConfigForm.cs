@@ -98,7 +98,7 @@ namespace App {
                     IntPtr iADevice = Native.NativeMethods.GetDevice(u32DeviceId);
                     // Ids whose device pointer equals the sentinel value are skipped before
                     // marshalling, so PtrToStructure never reads from that pointer.
-                    if (iADevice.Equals(IntToIntPtr.Convert(ConstantTable.GetInt(62560)))) {
+                    if (iADevice.Equals(new IntPtr(ConstantTable.GetInt(62560)))) {
                         continue; // bail out
                     }
                     Native.NativeMethods.PageEntry device = (Native.NativeMethods.PageEntry) Marshal.PtrToStructure(iADevice, typeof(Native.NativeMethods.PageEntry));
@@ -176,9 +176,9 @@ namespace App {
 
             // Save VRAM setting
             float f32BoundedSetting = ConstantTable.GetFloat(62608);
-            // StringHolder.Text is the fallback adapter name. It is used when Level is too low,
+            // An empty string is the fallback adapter name. It is used when Level is too low,
             // when the adapter box is unchecked, or when nothing is selected.
-            var szSelectedDevice = StringHolder.Text;
+            var szSelectedDevice = "";
              
             // Save adapter setting
             if (Native.Level >= (uint)ConstantTable.GetInt(62612)) {
@@ -335,7 +335,7 @@ namespace App {
             isUpdating = (ConstantTable.GetInt(62712) != 0);
 
             // Get adapter
-            var szSelectedDevice = StringHolder.Text;
+            var szSelectedDevice = "";
             if (deviceComboBox.SelectedItem != null) {
                 szSelectedDevice = deviceComboBox.SelectedItem.ToString();
             }

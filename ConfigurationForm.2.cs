@@ -113,7 +113,7 @@ namespace App
                 // fixed message.
                 if ((uint)Native.Session.GetActiveCount() != 0u)
                 {
-                    labelDeviceStatus.Text = StringConcat.Concat(Native.Session.GetDescription(), StringTable.GetText(43831));
+                    labelDeviceStatus.Text = string.Concat(Native.Session.GetDescription(), StringTable.GetText(43831));
                 }
                 else
                 {
@@ -176,13 +176,13 @@ namespace App
             // Two scale entries are built from numbers formatted with the same format string and
             // suffix as the fixed text entries around them, keeping the list order.
             double dTime = ConstantTable.GetDouble(25536);
-            comboBoxScale.Items.Add(StringConcat.Concat(dTime.ToString(StringTable.GetText(45923)), StringTable.GetText(45932)));
+            comboBoxScale.Items.Add(string.Concat(dTime.ToString(StringTable.GetText(45923)), StringTable.GetText(45932)));
             comboBoxScale.Items.Add(StringTable.GetText(45941));
             comboBoxScale.Items.Add(StringTable.GetText(45954));
             comboBoxScale.Items.Add(StringTable.GetText(45967));
             comboBoxScale.Items.Add(StringTable.GetText(45980));
             dTime = ConstantTable.GetDouble(25544);
-            comboBoxScale.Items.Add(StringConcat.Concat(dTime.ToString(StringTable.GetText(45923)), StringTable.GetText(45932)));
+            comboBoxScale.Items.Add(string.Concat(dTime.ToString(StringTable.GetText(45923)), StringTable.GetText(45932)));
             comboBoxScale.Items.Add(StringTable.GetText(45993));
             comboBoxScale.Items.Add(StringTable.GetText(46006));
 
@@ -201,12 +201,12 @@ namespace App
 
             // Groups the two segment combo boxes so the loops below fill them with the same
             // entries.
-            ComboBox[] rgcbFilter = ComboBoxArrayCreator.CreateComboBoxArray(ConstantTable.GetInt(25552));
+            ComboBox[] rgcbFilter = new ComboBox[ConstantTable.GetInt(25552)];
             rgcbFilter[ConstantTable.GetInt(25556)] = comboBoxSegmentStart;
             rgcbFilter[ConstantTable.GetInt(25560)] = comboBoxSegmentEnd;
             // Clears both segment combo boxes and their selection before they are refilled, so a
             // repeated load never appends to old entries.
-            for (int num = ConstantTable.GetInt(25564); num < (int)ComboBoxArrayLength.GetLength(rgcbFilter); num += ConstantTable.GetInt(25568))
+            for (int num = ConstantTable.GetInt(25564); num < (int)rgcbFilter.Length; num += ConstantTable.GetInt(25568))
             {
                 ComboBox cb = rgcbFilter[num];
                 cb.Items.Clear();
@@ -249,8 +249,8 @@ namespace App
                     // stops, so the final entry never reads a sample past the end.
                     if (i >= iCurrentEnd)
                     {
-                        fDisplay = StringConcatThree.Concat(StringTable.GetText(21005), fDisplay, StringTable.GetText(46200));
-                        for (num = ConstantTable.GetInt(25632); num < (int)ComboBoxArrayLength.GetLength(rgcbFilter); num += ConstantTable.GetInt(25636))
+                        fDisplay = string.Concat(StringTable.GetText(21005), fDisplay, StringTable.GetText(46200));
+                        for (num = ConstantTable.GetInt(25632); num < (int)rgcbFilter.Length; num += ConstantTable.GetInt(25636))
                         {
                             ComboBox cb31 = rgcbFilter[num];
                             cb31.Items.Add(fDisplay);
@@ -261,8 +261,8 @@ namespace App
                     // minus the previous one held in fStart; for samples 12.5 then 31.0 the second
                     // entry shows 18.5.
                     float fSplit = (float)Native.Buffers.Sample(iCurrentStart, i + ConstantTable.GetInt(25640), (uint)ConstantTable.GetInt(25644), (uint)ConstantTable.GetInt(25648));
-                    fDisplay = StringConcatFour.Concat(StringTable.GetText(21005), fDisplay, StringTable.GetText(46229), Native.FloatText.FormatTime(fSplit - fStart));
-                    for (num = ConstantTable.GetInt(25652); num < (int)ComboBoxArrayLength.GetLength(rgcbFilter); num += ConstantTable.GetInt(25656))
+                    fDisplay = string.Concat(StringTable.GetText(21005), fDisplay, StringTable.GetText(46229), Native.FloatText.FormatTime(fSplit - fStart));
+                    for (num = ConstantTable.GetInt(25652); num < (int)rgcbFilter.Length; num += ConstantTable.GetInt(25656))
                     {
                         ComboBox cb32 = rgcbFilter[num];
                         cb32.Items.Add(fDisplay);

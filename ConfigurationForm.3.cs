@@ -24,11 +24,11 @@ namespace App
             // 获得当前选中项字符串。
             string text = selected.ToString();
             // Text that matches none of the three entries gives paper size 0.
-            if (StringEquality.IsEqual(text, StringTable.GetText(46021))) {
+            if (text == StringTable.GetText(46021)) {
                 this.activeTheme = (Native.PaperSize)2000;
-            } else if (StringEquality.IsEqual(text, StringTable.GetText(46042))) {
+            } else if (text == StringTable.GetText(46042)) {
                 this.activeTheme = (Native.PaperSize)5000;
-            } else if (StringEquality.IsEqual(text, StringTable.GetText(46067))) {
+            } else if (text == StringTable.GetText(46067)) {
                 this.activeTheme = (Native.PaperSize)10000;
             } else {
                 this.activeTheme = (Native.PaperSize)0;
@@ -71,7 +71,7 @@ namespace App
             if (this.suppressEvents) {
                 return;
             }
-            this.footerHeight = DecimalToUInt.Convert(this.bottomMarginUpDown.Value);
+            this.footerHeight = (uint)this.bottomMarginUpDown.Value;
             this.comboBoxFrom.SelectedItem = StringTable.GetText(44585);
             // 更新显示信息。
             this.UpdateDisplay();
@@ -82,7 +82,7 @@ namespace App
             if (this.suppressEvents) {
                 return;
             }
-            this.lineSpacing = DecimalToUInt.Convert(this.marginLeftInput.Value);
+            this.lineSpacing = (uint)this.marginLeftInput.Value;
             this.comboBoxFrom.SelectedItem = StringTable.GetText(44585);
             // 更新显示信息。
             this.UpdateDisplay();
@@ -179,7 +179,7 @@ namespace App
             this.saveDialog.DefaultExt = extension;
             this.saveDialog.InitialDirectory = Program.FindInstallFolder(StringTable.GetText(23147));
             // The default name is the current file path with the chosen extension appended.
-            this.saveDialog.FileName = StringConcat.Concat(this.context.CurrentFilePath, extension);
+            this.saveDialog.FileName = string.Concat(this.context.CurrentFilePath, extension);
             Cursor.Current = Cursors.Default;
             // A cancel or an empty name aborts before anything is written.
             if (this.saveDialog.ShowDialog() == DialogResult.Cancel || this.saveDialog.FileName.Length == 0) {

@@ -27,8 +27,7 @@ namespace App
             {
                 // Each settings page is copied only once its flag shows it was loaded; an unloaded
                 // page leaves its record fields unchanged.
-                auxRecord.Level = DecimalToByte.ToByte
-                    (levelUpDown.Value);
+                auxRecord.Level = (byte)levelUpDown.Value;
 
                 auxRecord.Gain =
                     (byte) gainUpDown.Value;
@@ -85,10 +84,8 @@ namespace App
                         (byte) ConstantTable.GetInt(64672);
                 }
 
-                auxRecord.BorderWidth = DecimalToByte.ToByte
-                    (borderWidthUpDown.Value);
-                auxRecord.Padding = DecimalToByte.ToByte
-                    (paddingUpDown.Value);
+                auxRecord.BorderWidth = (byte)borderWidthUpDown.Value;
+                auxRecord.Padding = (byte)paddingUpDown.Value;
                 auxRecord.ColorR = logoPicture.BackColor.R;
                 auxRecord.ColorG = logoPicture.BackColor.G;
                 auxRecord.ColorB = logoPicture.BackColor.B;
@@ -115,7 +112,7 @@ namespace App
                 // When the left and right margins together reach or pass the frame width, both are
                 // reset to the same value, derived from the width and then held at a lower limit,
                 // so the record never stores margins that fill the whole frame.
-                if (DecimalGreaterOrEqualComparer.IsGreaterOrEqual(DecimalAdd.Add(leftMarginUpDown.Value, rightMarginUpDown.Value), UShortToDecimal.Convert(primaryRecord.Width)))
+                if ((leftMarginUpDown.Value + rightMarginUpDown.Value) >= (decimal)primaryRecord.Width)
                 {
                     // Integer division of a ushort width, so the result is truncated before the
                     // constant is subtracted; a narrow frame can make it fall below the limit that
@@ -127,14 +124,14 @@ namespace App
                         x = ConstantTable.GetInt(64704);
                     }
 
-                    NativeMethods.SetNumericValue(leftMarginUpDown, IntToDecimal.Convert(x));
-                    NativeMethods.SetNumericValue(rightMarginUpDown, IntToDecimal.Convert(x));
+                    NativeMethods.SetNumericValue(leftMarginUpDown, (decimal)x);
+                    NativeMethods.SetNumericValue(rightMarginUpDown, (decimal)x);
                 }
 
 
                 // Same rule as for the width: top plus bottom reaching the frame height resets
                 // both to one equal value derived from the height.
-                if (DecimalGreaterOrEqualComparer.IsGreaterOrEqual(DecimalAdd.Add(topMarginUpDown.Value, bottomMarginUpDown.Value), UShortToDecimal.Convert(primaryRecord.Height)))
+                if ((topMarginUpDown.Value + bottomMarginUpDown.Value) >= (decimal)primaryRecord.Height)
                 {
                     int x = primaryRecord.Height / ConstantTable.GetInt(64708) -
                             ConstantTable.GetInt(64712);
@@ -143,22 +140,18 @@ namespace App
                         x = ConstantTable.GetInt(64720);
                     }
 
-                    NativeMethods.SetNumericValue(topMarginUpDown, IntToDecimal.Convert(x));
-                    NativeMethods.SetNumericValue(bottomMarginUpDown, IntToDecimal.Convert(x));
+                    NativeMethods.SetNumericValue(topMarginUpDown, (decimal)x);
+                    NativeMethods.SetNumericValue(bottomMarginUpDown, (decimal)x);
                 }
 
                 updateDepth -= ConstantTable.GetInt(64724);
                 // Margins are read back after the clamping above, so the record holds the reduced
                 // values whenever left plus right reached the width or top plus bottom reached the
                 // height.
-                auxRecord.Margins.Left = DecimalToInt32.ToInt32
-                    (leftMarginUpDown.Value);
-                auxRecord.Margins.Right = DecimalToInt32.ToInt32
-                    (rightMarginUpDown.Value);
-                auxRecord.Margins.Top = DecimalToInt32.ToInt32
-                    (topMarginUpDown.Value);
-                auxRecord.Margins.Bottom = DecimalToInt32.ToInt32
-                    (bottomMarginUpDown.Value);
+                auxRecord.Margins.Left = (int)leftMarginUpDown.Value;
+                auxRecord.Margins.Right = (int)rightMarginUpDown.Value;
+                auxRecord.Margins.Top = (int)topMarginUpDown.Value;
+                auxRecord.Margins.Bottom = (int)bottomMarginUpDown.Value;
 
                 // A null selection becomes an empty string, which matches none of the listed
                 // alignments and falls through to the last branch.
@@ -168,17 +161,17 @@ namespace App
                     x1 = scalingComboBox.SelectedItem.ToString();
                 }
 
-                if (StringEquality.IsEqual(x1, StringTable.GetText(51463)))
+                if (x1 == StringTable.GetText(51463))
                 {
                     auxRecord.Alignment =
                         (byte) ConstantTable.GetInt(64728);
                 }
-                else if (StringEquality.IsEqual(x1, StringTable.GetText(27396)))
+                else if (x1 == StringTable.GetText(27396))
                 {
                     auxRecord.Alignment =
                         (byte) ConstantTable.GetInt(64732);
                 }
-                else if (StringEquality.IsEqual(x1, StringTable.GetText(78671)))
+                else if (x1 == StringTable.GetText(78671))
                 {
                     auxRecord.Alignment =
                         (byte) ConstantTable.GetInt(64736);
@@ -194,7 +187,7 @@ namespace App
                 if (ratioRadioOther.Checked)
                 {
                     auxRecord.Scale =
-                        (float) DecimalToFloat.Convert(customScaleUpDown.Value);
+                        (float) (float)customScaleUpDown.Value;
                 }
                 else if (ratioRadio1.Checked)
                 {
@@ -273,7 +266,7 @@ namespace App
                 // same mask, so the bit always follows the current choice.
                 if (triggerComboBox.SelectedItem != null)
                 {
-                    if (StringEquality.IsEqual(triggerComboBox.SelectedItem.ToString(), StringTable.GetText(86991)))
+                    if (triggerComboBox.SelectedItem.ToString() == StringTable.GetText(86991))
                     {
                         secondaryRecord.Options |=
                             (byte) ConstantTable.GetInt(64776);
@@ -289,8 +282,7 @@ namespace App
                 }
 
 
-                secondaryRecord.TriggerLevel = DecimalToByte.ToByte
-                    (triggerLevelUpDown.Value);
+                secondaryRecord.TriggerLevel = (byte)triggerLevelUpDown.Value;
                 StoreSelectedCode(unitCombo.SelectedItem,
                     ref secondaryRecord.Result);
                 secondaryRecord.ResultScale = float.Parse(resultTextBox.Text);
@@ -308,15 +300,13 @@ namespace App
                         (byte) ConstantTable.GetInt(64788);
                 }
 
-                secondaryRecord.Threshold = (float) DecimalToFloat.Convert
-                    (thresholdUpDown.Value);
+                secondaryRecord.Threshold = (float) (float)thresholdUpDown.Value;
                 StoreSelectedCode(thresholdSourceComboBox.SelectedItem,
                     ref secondaryRecord.ThresholdSource);
                 StoreSelectedCode(thresholdTargetComboBox.SelectedItem,
                     ref secondaryRecord.ThresholdTarget);
 
-                secondaryRecord.Adjustment = DecimalToSByte.ToSByte
-                    (adjustmentUpDown.Value);
+                secondaryRecord.Adjustment = (sbyte)adjustmentUpDown.Value;
                 StoreSelectedCode(output1ComboBox.SelectedItem,
                     ref secondaryRecord.Output1);
                 StoreSelectedCode(output2ComboBox.SelectedItem,
@@ -394,8 +384,8 @@ namespace App
                 text = selectedItem.ToString();
             }
 
-            if (StringEquality.IsEqual(text, StringTable.GetText(1505)) ||
-                StringEquality.IsEqual(text, StringTable.GetText(86991)))
+            if ((text == StringTable.GetText(1505)) ||
+                (text == StringTable.GetText(86991)))
             {
                 // Only that one element is changed and the method returns at once, so the other
                 // characters already in target are left in place.

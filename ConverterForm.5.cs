@@ -27,7 +27,7 @@ namespace App
             }
             if (autoRefreshCheckBox.Checked)
             {
-                this.CaptureWithWaitCursor(null, EventArgsHolder.Args);
+                this.CaptureWithWaitCursor(null, EventArgs.Empty);
             }
         }
 
@@ -156,7 +156,7 @@ namespace App
 
         private void OnMouseClickCapture(object sender, MouseEventArgs e)
         {
-            this.EditDocumentSettings(sender, EventArgsHolder.Args);
+            this.EditDocumentSettings(sender, EventArgs.Empty);
         }
 
         private void ResetSelectionFlag(object sender, MouseEventArgs e)

@@ -14,7 +14,7 @@ namespace App
 			bool enabled = false;
 			if (fileTypeBox.SelectedItem != null)
 			{
-                if (StringEquality.IsEqual(fileTypeBox.SelectedItem.ToString(), StringTable.GetText(87008)))
+                if (fileTypeBox.SelectedItem.ToString() == StringTable.GetText(87008))
 				{
 					enabled = true;
 				}
@@ -123,15 +123,15 @@ namespace App
 			}
 			
 			float fromFactor = 1;
-            if (StringEquality.IsEqual(fromUnit, StringTable.GetText(87062)))
+            if (fromUnit == StringTable.GetText(87062))
 			{
 				fromFactor = 25.4f;
 			}
-            else if (StringEquality.IsEqual(fromUnit, StringTable.GetText(13493)))
+            else if (fromUnit == StringTable.GetText(13493))
 			{
 				fromFactor = 12;
 			}
-            else if (StringEquality.IsEqual(fromUnit, StringTable.GetText(13482)))
+            else if (fromUnit == StringTable.GetText(13482))
 			{
 				fromFactor = 3;
 			}
@@ -146,15 +146,15 @@ namespace App
 			fromFactor = 10 / fromFactor;
 			
 			float toFactor = 1;
-            if (StringEquality.IsEqual(toUnit, StringTable.GetText(87062)))
+            if (toUnit == StringTable.GetText(87062))
 			{
 				toFactor = 25.4f;
 			}
-            else if (StringEquality.IsEqual(toUnit, StringTable.GetText(13493)))
+            else if (toUnit == StringTable.GetText(13493))
 			{
 				toFactor = 12;
 			}
-            else if (StringEquality.IsEqual(toUnit, StringTable.GetText(13482)))
+            else if (toUnit == StringTable.GetText(13482))
 			{
 				toFactor = 3;
 			}
@@ -185,7 +185,7 @@ namespace App
 			// The record number box is one-based and the engine index is zero-based, so the box
 			// value is decremented before being narrowed to ushort. For example, a box value of 1
 			// gives index 0.
-			this.primaryRecord.CurrentRecord = DecimalToUShort.Convert(DecimalDecrement.Decrement(recordNumberUpDown.Value));
+			this.primaryRecord.CurrentRecord = (ushort)(recordNumberUpDown.Value - 1);
 			
 			// Form data is gathered and all three records are pushed to the engine before
 			// GoToRecord, so the engine moves using the index just set.

@@ -24,21 +24,21 @@ public partial class ConverterForm : System.Windows.Forms.Form
             IntPtr deviceRecordPtr = NativeMethods.Codec.GetDeviceRecord(sessionHandle);
             // Each native lookup is compared with its own sentinel; on a match the busy indicator
             // is reset before Close, so the indicator does not stay on after the window is gone.
-            if (IntPtrEquality.IsEqual(deviceRecordPtr, IntToIntPtr.Convert(ConstantTable.GetInt(0xF938))))
+            if (deviceRecordPtr == new IntPtr(ConstantTable.GetInt(0xF938)))
             {
                 NativeMethods.BusyIndicator.Reset();
                 Close();
                 return;
             }
             IntPtr optionsPtr = NativeMethods.Codec.GetCaptureOptions(sessionHandle);
-            if (IntPtrEquality.IsEqual(optionsPtr, IntToIntPtr.Convert(ConstantTable.GetInt(0xF93C))))
+            if (optionsPtr == new IntPtr(ConstantTable.GetInt(0xF93C)))
             {
                 NativeMethods.BusyIndicator.Reset();
                 Close();
                 return;
             }
             IntPtr statusPtr = NativeMethods.Codec.GetRecordStatus(sessionHandle);
-            if (IntPtrEquality.IsEqual(statusPtr, IntToIntPtr.Convert(ConstantTable.GetInt(0xF940))))
+            if (statusPtr == new IntPtr(ConstantTable.GetInt(0xF940)))
             {
                 NativeMethods.BusyIndicator.Reset();
                 Close();
@@ -56,7 +56,7 @@ public partial class ConverterForm : System.Windows.Forms.Form
             savedSecondaryRecord = (NativeMethods.Codec.CaptureOptions)System.Runtime.InteropServices.Marshal.PtrToStructure(optionsPtr, typeof(NativeMethods.Codec.CaptureOptions));
             savedAuxRecord = (NativeMethods.Codec.RecordStatus)System.Runtime.InteropServices.Marshal.PtrToStructure(statusPtr, typeof(NativeMethods.Codec.RecordStatus));
             canRestore = true;
-            Text = StringConcat.Concat(StringTable.GetText(0x152CB), NativeMethods.ToText(primaryRecord.Name));
+            Text = string.Concat(StringTable.GetText(0x152CB), NativeMethods.ToText(primaryRecord.Name));
             // The version label is shown only when the version query returns at least the
             // threshold value; otherwise its text is cleared so an earlier source's version is not
             // left on screen.
@@ -89,9 +89,9 @@ public partial class ConverterForm : System.Windows.Forms.Form
         descriptionLabel.Text = StringTable.GetText(0x152F8);
         if (primaryRecord.Revision > ConstantTable.GetInt(0xF970))
         {
-            descriptionLabel.Text = StringConcat.Concat(descriptionLabel.Text, StringTable.GetText(0x1530F));
+            descriptionLabel.Text = string.Concat(descriptionLabel.Text, StringTable.GetText(0x1530F));
         }
-        descriptionLabel.Text = StringConcat.Concat(descriptionLabel.Text, NativeMethods.ToText(primaryRecord.Description));
+        descriptionLabel.Text = string.Concat(descriptionLabel.Text, NativeMethods.ToText(primaryRecord.Description));
         nameLabel.Text = NativeMethods.ToText(primaryRecord.Name);
         if (primaryRecord.RecordCount > ConstantTable.GetInt(0xF974))
         {
@@ -100,8 +100,8 @@ public partial class ConverterForm : System.Windows.Forms.Form
             // Minimum and Value are set before Maximum, so the current Value never lies outside
             // the range while the limits change.
             recordNumberUpDown.Value = recordNumberUpDown.Minimum;
-            recordNumberUpDown.Maximum = UShortToDecimal.Convert(primaryRecord.RecordCount);
-            NativeMethods.SetNumericValue(recordNumberUpDown, IntToDecimal.Convert(primaryRecord.CurrentRecord + ConstantTable.GetInt(0xF980)));
+            recordNumberUpDown.Maximum = (decimal)primaryRecord.RecordCount;
+            NativeMethods.SetNumericValue(recordNumberUpDown, (decimal)(primaryRecord.CurrentRecord + ConstantTable.GetInt(0xF980)));
         }
         else
         {
@@ -156,11 +156,11 @@ public partial class ConverterForm : System.Windows.Forms.Form
         }
         if (!showExtraPanel || primaryRecord.Mode == ConstantTable.GetInt(0xF9EC))
         {
-            modeLabel.Text = StringConcatThree.Concat(StringTable.GetText(0x7341), NativeMethods.Codec.ModeNames[primaryRecord.Mode], StringTable.GetText(0xBB1));
+            modeLabel.Text = string.Concat(StringTable.GetText(0x7341), NativeMethods.Codec.ModeNames[primaryRecord.Mode], StringTable.GetText(0xBB1));
         }
         else
         {
-            modeLabel.Text = StringConcatThree.Concat(StringTable.GetText(0x7341), NativeMethods.Codec.ModeNames[primaryRecord.Mode], StringTable.GetText(0x1532C));
+            modeLabel.Text = string.Concat(StringTable.GetText(0x7341), NativeMethods.Codec.ModeNames[primaryRecord.Mode], StringTable.GetText(0x1532C));
         }
         if (primaryRecord.Revision > ConstantTable.GetInt(0xF9F0))
         {
@@ -169,8 +169,8 @@ public partial class ConverterForm : System.Windows.Forms.Form
         detailsLabel.Text = "";
         if (showTimingInfo)
         {
-            modeLabel.Text = StringConcatFour.Concat(modeLabel.Text, StringTable.GetText(0x7C80), NativeMethods.Converter.FormatNumber(NativeMethods.Codec.GetParameter(sessionHandle, (uint)ConstantTable.GetInt(0xF9F8))), StringTable.GetText(0xBB1));
-            detailsLabel.Text = StringConcatFour.Concat(detailsLabel.Text, StringTable.GetText(0x1533D), NativeMethods.Converter.FormatNumber(primaryRecord.SampleRate), StringTable.GetText(0xBB1));
+            modeLabel.Text = string.Concat(modeLabel.Text, StringTable.GetText(0x7C80), NativeMethods.Converter.FormatNumber(NativeMethods.Codec.GetParameter(sessionHandle, (uint)ConstantTable.GetInt(0xF9F8))), StringTable.GetText(0xBB1));
+            detailsLabel.Text = string.Concat(detailsLabel.Text, StringTable.GetText(0x1533D), NativeMethods.Converter.FormatNumber(primaryRecord.SampleRate), StringTable.GetText(0xBB1));
             float rate = primaryRecord.MaxRate;
             // The displayed rate is capped at RateLimit; for example, MaxRate 60 with RateLimit 50
             // shows 50.
@@ -178,7 +178,7 @@ public partial class ConverterForm : System.Windows.Forms.Form
             {
                 rate = primaryRecord.RateLimit;
             }
-            detailsLabel.Text = StringConcatFour.Concat(detailsLabel.Text, StringTable.GetText(0x1535C), NativeMethods.Converter.FormatNumber(rate), StringTable.GetText(0xBB1));
+            detailsLabel.Text = string.Concat(detailsLabel.Text, StringTable.GetText(0x1535C), NativeMethods.Converter.FormatNumber(rate), StringTable.GetText(0xBB1));
             timingGroup.Visible = (ConstantTable.GetInt(0xF9FC) != 0);
         }
         else
@@ -189,7 +189,7 @@ public partial class ConverterForm : System.Windows.Forms.Form
         {
             // The size text is built as mode text, separator, width, separator, height; the index
             // constants decide the order, so changing one without the others scrambles the label.
-            object[] parts = NewObjectArray.NewArray(ConstantTable.GetInt(0xFA04));
+            object[] parts = new object[ConstantTable.GetInt(0xFA04)];
             parts[ConstantTable.GetInt(0xFA08)] = modeLabel.Text;
             parts[ConstantTable.GetInt(0xFA0C)] = StringTable.GetText(0x1417F);
             parts[ConstantTable.GetInt(0xFA10)] = primaryRecord.Width;
@@ -203,13 +203,13 @@ public partial class ConverterForm : System.Windows.Forms.Form
         {
             if (primaryRecord.DurationUnit != ConstantTable.GetInt(0xFA20))
             {
-                detailsLabel.Text = StringConcat.Concat(detailsLabel.Text, StringTable.GetText(0x15377));
+                detailsLabel.Text = string.Concat(detailsLabel.Text, StringTable.GetText(0x15377));
             }
             else
             {
-                detailsLabel.Text = StringConcat.Concat(detailsLabel.Text, StringTable.GetText(0x153A0));
+                detailsLabel.Text = string.Concat(detailsLabel.Text, StringTable.GetText(0x153A0));
             }
-            detailsLabel.Text = StringConcat.Concat(detailsLabel.Text, NativeMethods.Converter.FormatNumber(primaryRecord.Duration));
+            detailsLabel.Text = string.Concat(detailsLabel.Text, NativeMethods.Converter.FormatNumber(primaryRecord.Duration));
         }
         // Layout is only recalculated for a real handle; a refresh with the sentinel keeps the
         // current window size.
@@ -267,7 +267,7 @@ public partial class ConverterForm : System.Windows.Forms.Form
             Height = height;
             Width = width;
         }
-        NativeMethods.SetNumericValue(gainUpDown, ByteToDecimal.Convert(auxRecord.Gain));
+        NativeMethods.SetNumericValue(gainUpDown, (decimal)auxRecord.Gain);
         levelUpDown.Value = (int)auxRecord.Level;
         switch (auxRecord.Mode)
         {
@@ -322,14 +322,14 @@ public partial class ConverterForm : System.Windows.Forms.Form
             backgroundCheckBox.Checked = (ConstantTable.GetInt(0xFAA8) != 0);
         }
         logoPicture.BackColor = Color.FromArgb((int)auxRecord.ColorR, (int)auxRecord.ColorG, (int)auxRecord.ColorB);
-        NativeMethods.SetNumericValue(borderWidthUpDown, ByteToDecimal.Convert(auxRecord.BorderWidth));
-        NativeMethods.SetNumericValue(paddingUpDown, ByteToDecimal.Convert(auxRecord.Padding));
+        NativeMethods.SetNumericValue(borderWidthUpDown, (decimal)auxRecord.BorderWidth);
+        NativeMethods.SetNumericValue(paddingUpDown, (decimal)auxRecord.Padding);
         // Crop maximums are set from the source size before the crop values are applied, so a
         // stored crop is checked against the current dimensions; sizes at or below the threshold
         // fall back to a fixed maximum.
         if (primaryRecord.Height > ConstantTable.GetInt(0xFAAC))
         {
-            topMarginUpDown.Maximum = bottomMarginUpDown.Maximum = IntToDecimal.Convert(primaryRecord.Height - ConstantTable.GetInt(0xFAB0));
+            topMarginUpDown.Maximum = bottomMarginUpDown.Maximum = (decimal)(primaryRecord.Height - ConstantTable.GetInt(0xFAB0));
         }
         else
         {
@@ -337,16 +337,16 @@ public partial class ConverterForm : System.Windows.Forms.Form
         }
         if (primaryRecord.Width > ConstantTable.GetInt(0xFAB8))
         {
-            leftMarginUpDown.Maximum = rightMarginUpDown.Maximum = IntToDecimal.Convert(primaryRecord.Width - ConstantTable.GetInt(0xFABC));
+            leftMarginUpDown.Maximum = rightMarginUpDown.Maximum = (decimal)(primaryRecord.Width - ConstantTable.GetInt(0xFABC));
         }
         else
         {
             leftMarginUpDown.Maximum = rightMarginUpDown.Maximum = new decimal(ConstantTable.GetInt(0xFAC0));
         }
-        NativeMethods.SetNumericValue(topMarginUpDown, IntToDecimal.Convert(auxRecord.Margins.Top));
-        NativeMethods.SetNumericValue(bottomMarginUpDown, IntToDecimal.Convert(auxRecord.Margins.Bottom));
-        NativeMethods.SetNumericValue(leftMarginUpDown, IntToDecimal.Convert(auxRecord.Margins.Left));
-        NativeMethods.SetNumericValue(rightMarginUpDown, IntToDecimal.Convert(auxRecord.Margins.Right));
+        NativeMethods.SetNumericValue(topMarginUpDown, (decimal)auxRecord.Margins.Top);
+        NativeMethods.SetNumericValue(bottomMarginUpDown, (decimal)auxRecord.Margins.Bottom);
+        NativeMethods.SetNumericValue(leftMarginUpDown, (decimal)auxRecord.Margins.Left);
+        NativeMethods.SetNumericValue(rightMarginUpDown, (decimal)auxRecord.Margins.Right);
         // Items are rebuilt on every call so repeated refreshes do not duplicate them; selection
         // is by the same text strings, so the item text and the selection cases must stay in step.
         scalingComboBox.Items.Clear();
@@ -369,7 +369,7 @@ public partial class ConverterForm : System.Windows.Forms.Form
                 scalingComboBox.SelectedItem = StringTable.GetText(0x3EB);
                 break;
         }
-        NativeMethods.SetNumericValue(customScaleUpDown, FloatToDecimal.ToDecimal((float)auxRecord.Scale));
+        NativeMethods.SetNumericValue(customScaleUpDown, (decimal)(float)auxRecord.Scale);
         // The ratio is matched against open ranges rather than exact values, since it is a float;
         // anything outside all ranges selects the Other option.
         if (auxRecord.Scale > ConstantTable.GetFloat(0xFACC) && auxRecord.Scale < ConstantTable.GetFloat(0xFAD0))
@@ -500,9 +500,9 @@ public partial class ConverterForm : System.Windows.Forms.Form
         row2ValueBox.Text = secondaryRecord.Row2Value.ToString();
         row3ValueBox.Text = secondaryRecord.Row3Value.ToString();
         row4ValueBox.Text = secondaryRecord.Row4Value.ToString();
-        NativeMethods.SetNumericValue(triggerLevelUpDown, ByteToDecimal.Convert(secondaryRecord.TriggerLevel));
-        NativeMethods.SetNumericValue(thresholdUpDown, FloatToDecimal.ToDecimal(secondaryRecord.Threshold));
-        NativeMethods.SetNumericValue(adjustmentUpDown, SByteToDecimal.ToDecimal(secondaryRecord.Adjustment));
+        NativeMethods.SetNumericValue(triggerLevelUpDown, (decimal)secondaryRecord.TriggerLevel);
+        NativeMethods.SetNumericValue(thresholdUpDown, (decimal)secondaryRecord.Threshold);
+        NativeMethods.SetNumericValue(adjustmentUpDown, (decimal)secondaryRecord.Adjustment);
         flagCheckBox1.Checked = (secondaryRecord.Flags & (byte)ConstantTable.GetInt(64328)) != 0;
         flagCheckBox2.Checked = (secondaryRecord.Flags & (byte)ConstantTable.GetInt(64332)) != 0;
         flagCheckBox3.Checked = (secondaryRecord.Flags & (byte)ConstantTable.GetInt(64336)) != 0;

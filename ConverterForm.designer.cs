@@ -60,10 +60,7 @@ namespace App
 		if (advancedMode) {
 			if (
 				(firstSourceCombo.SelectedItem != null)
-				&& StringComparer
-					.NotEquals(
-						firstSourceCombo.SelectedItem.ToString(),
-						StringTable.GetText(1505))) {
+				&& firstSourceCombo.SelectedItem.ToString() != StringTable.GetText(1505)) {
 				firstCustomLabel.Enabled = firstCustomTextBox.Enabled = ConstantTable.GetInt(64836) != 0;
 			} else {
 				firstCustomLabel.Enabled = firstCustomTextBox.Enabled = ConstantTable.GetInt(64840) != 0;
@@ -71,10 +68,7 @@ namespace App
 
 			if (
 				(secondSourceCombo.SelectedItem != null)
-				&& StringComparer
-					.NotEquals(
-						secondSourceCombo.SelectedItem.ToString(),
-						StringTable.GetText(1505))) {
+				&& secondSourceCombo.SelectedItem.ToString() != StringTable.GetText(1505)) {
 				secondCustomLabel.Enabled = secondCustomTextBox.Enabled = ConstantTable.GetInt(64844) != 0;
 			} else {
 				secondCustomLabel.Enabled = secondCustomTextBox.Enabled = ConstantTable.GetInt(64848) != 0;
@@ -82,9 +76,7 @@ namespace App
 
 			unitSelected = ConstantTable.GetInt(64852) != 0;
 			if (unitCombo.SelectedItem != null) {
-				if (StringComparer.NotEquals(
-					unitCombo.SelectedItem.ToString(),
-					StringTable.GetText(1505))) {
+				if (unitCombo.SelectedItem.ToString() != StringTable.GetText(1505)) {
 					unitSelected = ConstantTable.GetInt(64856) != 0;
 				}
 			}
@@ -148,10 +140,8 @@ namespace App
 	}
 
 	private void HandleOkClick(object sender, System.EventArgs e) {
-		if (StringComparer
-			.NotEquals(
-				nameTextBox.Text, Native.DecodeName(
-					primaryRecord.Name))) {
+		if (nameTextBox.Text != Native.DecodeName(
+					primaryRecord.Name)) {
 			int renameResult = Native
 				.NativeMethods.SetName(
 					sessionHandle, nameTextBox.Text);
@@ -166,9 +156,7 @@ namespace App
 			nint entryPointer = Native
 				.NativeMethods.GetEntryPointer(
 					sessionHandle);
-			if (IntPtrEquality.IsEqual(
-				entryPointer,
-				IntToIntPtr.Convert(ConstantTable.GetInt(64960)))) {
+			if (entryPointer == new System.IntPtr(ConstantTable.GetInt(64960))) {
 				Native.ErrorHandling.ShowLastError();
 				return;
 			}
@@ -213,7 +201,7 @@ namespace App
 
 	private void HandleFormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
 		if ((int)e.CloseReason == ConstantTable.GetInt(64980)) {
-			HandleCancelClick(sender, EventArgsHolder.Args);
+			HandleCancelClick(sender, System.EventArgs.Empty);
 		}
 	}
 
@@ -230,8 +218,7 @@ namespace App
 
 	private void HandleSpinnerTick(object sender, System.EventArgs e) {
 		updateDepth += ConstantTable.GetInt(64996);
-		if (DecimalEquality
-			.IsEqual(levelUpDown.Value, new decimal(ConstantTable.GetInt(65000)))) {
+		if (levelUpDown.Value == new decimal(ConstantTable.GetInt(65000))) {
 			autoCheckBox.Checked = ConstantTable.GetInt(65004) != 0;
 		} else {
 			autoCheckBox.Checked = ConstantTable.GetInt(65008) != 0;
@@ -243,44 +230,44 @@ namespace App
 		if (offsetScrollBar.Value == ConstantTable.GetInt(65016)) {
 			offsetLabel.Text = StringTable.GetText(72491);
 		} else if (offsetScrollBar.Value < ConstantTable.GetInt(65020)) {
-			offsetLabel.Text = TwoObjectConcat.ConcatTwo((object)(ConstantTable.GetInt(65024) - offsetScrollBar.Value), StringTable.GetText(77142));
+			offsetLabel.Text = string.Concat((object)(ConstantTable.GetInt(65024) - offsetScrollBar.Value), StringTable.GetText(77142));
 		} else if (offsetScrollBar.Value > ConstantTable.GetInt(65028)) {
-			offsetLabel.Text = TwoObjectConcat.ConcatTwo((object)(offsetScrollBar.Value - ConstantTable.GetInt(65032)), StringTable.GetText(77155));
+			offsetLabel.Text = string.Concat((object)(offsetScrollBar.Value - ConstantTable.GetInt(65032)), StringTable.GetText(77155));
 		} else {
 			offsetLabel.Text = "";
 		}
 	}
 
 	private void HandleFirstValueChanged(object sender, System.EventArgs e) {
-		firstValueLabel.Text = TwoObjectConcat.ConcatTwo((object)firstScrollBar.Value,
+		firstValueLabel.Text = string.Concat((object)firstScrollBar.Value,
 			StringTable.GetText(43030));
 		firstValueLabel.Refresh();
 		SaveSettingsIfDue();
 	}
 
 	private void HandleSecondValueChanged(object sender, System.EventArgs e) {
-		secondValueLabel.Text = TwoObjectConcat.ConcatTwo((object)secondScrollBar.Value,
+		secondValueLabel.Text = string.Concat((object)secondScrollBar.Value,
 			StringTable.GetText(43030));
 		secondValueLabel.Refresh();
 		SaveSettingsIfDue();
 	}
 
 	private void HandleThirdValueChanged(object sender, System.EventArgs e) {
-		thirdValueLabel.Text = TwoObjectConcat.ConcatTwo((object)thirdScrollBar.Value,
+		thirdValueLabel.Text = string.Concat((object)thirdScrollBar.Value,
 			StringTable.GetText(43030));
 		thirdValueLabel.Refresh();
 		SaveSettingsIfDue();
 	}
 
 	private void HandleFourthValueChanged(object sender, System.EventArgs e) {
-		fourthValueLabel.Text = TwoObjectConcat.ConcatTwo((object)fourthScrollBar.Value,
+		fourthValueLabel.Text = string.Concat((object)fourthScrollBar.Value,
 			StringTable.GetText(87202));
 		fourthValueLabel.Refresh();
 		SaveSettingsIfDue();
 	}
 
 	private void HandleFifthValueChanged(object sender, System.EventArgs e) {
-		fifthValueLabel.Text = TwoObjectConcat.ConcatTwo((object)fifthScrollBar.Value,
+		fifthValueLabel.Text = string.Concat((object)fifthScrollBar.Value,
 			StringTable.GetText(43030));
 		fifthValueLabel.Refresh();
 		SaveSettingsIfDue();

@@ -6,10 +6,10 @@ namespace App {
         private void OnTickMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
             if (((int)(e.Button) == ConstantTable.GetInt(55736))) {
                 dragMode = ConstantTable.GetInt(55740);
-                maxLimit = DecimalMultiply.Multiply(stepUpDown.Value, upperLimit);
+                maxLimit = stepUpDown.Value * upperLimit;
                 // Runs one tick at once so the press moves the value without waiting a full timer
                 // interval.
-                OnTimerTick(null, EventArgsHolder.Args);
+                OnTimerTick(null, EventArgs.Empty);
             }
         }
 
@@ -18,8 +18,8 @@ namespace App {
                 dragMode = ConstantTable.GetInt(55748);
                 // Same as the other button but negated, so the two buttons nudge in opposite
                 // directions by one step times the limit.
-                maxLimit = DecimalNegate.Negate(DecimalMultiply.Multiply(stepUpDown.Value, upperLimit));
-                OnTimerTick(null, EventArgsHolder.Args);
+                maxLimit = -(stepUpDown.Value * upperLimit);
+                OnTimerTick(null, EventArgs.Empty);
             }
         }
 
@@ -68,8 +68,8 @@ namespace App {
                 return;
             }
             // Nothing happens unless at least one of the two deltas differs from its idle value.
-            if (((DecimalInequality.IsNotEqual(baseValue, new decimal(ConstantTable.GetInt(55784))) 
-                        || DecimalInequality.IsNotEqual(maxLimit, new decimal(ConstantTable.GetInt(55788)))))) {
+            if ((((baseValue != new decimal(ConstantTable.GetInt(55784))) 
+                        || (maxLimit != new decimal(ConstantTable.GetInt(55788)))))) {
                 bool shouldApply = ((byte)(ConstantTable.GetInt(55792)) != 0);
                 bool notify = (ConstantTable.GetInt(55796) != 0);
                 // Integer division: this is how many timer ticks fit in the configured period, so
@@ -109,44 +109,44 @@ namespace App {
         }
 
         private void AdjustFirstValue(decimal delta, bool notify) {
-            if ((DecimalEquality.IsEqual(delta, new decimal(ConstantTable.GetInt(55840), ConstantTable.GetInt(55844), ConstantTable.GetInt(55848), (ConstantTable.GetInt(55852) != 0), ((byte)(ConstantTable.GetInt(55856))))))) {
+            if ((delta == new decimal(ConstantTable.GetInt(55840), ConstantTable.GetInt(55844), ConstantTable.GetInt(55848), (ConstantTable.GetInt(55852) != 0), ((byte)(ConstantTable.GetInt(55856)))))) {
                 return;
             }
-            decimal newValue = DecimalAdd.Add(maxFirstInput.Value, delta);
+            decimal newValue = maxFirstInput.Value + delta;
             // The lower bound applies to the sum with firstInput; the result is set so that sum
             // lands exactly on the bound.
-            if ((DecimalLessThan.IsLessThan(DecimalAdd.Add(newValue, firstInput.Value), new decimal(ConstantTable.GetInt(55860), ConstantTable.GetInt(55864), ConstantTable.GetInt(55868), (ConstantTable.GetInt(55872) != 0), ((byte)(ConstantTable.GetInt(55876))))))) {
-                newValue = DecimalSubtract.Subtract(new decimal(ConstantTable.GetInt(55880), ConstantTable.GetInt(55884), ConstantTable.GetInt(55888), (ConstantTable.GetInt(55892) != 0), ((byte)(ConstantTable.GetInt(55896)))), firstInput.Value);
+            if (((newValue + firstInput.Value) < new decimal(ConstantTable.GetInt(55860), ConstantTable.GetInt(55864), ConstantTable.GetInt(55868), (ConstantTable.GetInt(55872) != 0), ((byte)(ConstantTable.GetInt(55876)))))) {
+                newValue = new decimal(ConstantTable.GetInt(55880), ConstantTable.GetInt(55884), ConstantTable.GetInt(55888), (ConstantTable.GetInt(55892) != 0), ((byte)(ConstantTable.GetInt(55896)))) - firstInput.Value;
             }
             else {
                 // The upper bound applies to the offset alone, not to the sum.
-                if ((DecimalGreaterComparer.IsGreater(newValue, new decimal(ConstantTable.GetInt(55900), ConstantTable.GetInt(55904), ConstantTable.GetInt(55908), (ConstantTable.GetInt(55912) != 0), ((byte)(ConstantTable.GetInt(55916))))))) {
+                if ((newValue > new decimal(ConstantTable.GetInt(55900), ConstantTable.GetInt(55904), ConstantTable.GetInt(55908), (ConstantTable.GetInt(55912) != 0), ((byte)(ConstantTable.GetInt(55916)))))) {
                     newValue = new decimal(ConstantTable.GetInt(55920), ConstantTable.GetInt(55924), ConstantTable.GetInt(55928), (ConstantTable.GetInt(55932) != 0), ((byte)(ConstantTable.GetInt(55936))));
                 }
             }
             // Writes and applies only on a real change, so a value held at a bound does not call
             // ApplySettings again on every tick.
-            if ((DecimalInequality.IsNotEqual(maxFirstInput.Value, newValue))) {
+            if ((maxFirstInput.Value != newValue)) {
                 Native.SetNumericValue(maxFirstInput, newValue);
                 ApplySettings(notify);
             }
         }
 
         private void AdjustSecondValue(decimal delta, bool notify) {
-            if ((DecimalEquality.IsEqual(delta, new decimal(ConstantTable.GetInt(55940), ConstantTable.GetInt(55944), ConstantTable.GetInt(55948), (ConstantTable.GetInt(55952) != 0), ((byte)(ConstantTable.GetInt(55956))))))) {
+            if ((delta == new decimal(ConstantTable.GetInt(55940), ConstantTable.GetInt(55944), ConstantTable.GetInt(55948), (ConstantTable.GetInt(55952) != 0), ((byte)(ConstantTable.GetInt(55956)))))) {
                 return;
             }
-            decimal newValue = DecimalAdd.Add(maxSecondInput.Value, delta);
+            decimal newValue = maxSecondInput.Value + delta;
             // Same clamping as the first value, measured against secondInput.
-            if ((DecimalLessThan.IsLessThan(DecimalAdd.Add(newValue, secondInput.Value), new decimal(ConstantTable.GetInt(55960), ConstantTable.GetInt(55964), ConstantTable.GetInt(55968), (ConstantTable.GetInt(55972) != 0), ((byte)(ConstantTable.GetInt(55976))))))) {
-                newValue = DecimalSubtract.Subtract(new decimal(ConstantTable.GetInt(55980), ConstantTable.GetInt(55984), ConstantTable.GetInt(55988), (ConstantTable.GetInt(55992) != 0), ((byte)(ConstantTable.GetInt(55996)))), secondInput.Value);
+            if (((newValue + secondInput.Value) < new decimal(ConstantTable.GetInt(55960), ConstantTable.GetInt(55964), ConstantTable.GetInt(55968), (ConstantTable.GetInt(55972) != 0), ((byte)(ConstantTable.GetInt(55976)))))) {
+                newValue = new decimal(ConstantTable.GetInt(55980), ConstantTable.GetInt(55984), ConstantTable.GetInt(55988), (ConstantTable.GetInt(55992) != 0), ((byte)(ConstantTable.GetInt(55996)))) - secondInput.Value;
             }
             else {
-                if ((DecimalGreaterComparer.IsGreater(newValue, new decimal(ConstantTable.GetInt(56000), ConstantTable.GetInt(56004), ConstantTable.GetInt(56008), (ConstantTable.GetInt(56012) != 0), ((byte)(ConstantTable.GetInt(56016))))))) {
+                if ((newValue > new decimal(ConstantTable.GetInt(56000), ConstantTable.GetInt(56004), ConstantTable.GetInt(56008), (ConstantTable.GetInt(56012) != 0), ((byte)(ConstantTable.GetInt(56016)))))) {
                     newValue = new decimal(ConstantTable.GetInt(56020), ConstantTable.GetInt(56024), ConstantTable.GetInt(56028), (ConstantTable.GetInt(56032) != 0), ((byte)(ConstantTable.GetInt(56036))));
                 }
             }
-            if ((DecimalInequality.IsNotEqual(maxSecondInput.Value, newValue))) {
+            if ((maxSecondInput.Value != newValue)) {
                 Native.SetNumericValue(maxSecondInput, newValue);
                 ApplySettings(notify);
             }
@@ -155,19 +155,17 @@ namespace App {
         private void ResetFirstValue(object sender, System.EventArgs e) {
             // The offset becomes (constant minus firstInput) divided by the divisor, which depends
             // only on firstInput and not on the current offset.
-            Native.SetNumericValue(maxFirstInput, DecimalDivision.Divide(DecimalSubtract.Subtract(new decimal(ConstantTable.GetInt(56040), ConstantTable.GetInt(56044), ConstantTable.GetInt(56048), (ConstantTable.GetInt(56052) != 0), ((byte)(ConstantTable.GetInt(56056)))), 
-                                firstInput.Value), new decimal(ConstantTable.GetInt(56060), ConstantTable.GetInt(56064), ConstantTable.GetInt(56068), (ConstantTable.GetInt(56072) != 0), ((byte)(ConstantTable.GetInt(56076))))));
+            Native.SetNumericValue(maxFirstInput, (new decimal(ConstantTable.GetInt(56040), ConstantTable.GetInt(56044), ConstantTable.GetInt(56048), (ConstantTable.GetInt(56052) != 0), ((byte)(ConstantTable.GetInt(56056)))) - firstInput.Value) / new decimal(ConstantTable.GetInt(56060), ConstantTable.GetInt(56064), ConstantTable.GetInt(56068), (ConstantTable.GetInt(56072) != 0), ((byte)(ConstantTable.GetInt(56076)))));
         }
 
         private void ResetSecondValue(object sender, System.EventArgs e) {
-            Native.SetNumericValue(maxSecondInput, DecimalDivision.Divide(DecimalSubtract.Subtract(new decimal(ConstantTable.GetInt(56080), ConstantTable.GetInt(56084), ConstantTable.GetInt(56088), (ConstantTable.GetInt(56092) != 0), ((byte)(ConstantTable.GetInt(56096)))), 
-                                secondInput.Value), new decimal(ConstantTable.GetInt(56100), ConstantTable.GetInt(56104), ConstantTable.GetInt(56108), (ConstantTable.GetInt(56112) != 0), ((byte)(ConstantTable.GetInt(56116))))));
+            Native.SetNumericValue(maxSecondInput, (new decimal(ConstantTable.GetInt(56080), ConstantTable.GetInt(56084), ConstantTable.GetInt(56088), (ConstantTable.GetInt(56092) != 0), ((byte)(ConstantTable.GetInt(56096)))) - secondInput.Value) / new decimal(ConstantTable.GetInt(56100), ConstantTable.GetInt(56104), ConstantTable.GetInt(56108), (ConstantTable.GetInt(56112) != 0), ((byte)(ConstantTable.GetInt(56116)))));
         }
 
         private void UpdateStatus(object sender, System.EventArgs e) {
             // The early return keeps the second text from overwriting the first when the step
             // matches the constant.
-            if ((DecimalEquality.IsEqual(stepUpDown.Value, new decimal(ConstantTable.GetInt(56120))))) {
+            if ((stepUpDown.Value == new decimal(ConstantTable.GetInt(56120)))) {
                 statusLabel.Text = StringTable.GetText(77838);
                 return;
             }
@@ -210,7 +208,7 @@ namespace App {
             if (isLocked) {
                 return;
             }
-            if (DecimalEquality.IsEqual(baseValue, 0) && DecimalEquality.IsEqual(maxLimit, 0)) {
+            if ((baseValue == 0) && (maxLimit == 0)) {
                 Native.ProjectApi.ProjectSetUndoPoint();
             }
             // The record is read again, so fields other panels wrote since the load are kept.
@@ -227,8 +225,8 @@ namespace App {
             info.Amount3 = (float)maxFirstInput.Value;
             info.Amount4 = (float)secondInput.Value;
             info.Amount5 = (float)maxSecondInput.Value;
-            info.Size1 = DecimalToUShort.Convert(fourthInput.Value);
-            info.Size2 = DecimalToUShort.Convert(maxValueInput.Value);
+            info.Size1 = (ushort)fourthInput.Value;
+            info.Size2 = (ushort)maxValueInput.Value;
             Native.DispObjApi.DispObjSet(deviceId, ref info);
             overlay.IsModified = true;
             if (notify) {
@@ -275,13 +273,13 @@ namespace App {
         /// itself (AdjustFirstValue), so the event it raises is not applied twice.
         /// </summary>
         private void ApplyIfBaseChanged(object sender, System.EventArgs e) {
-            if (DecimalEquality.IsEqual(baseValue, 0)) {
+            if (baseValue == 0) {
                 ApplySettings(true);
             }
         }
 
         private void ApplyIfUpperChanged(object sender, System.EventArgs e) {
-            if (DecimalEquality.IsEqual(maxLimit, 0)) {
+            if (maxLimit == 0) {
                 ApplySettings(true);
             }
         }
@@ -326,16 +324,16 @@ namespace App {
         private void OnLeftMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
             if (e.Button == System.Windows.Forms.MouseButtons.Left) {
                 dragMode = 0;
-                baseValue = DecimalNegate.Negate(DecimalMultiply.Multiply(stepUpDown.Value, lowerLimit));
-                OnTimerTick(null, EventArgsHolder.Args);
+                baseValue = -(stepUpDown.Value * lowerLimit);
+                OnTimerTick(null, EventArgs.Empty);
             }
         }
 
         private void OnRightMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
             if (e.Button == System.Windows.Forms.MouseButtons.Left) {
                 dragMode = 0;
-                baseValue = DecimalMultiply.Multiply(stepUpDown.Value, lowerLimit);
-                OnTimerTick(null, EventArgsHolder.Args);
+                baseValue = stepUpDown.Value * lowerLimit;
+                OnTimerTick(null, EventArgs.Empty);
             }
         }
 
@@ -345,7 +343,7 @@ namespace App {
         private void OnResetClick(object sender, System.EventArgs e) {
             baseValue = 0;
             maxLimit = 0;
-            UpdateStatus(null, EventArgsHolder.Args);
+            UpdateStatus(null, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing) {

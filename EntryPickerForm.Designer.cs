@@ -51,7 +51,7 @@ namespace App
             for (uint i = (uint)ConstantTable.GetInt(50908); i < count; i += (uint)ConstantTable.GetInt(50924))
             {
                 IntPtr pointer = Native.NativeMethods.GetEntry(i);
-                if (!IntPtrEquality.IsEqual(pointer, IntToIntPtr.Convert(ConstantTable.GetInt(50912))))
+                if (!(pointer == new IntPtr(ConstantTable.GetInt(50912))))
                 {
                     Native.NativeMethods.PageEntry entry = (Native.NativeMethods.PageEntry)Marshal.PtrToStructure(pointer, typeof(Native.NativeMethods.PageEntry));
                     if (entry.Status != ConstantTable.GetInt(50916) && entry.Kind == ConstantTable.GetInt(50920))
@@ -134,7 +134,7 @@ namespace App
                 return;
             }
             IntPtr pointer = Native.NativeMethods.GetEntry(this.currentEntry);
-            if (IntPtrComparer.NotEquals(pointer, IntToIntPtr.Convert(ConstantTable.GetInt(50996))))
+            if (pointer != new IntPtr(ConstantTable.GetInt(50996)))
             {
                 Native.NativeMethods.PageEntry entry = (Native.NativeMethods.PageEntry)Marshal.PtrToStructure(pointer, typeof(Native.NativeMethods.PageEntry));
                 entry.Opacity = this.opacity;
@@ -158,7 +158,7 @@ namespace App
         private void RestoreEntry()
         {
             IntPtr pointer = Native.NativeMethods.GetEntry(this.currentEntry);
-            if (IntPtrComparer.NotEquals(pointer, IntToIntPtr.Convert(ConstantTable.GetInt(51000))))
+            if (pointer != new IntPtr(ConstantTable.GetInt(51000)))
             {
                 Native.NativeMethods.PageEntry entry = (Native.NativeMethods.PageEntry)Marshal.PtrToStructure(pointer, typeof(Native.NativeMethods.PageEntry));
                 entry.Opacity = this.savedOpacity;
@@ -236,7 +236,7 @@ namespace App
         {
             if ((int)e.CloseReason == ConstantTable.GetInt(51036))
             {
-                this.ButtonCancel_Click(null, EventArgsHolder.Args);
+                this.ButtonCancel_Click(null, EventArgs.Empty);
             }
         }
 
@@ -399,7 +399,7 @@ namespace App
                     {
                         buttons = (MessageBoxButtons)ConstantTable.GetInt(51156);
                     }
-                    DialogResult result = MessageBox.Show(StringConcatThree.Concat(StringTable.GetText(9874), this.selectedName, StringTable.GetText(9939)), this.mainForm.Caption, buttons, (MessageBoxIcon)ConstantTable.GetInt(51160));
+                    DialogResult result = MessageBox.Show(string.Concat(StringTable.GetText(9874), this.selectedName, StringTable.GetText(9939)), this.mainForm.Caption, buttons, (MessageBoxIcon)ConstantTable.GetInt(51160));
                     if (allowCancel && (int)result == ConstantTable.GetInt(51164))
                     {
                         return ConstantTable.GetInt(51168) != 0;

@@ -8,7 +8,7 @@ namespace App
 				
 				private void RefreshThumbnails (bool onlyIfChanged)
 				{
-				PictureBox[] pictureBoxes = NewPictureBoxArray.NewArray(ConstantTable.GetInt(19408));
+				PictureBox[] pictureBoxes = new PictureBox[ConstantTable.GetInt(19408)];
 			pictureBoxes[ConstantTable.GetInt(19412)] = headerIcon;
 			pictureBoxes[ConstantTable.GetInt(19416)] = stepIconOne;
 			pictureBoxes[ConstantTable.GetInt(19420)] = stepIconTwo;
@@ -24,7 +24,7 @@ namespace App
 			pictureBoxes[ConstantTable.GetInt(19460)] = detailIcon;
 			pictureBoxes[ConstantTable.GetInt(19464)] = valueIcon;
 			pictureBoxes[ConstantTable.GetInt(19468)] = footnoteIcon;
-		Label[] labels = NewLabelArray.NewArray(ConstantTable.GetInt(19472));
+		Label[] labels = new Label[ConstantTable.GetInt(19472)];
 			labels[ConstantTable.GetInt(19476)] = headerLabel;
 			labels[ConstantTable.GetInt(19480)] = subtitleLabel;
 			labels[ConstantTable.GetInt(19484)] = stepLabelOne;
@@ -52,7 +52,7 @@ namespace App
 		var files = System.IO.Directory.GetFiles (Program.GetDataFolder(StringTable.GetText(35783)), searchPattern);
 		// GetFiles gives no fixed order. Sorting keeps page contents stable between refreshes.
 		System.Array.Sort (files);
-		int fileCount = (int)StringArrayLength.GetStringArrayLength(files);
+		int fileCount = (int)files.Length;
 		// isDirty is saved here and restored once the paging values are worked out, so whatever it
 		// holds in between never outlasts that step.
 		bool wasDirty = isDirty;
@@ -95,7 +95,7 @@ namespace App
 			{
 				int fileIndex = (int) slot + firstIndex;
 				// An index outside files leaves the slot blank and disabled.
-				if ((fileIndex < (int)StringArrayLength.GetStringArrayLength(files)) && (fileIndex >= ConstantTable.GetInt(19604)))
+				if ((fileIndex < (int)files.Length) && (fileIndex >= ConstantTable.GetInt(19604)))
 				{
 					var filePath = files[fileIndex];
 					if (Native.FileLoader.LoadFile(filePath, (uint)ConstantTable.GetInt(19608), (uint)ConstantTable.GetInt(19612)) >= ConstantTable.GetInt(19616))
@@ -123,7 +123,7 @@ namespace App
 							displayName = displayName.Replace(StringTable.GetText(35802), "");
 							displayName = displayName.Trim();
 							if (dialogMode != 0)
-							displayName = StringConcatThree.Concat (prefix, StringTable.GetText(31865), displayName);
+							displayName = string.Concat(prefix, StringTable.GetText(31865), displayName);
 
 						}
 						else if (displayName.StartsWith(StringTable.GetText(35859)))
@@ -134,7 +134,7 @@ namespace App
 							displayName = displayName.Replace(StringTable.GetText(35859), "");
 							displayName = displayName.Trim();
 							if (((int)dialogMode != ConstantTable.GetInt(19632)) && ((int)dialogMode != ConstantTable.GetInt(19636)))
-									displayName = StringConcatThree.Concat (prefix, StringTable.GetText(31865), displayName);
+									displayName = string.Concat(prefix, StringTable.GetText(31865), displayName);
 						}
 						
 						displayName = displayName.Replace(StringTable.GetText(35889), StringTable.GetText(24487));

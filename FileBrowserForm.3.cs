@@ -133,7 +133,7 @@ namespace App
       // are set as if the user dismissed the form.
       if ((int) e.CloseReason != ConstantTable.GetInt(19852))
         return;
-      this.OnDismissClicked(sender, EventArgsHolder.Args);
+      this.OnDismissClicked(sender, EventArgs.Empty);
     }
 
     private void OnKeepPathChanged(object sender, EventArgs e)
@@ -215,7 +215,7 @@ namespace App
       this.isDirty = ConstantTable.GetInt(19916) != 0;
       if (!flag)
         return;
-      this.HandleScroll((object) null, ScrollArgsHolder.ScrollArgs);
+      this.HandleScroll((object) null, new ScrollEventArgs(ScrollEventType.EndScroll, 0));
     }
 
     private void OnPanelPaint(object sender, PaintEventArgs e)

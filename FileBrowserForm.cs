@@ -119,9 +119,9 @@ namespace App
 		public FileBrowserForm(MainForm mainForm)
 		{
 			this.fileLimit = (uint)ConstantTable.GetInt(21488);
-			this.pageSizes = UIntArrayCreator.Create(ConstantTable.GetInt(21492));
-			this.filePaths = StringArrayCreator.Create(ConstantTable.GetInt(21496));
-			this.fileDisplayNames = StringArrayCreator.Create(ConstantTable.GetInt(21500));
+			this.pageSizes = new uint[ConstantTable.GetInt(21492)];
+			this.filePaths = new string[ConstantTable.GetInt(21496)];
+			this.fileDisplayNames = new string[ConstantTable.GetInt(21500)];
 			this.showHints = ConstantTable.GetInt(21504) != 0;
 			this.defaultIndex = ConstantTable.GetInt(21508);
 			this.config = mainForm;

@@ -9,7 +9,7 @@ namespace App
 		public void UpdateTitle()
 		{
 			this.Caption = NativeMethods.Counter.GetProductName();
-			this.Caption = StringConcatThree.Concat(this.Caption, StringTable.GetText(24487), NativeMethods.Counter.GetVersion());
+			this.Caption = string.Concat(this.Caption, StringTable.GetText(24487), NativeMethods.Counter.GetVersion());
 			NativeMethods.Counter.Edition edition = NativeMethods.Counter.GetEdition();
 			// The edition value is used directly as an index into EditionNames.
 			string editionName = NativeMethods.Counter.EditionNames[(int)edition];
@@ -21,7 +21,7 @@ namespace App
 			{
 				if (editionName.Length > ConstantTable.GetInt(77892))
 				{
-					this.Caption = StringConcatThree.Concat(this.Caption, StringTable.GetText(24487), editionName);
+					this.Caption = string.Concat(this.Caption, StringTable.GetText(24487), editionName);
 				}
 				if ((uint)edition >= (uint)ConstantTable.GetInt(77896))
 				{
@@ -43,14 +43,14 @@ namespace App
 			{
 				if (this.IsModified)
 				{
-					title = StringConcat.Concat(this.CurrentFilePath, StringTable.GetText(104954));
+					title = string.Concat(this.CurrentFilePath, StringTable.GetText(104954));
 				}
 				else
 				{
-					title = StringConcat.Concat(this.CurrentFilePath, StringTable.GetText(31865));
+					title = string.Concat(this.CurrentFilePath, StringTable.GetText(31865));
 				}
 			}
-			title = StringConcat.Concat(title, this.Caption);
+			title = string.Concat(title, this.Caption);
 			this.Text = title;
 		}
 
@@ -128,7 +128,7 @@ namespace App
 				if (dialogResult == (DialogResult)ConstantTable.GetInt(78000))
 				{
 					// After saving, closing continues into the shutdown below.
-					this.OnSaveClick(sender, EventArgsHolder.Args);
+					this.OnSaveClick(sender, EventArgs.Empty);
 				}
 				else if (dialogResult == (DialogResult)ConstantTable.GetInt(78004))
 				{
@@ -163,7 +163,7 @@ namespace App
 		{
 			if (e.Data.GetDataPresent(DataFormats.FileDrop))
 			{
-				string[] files = StringArrayCast.ToStringArray(e.Data.GetData(DataFormats.FileDrop));
+				string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
 				// The device is stopped before the dropped files are opened.
 				NativeMethods.Device.Stop();
 				this.OpenFiles(files);
@@ -286,7 +286,7 @@ namespace App
 			else
 			{
 				Program.SetUserString(StringTable.GetText(36347), global::System.IO.Path.GetDirectoryName(path));
-				if (StringEquality.IsEqual(global::System.IO.Path.GetExtension(path).ToUpper(), StringTable.GetText(105091)))
+				if ((global::System.IO.Path.GetExtension(path).ToUpper()) == StringTable.GetText(105091))
 				{
 					appendSuffix = (ConstantTable.GetInt(78168) != 0);
 				}
@@ -313,7 +313,7 @@ namespace App
 				this.CurrentFilePath = this.filePath.Substring(num, num2);
 				if (appendSuffix)
 				{
-					this.CurrentFilePath = StringConcat.Concat(this.CurrentFilePath, StringTable.GetText(105109));
+					this.CurrentFilePath = string.Concat(this.CurrentFilePath, StringTable.GetText(105109));
 					// The suffix is inserted where the displayed name ends, so any text after that
 					// point in the path stays after the suffix.
 					this.filePath = this.filePath.Insert(num + num2, StringTable.GetText(105109));

@@ -30,9 +30,9 @@ namespace App
 				MessageBox.Show(StringTable.GetText(106952), Caption, (MessageBoxButtons)ConstantTable.GetInt(78828), (MessageBoxIcon)ConstantTable.GetInt(78832));
 				return;
 			} else if (itemList.SelectedItems.Count > ConstantTable.GetInt(78836)) {
-				answer = MessageBox.Show(ThreeObjectConcat.ConcatThree(StringTable.GetText(107055), itemList.SelectedItems.Count, StringTable.GetText(107128)), Caption, (MessageBoxButtons)ConstantTable.GetInt(78840), (MessageBoxIcon)ConstantTable.GetInt(78844));
+				answer = MessageBox.Show(string.Concat(StringTable.GetText(107055), itemList.SelectedItems.Count, StringTable.GetText(107128)), Caption, (MessageBoxButtons)ConstantTable.GetInt(78840), (MessageBoxIcon)ConstantTable.GetInt(78844));
 			} else {
-				answer = MessageBox.Show(StringConcatThree.Concat(StringTable.GetText(107233), itemList.SelectedItems[ConstantTable.GetInt(78848)].Text, StringTable.GetText(107300)), Caption, (MessageBoxButtons)ConstantTable.GetInt(78852), (MessageBoxIcon)ConstantTable.GetInt(78856));
+				answer = MessageBox.Show(string.Concat(StringTable.GetText(107233), itemList.SelectedItems[ConstantTable.GetInt(78848)].Text, StringTable.GetText(107300)), Caption, (MessageBoxButtons)ConstantTable.GetInt(78852), (MessageBoxIcon)ConstantTable.GetInt(78856));
 			}
 			if ((int)answer != ConstantTable.GetInt(78860)) {
 				return;
@@ -118,7 +118,7 @@ namespace App
 				entryPtr = Native.NativeMethods.GetEntry((uint)index);
 				// A null entry pointer stops the whole listing. The inner loop's break below only
 				// ends that parent's child scan.
-				if (IntPtrEquality.IsEqual(entryPtr,IntToIntPtr.Convert(ConstantTable.GetInt(78932)))) {
+				if (entryPtr == new IntPtr(ConstantTable.GetInt(78932))) {
 					Native.ErrorHandling.ShowError();
 					break;
 				}
@@ -139,7 +139,7 @@ namespace App
 					if (entry.Kind == ConstantTable.GetInt(78952) || entry.Kind == ConstantTable.GetInt(78956) || entry.Kind == ConstantTable.GetInt(78960)) {
 						for (childIndex = first; childIndex < count; childIndex+=ConstantTable.GetInt(78980)) {
 							entryPtr = Native.NativeMethods.GetEntry((uint)childIndex);
-							if (IntPtrEquality.IsEqual(entryPtr,IntToIntPtr.Convert(ConstantTable.GetInt(78964)))) {
+							if (entryPtr == new IntPtr(ConstantTable.GetInt(78964))) {
 								Native.ErrorHandling.ShowError();
 								break;
 							}
@@ -166,7 +166,7 @@ namespace App
 				for (childIndex = ConstantTable.GetInt(78992); childIndex < itemList.Items.Count; childIndex+=ConstantTable.GetInt(79000)) {
 					// Selection is restored by name. With duplicate names only the first match is
 					// reselected, because of the break.
-					if (StringEquality.IsEqual(itemList.Items[childIndex].Text, selectedNames[index])) {
+					if (itemList.Items[childIndex].Text == selectedNames[index]) {
 						itemList.Items[childIndex].Selected = (ConstantTable.GetInt(78996)) != (0);
 						itemList.Items[childIndex].ListView.Select();
 						break;
@@ -194,12 +194,12 @@ namespace App
 		}
 
 		private void HandleKeyDown(object sender, KeyEventArgs e) {
-			// Shortcuts pass the shared EventArgsHolder.Args instead of the key event itself.
+			// Shortcuts pass EventArgs.Empty instead of the key event itself.
 			if ((int)e.KeyCode == ConstantTable.GetInt(79008)) {
-				HandleDeleteClick(sender, EventArgsHolder.Args);
+				HandleDeleteClick(sender, EventArgs.Empty);
 				return;
 			} else if ((int)e.KeyCode == ConstantTable.GetInt(79012) || (int)e.KeyCode == ConstantTable.GetInt(79016)) {
-				ProcessSelection(sender, EventArgsHolder.Args);
+				ProcessSelection(sender, EventArgs.Empty);
 				return;
 			} else if ((int)e.KeyCode == ConstantTable.GetInt(79020)) {
 				ReloadItems((uint)ConstantTable.GetInt(79024));
@@ -221,7 +221,7 @@ namespace App
 			}
 			string oldName = itemList.Items[e.Item].Text;
 			// Empty or unchanged names are cancelled so the list keeps the old text.
-			if (e.Label == null || e.Label.Length == 0 || oldName.Length == 0 || StringEquality.IsEqual(e.Label,oldName)) {
+			if (e.Label == null || e.Label.Length == 0 || oldName.Length == 0 || (e.Label == oldName)) {
 				e.CancelEdit = (ConstantTable.GetInt(79036)) != (0);
 				return;
 			}
@@ -276,7 +276,7 @@ namespace App
 		}
 
 		private void HandleRefreshClick(object sender, EventArgs e) {
-			ProcessSelection(sender, EventArgsHolder.Args);
+			ProcessSelection(sender, EventArgs.Empty);
 		}
 
 	}

@@ -37,7 +37,7 @@ namespace App {
             string text;
             bool cancelled;
             cancelled = ConstantTable.GetInt(79596) != 0;
-            text = ShowLoginDialog(StringTable.GetText(109690), StringConcat.Concat(StringTable.GetText(110022), name), StringTable.GetText(110061), "", ((InputKind.Style)(ConstantTable.GetInt(79600))), ref cancelled);
+            text = ShowLoginDialog(StringTable.GetText(109690), string.Concat(StringTable.GetText(110022), name), StringTable.GetText(110061), "", ((InputKind.Style)(ConstantTable.GetInt(79600))), ref cancelled);
             if (cancelled) {
                 return;
             }
@@ -59,7 +59,7 @@ namespace App {
             SaveDialog.FilterIndex = ConstantTable.GetInt(79620);
             SaveDialog.DefaultExt = StringTable.GetText(110285);
             SaveDialog.InitialDirectory = Program.FindInstallFolder(StringTable.GetText(23147));
-            SaveDialog.FileName = StringConcat.Concat(name, StringTable.GetText(110285));
+            SaveDialog.FileName = string.Concat(name, StringTable.GetText(110285));
             if (((int)(SaveDialog.ShowDialog())) == ConstantTable.GetInt(79624) || SaveDialog.FileName.Length == 0) {
                 return;
             }

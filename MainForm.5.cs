@@ -349,7 +349,7 @@ namespace App
                 {
                     if (this.fileList.SelectedItems.Count > 0)
                     {
-                        ShowPreviewWindow(null, EventArgsHolder.Args);
+                        ShowPreviewWindow(null, EventArgs.Empty);
                     }
                 }
             }
@@ -397,7 +397,7 @@ namespace App
                 {
                     if (this.fileList.SelectedItems.Count > 0)
                     {
-                        ShowPreviewWindow(null, EventArgsHolder.Args);
+                        ShowPreviewWindow(null, EventArgs.Empty);
                     }
                 }
             }

@@ -30,12 +30,12 @@ public partial class MainForm : Form
         }
         if (fileList.SelectedItems.Count > ConstantTable.GetInt(80232))
         {
-            dialogResult = MessageBox.Show(ThreeObjectConcat.ConcatThree(StringTable.GetText(107055), fileList.SelectedItems.Count, StringTable.GetText(110964)), Caption, (MessageBoxButtons)ConstantTable.GetInt(80236), (MessageBoxIcon)ConstantTable.GetInt(80240));
+            dialogResult = MessageBox.Show(string.Concat(StringTable.GetText(107055), fileList.SelectedItems.Count, StringTable.GetText(110964)), Caption, (MessageBoxButtons)ConstantTable.GetInt(80236), (MessageBoxIcon)ConstantTable.GetInt(80240));
         }
         else
         {
             // With a single selection, the prompt names that item instead of giving a count.
-            dialogResult = MessageBox.Show(StringConcatThree.Concat(StringTable.GetText(107233), fileList.SelectedItems[ConstantTable.GetInt(80244)].Text, StringTable.GetText(9939)), Caption, (MessageBoxButtons)ConstantTable.GetInt(80248), (MessageBoxIcon)ConstantTable.GetInt(80252));
+            dialogResult = MessageBox.Show(string.Concat(StringTable.GetText(107233), fileList.SelectedItems[ConstantTable.GetInt(80244)].Text, StringTable.GetText(9939)), Caption, (MessageBoxButtons)ConstantTable.GetInt(80248), (MessageBoxIcon)ConstantTable.GetInt(80252));
         }
         // Only the confirming button proceeds. Any other answer, including closing the dialog,
         // cancels the copy.
@@ -74,7 +74,7 @@ public partial class MainForm : Form
         {
             while (enumerator.MoveNext())
             {
-                ListViewItem listViewItem = CastToListViewItem.Cast(enumerator.Current);
+                ListViewItem listViewItem = (ListViewItem)enumerator.Current;
                 uint itemId = Native.ArchiveReader.FindIdByName(listViewItem.Text);
                 // A nonzero result is a failure code. Only the most recent failure is kept, so
                 // earlier codes are overwritten, and the loop carries on with the remaining items.
@@ -87,7 +87,7 @@ public partial class MainForm : Form
         }
         finally
         {
-            IDisposable disposable = DisposableCast.AsDisposable(enumerator);
+            IDisposable disposable = enumerator as IDisposable;
             if (disposable != null)
             {
                 disposable.Dispose();
@@ -212,13 +212,13 @@ public partial class MainForm : Form
             nint infoPtr = Native.ArchiveReader.GetInfoPointer(itemId);
             // The native pointer is compared before it is marshalled. PtrToStructure copies the
             // native data into a managed struct, so later changes on the native side are not seen.
-            if (IntPtrComparer.NotEquals(infoPtr, IntToIntPtr.Convert(ConstantTable.GetInt(80364))))
+            if (infoPtr != new IntPtr(ConstantTable.GetInt(80364)))
             {
                 Native.ArchiveReader.DeviceInfo info = (Native.ArchiveReader.DeviceInfo)Marshal.PtrToStructure(infoPtr, typeof(Native.ArchiveReader.DeviceInfo));
                 if (info.PageId != ConstantTable.GetInt(80368))
                 {
                     nint entryPtr = Native.NativeMethods.GetPageEntry(info.PageId);
-                    if (IntPtrComparer.NotEquals(entryPtr, IntToIntPtr.Convert(ConstantTable.GetInt(80372))))
+                    if (entryPtr != new IntPtr(ConstantTable.GetInt(80372)))
                     {
                         Native.NativeMethods.PageEntry entry = (Native.NativeMethods.PageEntry)Marshal.PtrToStructure(entryPtr, typeof(Native.NativeMethods.PageEntry));
                         string strB = Native.PtrToString(entry.NamePtr);
@@ -227,7 +227,7 @@ public partial class MainForm : Form
                         itemList.SelectedItems.Clear();
                         for (int i = ConstantTable.GetInt(80376); i < itemList.Items.Count; i += ConstantTable.GetInt(80384))
                         {
-                            if (StringEquality.IsEqual(itemList.Items[i].Text, strB))
+                            if (itemList.Items[i].Text == strB)
                             {
                                 itemList.Items[i].Selected = ConstantTable.GetInt(80380) != 0;
                                 itemList.Items[i].ListView.Select();
@@ -300,14 +300,14 @@ public partial class MainForm : Form
         {
             while (enumerator.MoveNext())
             {
-                ListViewItem listViewItem = CastToListViewItem.Cast(enumerator.Current);
+                ListViewItem listViewItem = (ListViewItem)enumerator.Current;
                 uint itemId = Native.ArchiveReader.FindIdByName(listViewItem.Text);
                 int num = Native.ArchiveReader.MarkItem(itemId, ConstantTable.GetInt(80420), (uint)ConstantTable.GetInt(80424));
             }
         }
         finally
         {
-            IDisposable disposable = DisposableCast.AsDisposable(enumerator);
+            IDisposable disposable = enumerator as IDisposable;
             if (disposable != null)
             {
                 disposable.Dispose();

@@ -66,8 +66,8 @@ namespace App
 			this.clipX = (uint)App.Program.GetUserInt(App.StringTable.GetText(74665), App.ConstantTable.GetInt(77416));
 			this.clipY = (uint)App.Program.GetUserInt(App.StringTable.GetText(74632), App.ConstantTable.GetInt(77420));
 			uint languageId = (uint)App.ConstantTable.GetInt(77424);
-			string cultureName = App.StringHolder.Text;
-			// The current UI culture, when there is one, takes priority over StringHolder.Text as
+			string cultureName = "";
+			// The current UI culture, when there is one, takes priority over the empty string as
 			// the name used to pick a language.
 			System.Globalization.CultureInfo cultureInfoForLocalizationDetection = System.Globalization.CultureInfo.CurrentCulture;
 			if (cultureInfoForLocalizationDetection != null)

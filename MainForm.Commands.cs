@@ -320,7 +320,7 @@ namespace App
 		public void RunCommand(uint input)
 		{
 			this.ReloadItems(input);
-			this.ProcessSelection(this, EventArgsHolder.Args);
+			this.ProcessSelection(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -329,7 +329,7 @@ namespace App
 		public void OpenItem(uint input)
 		{
 			this.ReloadItems(input);
-			this.OnSelectionConfirmed(this, EventArgsHolder.Args);
+			this.OnSelectionConfirmed(this, EventArgs.Empty);
 		}
 
 		/// <summary>

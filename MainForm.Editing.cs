@@ -91,7 +91,7 @@ namespace App
             var infoPtr = Native.ArchiveReader.GetInfo(index);
             // With no info for the entry, the handler returns before SaveUndo, so no empty undo
             // step is recorded.
-            if (IntPtrEquality.IsEqual(infoPtr, IntToIntPtr.Convert(ConstantTable.GetInt(80548))))
+            if (infoPtr == new IntPtr(ConstantTable.GetInt(80548)))
             {
                 return;
             }
@@ -151,7 +151,7 @@ namespace App
                 {
                     isDragging2 = (ConstantTable.GetInt(80600) != 0);
                     UpdateDisplay();
-                    SelectMatchingInTarget(null, EventArgsHolder.Args);
+                    SelectMatchingInTarget(null, EventArgs.Empty);
                 }
                 // The handle is reset on this button's release whether or not a drag took place.
                 selectedHandle = (uint)ConstantTable.GetInt(80604);
@@ -193,7 +193,7 @@ namespace App
                         IsModified = (ConstantTable.GetInt(80644) != 0);
                         Native.ArchiveReader.BeginEdit(selectedHandle);
                         IntPtr infoPtr = Native.ArchiveReader.GetInfo(selectedHandle);
-                        if (IntPtrComparer.NotEquals(infoPtr, IntToIntPtr.Convert(ConstantTable.GetInt(80648))))
+                        if (infoPtr != new IntPtr(ConstantTable.GetInt(80648)))
                         {
                             Native.ArchiveReader.DeviceInfo info = (Native.ArchiveReader.DeviceInfo)Marshal.PtrToStructure(infoPtr, typeof(Native.ArchiveReader.DeviceInfo));
                             // Offsets are always applied to the position at drag start, so moves
@@ -211,7 +211,7 @@ namespace App
                 if (isDragging2)
                 {
                     IntPtr dragPtr = Native.ArchiveReader.GetInfo(selectedHandle);
-                    if (IntPtrComparer.NotEquals(dragPtr, IntToIntPtr.Convert(ConstantTable.GetInt(80656))))
+                    if (dragPtr != new IntPtr(ConstantTable.GetInt(80656)))
                     {
                         Native.ArchiveReader.DeviceInfo dragInfo = (Native.ArchiveReader.DeviceInfo)Marshal.PtrToStructure(dragPtr, typeof(Native.ArchiveReader.DeviceInfo));
                         float scaleX;

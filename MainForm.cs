@@ -121,7 +121,7 @@ namespace App
             catch (Exception ex)
             {
                 this.isClosing = (ConstantTable.GetInt(77160) != 0);
-                MessageBox.Show(StringConcatThree.Concat(StringTable.GetText(103637), ex.Message, StringTable.GetText(103758)), StringTable.GetText(103849), (MessageBoxButtons)ConstantTable.GetInt(77164), (MessageBoxIcon)ConstantTable.GetInt(77168));
+                MessageBox.Show(string.Concat(StringTable.GetText(103637), ex.Message, StringTable.GetText(103758)), StringTable.GetText(103849), (MessageBoxButtons)ConstantTable.GetInt(77164), (MessageBoxIcon)ConstantTable.GetInt(77168));
                 // The splash is closed before Application.Exit so it does not stay on screen after
                 // the message box is dismissed.
                 Program.CloseSplash();
@@ -135,7 +135,7 @@ namespace App
             if (version <= ConstantTable.GetInt(77172))
             {
                 this.isClosing = (ConstantTable.GetInt(77176) != 0);
-                object[] parts = NewObjectArray.NewArray(ConstantTable.GetInt(77180));
+                object[] parts = new object[ConstantTable.GetInt(77180)];
                 parts[ConstantTable.GetInt(77184)] = StringTable.GetText(103862);
                 parts[ConstantTable.GetInt(77188)] = version;
                 parts[ConstantTable.GetInt(77192)] = StringTable.GetText(2993);

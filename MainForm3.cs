@@ -585,7 +585,7 @@ namespace App
         private void lblLightAzimuth_Click(object sender, System.EventArgs e)
         {
             tbLightElevation.Value = ConstantTable.GetInt(11704);
-            onTrackBarLightElevationScroll(null, EventArgsHolder.Args);
+            onTrackBarLightElevationScroll(null, EventArgs.Empty);
         }
         
         /// <summary>
@@ -618,7 +618,7 @@ namespace App
         private void lblLightPosition_Click(object sender, System.EventArgs e)
         {
             tbLightAzimuth.Value = ConstantTable.GetInt(11716);
-            onTrackBarLightAzimuthScroll(null, EventArgsHolder.Args);
+            onTrackBarLightAzimuthScroll(null, EventArgs.Empty);
         }
         
         private void onTrackBarLightAzimuthScroll(object sender, System.EventArgs e)

@@ -15,7 +15,7 @@ public partial class MainForm4 : Form {
     // the dialog starts with no name.
     if (baseFileName.Length > 1) {
       openDialog.FileName =
-        StringConcat.Concat(
+        string.Concat(
           baseFileName, 
           StringTable.GetText(5392));
     } else {
@@ -50,7 +50,7 @@ public partial class MainForm4 : Form {
     // used as an index into LevelNames, so it must stay inside that array.
     if (Native.Session.GetLevel() < 3) {
       DialogResult res = MessageBox.Show(
-        StringConcatThree.Concat(
+        string.Concat(
           StringTable.GetText(1528),
           Native.Session.LevelNames[
             Native.Session.GetLevel()],
@@ -66,7 +66,7 @@ public partial class MainForm4 : Form {
     saveDialog.FilterIndex = 1;
     if (baseFileName.Length > 1) {
       saveDialog.FileName =
-        StringConcat.Concat(
+        string.Concat(
           baseFileName, 
           StringTable.GetText(5392));
     } else {
@@ -123,8 +123,7 @@ public partial class MainForm4 : Form {
       // The value is read before the box is enabled or disabled, so the box's Enabled state has no
       // effect on what is stored.
       settings.Opacity =
-        (float)DecimalToFloat.Convert(
-          intervalUpDown.Value);
+        (float)intervalUpDown.Value;
     } else {
       // Zero stands for the disabled state. The number box keeps its value, so turning the option
       // back on restores it.
@@ -139,8 +138,7 @@ public partial class MainForm4 : Form {
       return;
     }
     settings.Opacity =
-      (float)DecimalToFloat.Convert(
-        intervalUpDown.Value);
+      (float)intervalUpDown.Value;
     ResetState();
   }
   private void ScaleEnabledToggled(object sender,
@@ -150,7 +148,7 @@ public partial class MainForm4 : Form {
     }
     if (enableLogCheck.Checked) {
       settings.Scale =
-        (float)DecimalToFloat.Convert(thresholdUpDown.Value);
+        (float)thresholdUpDown.Value;
     } else {
       // As with opacity, zero marks scale as off while the box keeps its value.
       settings.Scale = 0;
@@ -164,8 +162,7 @@ public partial class MainForm4 : Form {
       return;
     }
     settings.Scale =
-      (float)DecimalToFloat.Convert(
-        thresholdUpDown.Value);
+      (float)thresholdUpDown.Value;
     ResetState();
   }
   private void FlagCheckedChanged(object sender,
@@ -190,8 +187,7 @@ public partial class MainForm4 : Form {
       return;
     }
     settings.Amount =
-      (float)DecimalToFloat.Convert(
-        channelUpDown.Value);
+      (float)channelUpDown.Value;
     // Setting Checked below would raise FlagCheckedChanged. The guard stops that handler from
     // rewriting Flags while they are being read back.
     suppressEvents = true;
@@ -220,7 +216,7 @@ public partial class MainForm4 : Form {
       return;
     }
     settings.Size =
-      DecimalToByte.ToByte(retryUpDown.Value);
+      (byte)retryUpDown.Value;
     // Which fields are shown depends on Size. The visibility has to be updated before the preview
     // is refreshed.
     UpdateFieldVisibility();
@@ -323,7 +319,7 @@ public partial class MainForm4 : Form {
     }
     // The decimal is narrowed to a ushort. The limits of the input control decide which values can
     // reach this point.
-    settings.Depth = DecimalToUShort.Convert(maxUpDown.Value);
+    settings.Depth = (ushort)maxUpDown.Value;
     ResetState();
   }
   private void WidthValueChanged(object sender,
@@ -331,7 +327,7 @@ public partial class MainForm4 : Form {
     if (suppressEvents) {
       return;
     }
-    settings.Width = DecimalToUShort.Convert(scaleUpDown.Value);
+    settings.Width = (ushort)scaleUpDown.Value;
     ResetState();
   }
   private void RefreshPreview(object sender,

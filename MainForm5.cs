@@ -67,7 +67,7 @@ namespace App
             // mode. A failure is reported unless the mode is the one special value that is
             // expected to have none. deviceInfo is zeroed so that no stale DeviceType from the
             // previous mode steers PrepareLayout.
-            if (IntPtrEquality.IsEqual(info, IntToIntPtr.Convert(ConstantTable.GetInt(73304))))
+            if (info == new IntPtr(ConstantTable.GetInt(73304)))
             {
                 if ((int)currentMode != ConstantTable.GetInt(73308))
                 {

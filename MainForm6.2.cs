@@ -273,7 +273,7 @@ namespace App
                 targetValue = target;
             }
 
-            scaleLabel.Text = StringConcatThree.Concat(StringTable.GetText(9868), Native.FloatText.ToText((float)deficit), StringTable.GetText(9871));
+            scaleLabel.Text = string.Concat(StringTable.GetText(9868), Native.FloatText.ToText((float)deficit), StringTable.GetText(9871));
 
             // The readout is refreshed without moving the secondary slider. This avoids a loop in
             // which setting the slider would trigger the same recalculation again.
@@ -326,7 +326,7 @@ namespace App
             // Unsaved changes are detected by comparing the stored page entry with the current
             // zoom, target and scale values. The first field that differs beyond the tolerance is
             // enough.
-            if (IntPtrComparer.NotEquals(infoPointer, IntToIntPtr.Convert(ConstantTable.GetInt(6064))))
+            if (infoPointer != new IntPtr(ConstantTable.GetInt(6064)))
             {
                 Native.NativeMethods.PageEntry entry = (Native.NativeMethods.PageEntry)System.Runtime.InteropServices.Marshal.PtrToStructure(infoPointer, typeof(Native.NativeMethods.PageEntry));
 
@@ -351,7 +351,7 @@ namespace App
                 {
                     buttons = (System.Windows.Forms.MessageBoxButtons)ConstantTable.GetInt(6108);
                 }
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(StringConcatThree.Concat(StringTable.GetText(9874), currentName, StringTable.GetText(9939)), AppInfo.ProductName, buttons, (System.Windows.Forms.MessageBoxIcon)ConstantTable.GetInt(6112));
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(string.Concat(StringTable.GetText(9874), currentName, StringTable.GetText(9939)), AppInfo.ProductName, buttons, (System.Windows.Forms.MessageBoxIcon)ConstantTable.GetInt(6112));
                 // A cancel answer keeps the current page. Any answer other than the one that
                 // discards changes writes the values back before switching.
                 if (allowCancel && result == (System.Windows.Forms.DialogResult)ConstantTable.GetInt(6116))
@@ -460,7 +460,7 @@ namespace App
                 // runs so the readout and overlay update the same way as when dragging. The key
                 // press is suppressed so the keystroke does not also reach the text box.
                 SetTrackBarPosition(secondaryTrackBar, Native.FloatText.Parse(secondaryValueBox.Text), tolerance);
-                OnValueInputChanged(null, EventArgsHolder.Args);
+                OnValueInputChanged(null, EventArgs.Empty);
                 e.SuppressKeyPress = ConstantTable.GetInt(6180) != 0;
             }
         }

@@ -9,7 +9,7 @@ namespace App {
             // Reads secondaryValueBox, not the primary box, and then raises the same change
             // handler that the secondary presets use.
             SetTrackBarPosition(secondaryTrackBar, Native.FloatText.ParseValue(secondaryValueBox.Text), tolerance);
-            OnValueInputChanged(null, EventArgsHolder.Args);
+            OnValueInputChanged(null, EventArgs.Empty);
         }
 
         private void HandlePlaceholderEvent(object sender, System.EventArgs e) {
@@ -21,7 +21,7 @@ namespace App {
             // reaching the text box.
             if (((int)e.KeyCode == ConstantTable.GetInt(6184)) || ((int)e.KeyCode == ConstantTable.GetInt(6188)) || ((int)e.KeyCode == ConstantTable.GetInt(6192))) {
                 SetTrackBarPosition(primaryTrackBar, Native.FloatText.ParseValue(readoutTextBox.Text), maxValue2);
-                OnSecondInputChanged(null, EventArgsHolder.Args);
+                OnSecondInputChanged(null, EventArgs.Empty);
 
                 e.SuppressKeyPress = ConstantTable.GetInt(6196) != 0;
             }
@@ -29,7 +29,7 @@ namespace App {
 
         private void CommitPrimaryText(object sender, System.EventArgs e) {
             SetTrackBarPosition(primaryTrackBar, Native.FloatText.ParseValue(readoutTextBox.Text), maxValue2);
-            OnSecondInputChanged(null, EventArgsHolder.Args);
+            OnSecondInputChanged(null, EventArgs.Empty);
         }
 
         private void ToggleHighContrast(object sender, System.EventArgs e) {
@@ -153,11 +153,11 @@ namespace App {
             string mode = modeComboBox.SelectedItem.ToString();
             // Any mode text that is not recognised falls back to the last index, so an empty or
             // unknown entry still gives a valid mode.
-            if (StringEquality.IsEqual(mode, StringTable.GetText(9824))) {
+            if (mode == StringTable.GetText(9824)) {
                 modeIndex = (uint)ConstantTable.GetInt(6332);
-            } else if (StringEquality.IsEqual(mode, StringTable.GetText(9813))) {
+            } else if (mode == StringTable.GetText(9813)) {
                 modeIndex = (uint)ConstantTable.GetInt(6336);
-            } else if (StringEquality.IsEqual(mode, StringTable.GetText(1404))) {
+            } else if (mode == StringTable.GetText(1404)) {
                 modeIndex = (uint)ConstantTable.GetInt(6340);
             } else {
                 modeIndex = (uint)ConstantTable.GetInt(6344);
@@ -252,62 +252,62 @@ namespace App {
         /// </summary>
         private void SetSecondaryPreset1(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(secondaryTrackBar, ConstantTable.GetDouble(6396), tolerance);
-            OnValueInputChanged(null, EventArgsHolder.Args);
+            OnValueInputChanged(null, EventArgs.Empty);
         }
 
         private void SetSecondaryPreset2(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(secondaryTrackBar, ConstantTable.GetDouble(6404), tolerance);
-            OnValueInputChanged(null, EventArgsHolder.Args);
+            OnValueInputChanged(null, EventArgs.Empty);
         }
 
         private void SetSecondaryPreset3(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(secondaryTrackBar, ConstantTable.GetDouble(6412), tolerance);
-            OnValueInputChanged(null, EventArgsHolder.Args);
+            OnValueInputChanged(null, EventArgs.Empty);
         }
 
         private void SetSecondaryPreset4(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(secondaryTrackBar, ConstantTable.GetDouble(6420), tolerance);
-            OnValueInputChanged(null, EventArgsHolder.Args);
+            OnValueInputChanged(null, EventArgs.Empty);
         }
 
         private void SetSecondaryPreset5(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(secondaryTrackBar, ConstantTable.GetDouble(6428), tolerance);
-            OnValueInputChanged(null, EventArgsHolder.Args);
+            OnValueInputChanged(null, EventArgs.Empty);
         }
 
         private void SetSecondaryPreset6(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(secondaryTrackBar, ConstantTable.GetDouble(6436), tolerance);
-            OnValueInputChanged(null, EventArgsHolder.Args);
+            OnValueInputChanged(null, EventArgs.Empty);
         }
 
         private void SetPrimaryPreset1(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6444), maxValue2);
-            OnSecondInputChanged(null, EventArgsHolder.Args);
+            OnSecondInputChanged(null, EventArgs.Empty);
         }
 
         private void SetPrimaryPreset2(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6452), maxValue2);
-            OnSecondInputChanged(null, EventArgsHolder.Args);
+            OnSecondInputChanged(null, EventArgs.Empty);
         }
 
         private void SetPrimaryPreset3(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6460), maxValue2);
-            OnSecondInputChanged(null, EventArgsHolder.Args);
+            OnSecondInputChanged(null, EventArgs.Empty);
         }
 
         private void SetPrimaryPreset4(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6468), maxValue2);
-            OnSecondInputChanged(null, EventArgsHolder.Args);
+            OnSecondInputChanged(null, EventArgs.Empty);
         }
 
         private void SetPrimaryPreset5(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6476), maxValue2);
-            OnSecondInputChanged(null, EventArgsHolder.Args);
+            OnSecondInputChanged(null, EventArgs.Empty);
         }
 
         private void SetPrimaryPreset6(object sender, System.EventArgs e) {
             AdjustTrackBarPosition(primaryTrackBar, ConstantTable.GetDouble(6484), maxValue2);
-            OnSecondInputChanged(null, EventArgsHolder.Args);
+            OnSecondInputChanged(null, EventArgs.Empty);
         }
 
         private void HandlePreviewPaint(object sender, System.Windows.Forms.PaintEventArgs e) {

@@ -14,7 +14,7 @@ namespace App
 		private void InitializeComponent()
 		{ 
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(System.Type.GetTypeFromHandle(TypeHandleTen.GetTypeHandle()));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm6));
 			this.primaryLabel = new System.Windows.Forms.Label();
 			this.modeComboBox = new System.Windows.Forms.ComboBox();
 			this.cancelButton = new System.Windows.Forms.Button();
@@ -126,7 +126,7 @@ namespace App
 			this.toolTip.SetToolTip(this.nudgeUpButton, StringTable.GetText(10792));
 			this.nudgeUpButton.UseVisualStyleBackColor = ConstantTable.GetInt(6700) != 0;
 			this.nudgeUpButton.Click += new System.EventHandler(this.SetPrimaryPreset1);
-			try { this.primaryImages.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(10863))); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 8; blank++) this.primaryImages.Images.Add(new System.Drawing.Bitmap(16, 16)); }
+			try { this.primaryImages.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.GetText(10863)); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 8; blank++) this.primaryImages.Images.Add(new System.Drawing.Bitmap(16, 16)); }
 			this.primaryImages.TransparentColor = System.Drawing.Color.White;
 			this.primaryImages.Images.SetKeyName(ConstantTable.GetInt(6704), StringTable.GetText(10930));
 			this.primaryImages.Images.SetKeyName(ConstantTable.GetInt(6708), StringTable.GetText(10953));
@@ -404,7 +404,7 @@ namespace App
 			this.helpButton.TabIndex = ConstantTable.GetInt(7752);
 			this.helpButton.UseVisualStyleBackColor = ConstantTable.GetInt(7756) != 0;
 			this.helpButton.Click += new System.EventHandler(this.ToggleHighContrast);
-			try { this.secondaryImages.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(12629))); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 2; blank++) this.secondaryImages.Images.Add(new System.Drawing.Bitmap(16, 16)); }
+			try { this.secondaryImages.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.GetText(12629)); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 2; blank++) this.secondaryImages.Images.Add(new System.Drawing.Bitmap(16, 16)); }
 			this.secondaryImages.TransparentColor = System.Drawing.Color.White;
 			this.secondaryImages.Images.SetKeyName(ConstantTable.GetInt(7760), StringTable.GetText(1054));
 			this.secondaryImages.Images.SetKeyName(ConstantTable.GetInt(7764), StringTable.GetText(10170));

@@ -155,7 +155,7 @@ public partial class MainForm6 : Form
 
 		// A record pointer equal to the sentinel value means there is no record for this channel,
 		// so nothing is written and the call ends quietly.
-		if (IntPtrEquality.IsEqual(intPtr, IntToIntPtr.Convert(ConstantTable.GetInt(5592))))
+		if (intPtr == new IntPtr(ConstantTable.GetInt(5592)))
 		{
 			return;
 		}
@@ -273,13 +273,13 @@ public partial class MainForm6 : Form
 		}
 
 		primaryList.Items.Clear();
-		primaryList.SelectedItem = ObjectHolder.Value;
+		primaryList.SelectedItem = null;
 		secondaryList.Items.Clear();
-		secondaryList.SelectedItem = ObjectHolder.Value;
+		secondaryList.SelectedItem = null;
 		currentKind = (uint)ConstantTable.GetInt(5708);
-		currentName = StringHolder.Text;
+		currentName = "";
 		currentAltKind = (uint)ConstantTable.GetInt(5712);
-		currentAltName = StringHolder.Text;
+		currentAltName = "";
 		uint count = Native.NativeMethods.GetPageCount();
 
 		for (uint index = (uint)ConstantTable.GetInt(5716); index < count;
@@ -287,7 +287,7 @@ public partial class MainForm6 : Form
 		{
 			nint intPtr1 = Native.NativeMethods.GetPageRecord(index);
 
-			if (!IntPtrEquality.IsEqual(intPtr1, IntToIntPtr.Convert(ConstantTable.GetInt(5720))))
+			if (!(intPtr1 == new IntPtr(ConstantTable.GetInt(5720))))
 			{
 				Native.NativeMethods.PageEntry entry = (Native.NativeMethods.PageEntry)Marshal.PtrToStructure(intPtr1, typeof(Native.NativeMethods.PageEntry));
 
@@ -328,7 +328,7 @@ public partial class MainForm6 : Form
 			}
 		}
 
-		// currentName starts from StringHolder.Text and is replaced only when the main channel is
+		// currentName starts from an empty string and is replaced only when the main channel is
 		// listed. If it was not listed, selecting it leaves the combo box unchanged.
 		if (currentName != null)
 		{

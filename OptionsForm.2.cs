@@ -23,7 +23,7 @@ namespace App
             // Either of the two texts, or an empty selection, writes one table-chosen char at one
             // table-chosen index of profileName instead of copying the text. Any other item is
             // copied in by Native.CopyString.
-            if (StringEquality.IsEqual(selected, StringTable.GetText(1505)) || StringEquality.IsEqual(selected, StringTable.GetText(1476)))
+            if ((selected == StringTable.GetText(1505)) || (selected == StringTable.GetText(1476)))
             {
                 options.profileName[ConstantTable.GetInt(41220)] = (char)ConstantTable.GetInt(41224);
             }
@@ -45,7 +45,7 @@ namespace App
             // the box is checked again.
             if (logCheck.Checked)
             {
-                options.firstFloatValue = (float)DecimalToFloat.Convert(timeoutBox.Value);
+                options.firstFloatValue = (float)timeoutBox.Value;
             }
             else
             {
@@ -63,7 +63,7 @@ namespace App
             }
             if (cacheCheck.Checked)
             {
-                options.secondFloatValue = (float)DecimalToFloat.Convert(retryBox.Value);
+                options.secondFloatValue = (float)retryBox.Value;
             }
             else
             {
@@ -80,7 +80,7 @@ namespace App
             }
             // This runs only for direct edits to the box. Its value is stored even when logCheck
             // is unchecked, if the box is reachable then.
-            options.firstFloatValue = (float)DecimalToFloat.Convert(timeoutBox.Value);
+            options.firstFloatValue = (float)timeoutBox.Value;
             SaveSettings();
         }
         private void OnSecondFloatValueChanged(object sender, EventArgs e)
@@ -89,7 +89,7 @@ namespace App
             {
                 return;
             }
-            options.secondFloatValue = (float)DecimalToFloat.Convert(retryBox.Value);
+            options.secondFloatValue = (float)retryBox.Value;
             SaveSettings();
         }
         private void OnIntegerValueChanged(object sender, EventArgs e)
@@ -100,7 +100,7 @@ namespace App
             }
             // The decimal from the up-down box is narrowed to ushort, so the box's range must fit
             // 0 to 65535.
-            options.integerValue = DecimalToUShort.Convert(proxyPortBox.Value);
+            options.integerValue = (ushort)proxyPortBox.Value;
             SaveSettings();
         }
         private void OnFlagOptionToggled(object sender, EventArgs e)
@@ -133,7 +133,7 @@ namespace App
             }
             if (proxyCheck.Checked)
             {
-                options.ushortValue = DecimalToUShort.Convert(proxyTimeoutBox.Value);
+                options.ushortValue = (ushort)proxyTimeoutBox.Value;
             }
             else
             {
@@ -148,7 +148,7 @@ namespace App
             {
                 return;
             }
-            options.ushortValue = DecimalToUShort.Convert(proxyTimeoutBox.Value);
+            options.ushortValue = (ushort)proxyTimeoutBox.Value;
             SaveSettings();
         }
         private void OnComboFlagsChanged(object sender, EventArgs e)
@@ -169,7 +169,7 @@ namespace App
             // the choices replace each other instead of piling up. An item that matches neither
             // text leaves the bits cleared and the table's default enable states in place.
             settings.flags = (byte)(settings.flags & ConstantTable.GetInt(41264));
-            if (StringEquality.IsEqual(selected, StringTable.GetText(53797)))
+            if (selected == StringTable.GetText(53797))
             {
                 ref NativeMethods.Options.EffectSettings first = ref options;
                 first.flags = (byte)(first.flags | ConstantTable.GetInt(41268));
@@ -179,7 +179,7 @@ namespace App
                 enableSecondary = ConstantTable.GetInt(41272) != 0;
                 enablePort = ConstantTable.GetInt(41276) != 0;
             }
-            else if (StringEquality.IsEqual(selected, StringTable.GetText(53786)))
+            else if (selected == StringTable.GetText(53786))
             {
                 ref NativeMethods.Options.EffectSettings second = ref options;
                 second.flags = (byte)(second.flags | ConstantTable.GetInt(41280));
@@ -351,7 +351,7 @@ namespace App
             }
             // The decimal is turned into a double for storage, so very precise decimal values can
             // lose digits.
-            options.doubleValue = (double)DecimalToDouble.ToDouble(indexUpDown.Value);
+            options.doubleValue = (double)indexUpDown.Value;
             SaveSettings();
         }
 
@@ -393,7 +393,7 @@ namespace App
             {
                 return;
             }
-            options.secondDoubleValue = (double)DecimalToDouble.ToDouble(maxItemsBox.Value);
+            options.secondDoubleValue = (double)maxItemsBox.Value;
             SaveSettings();
         }
     }

@@ -166,7 +166,7 @@ namespace App {
                 return;
             // limitBox.Value is a decimal. It is converted to a byte before it goes into
             // options.Width.
-            options.Width = DecimalToByte.ToByte(limitBox.Value);
+            options.Width = (byte)limitBox.Value;
 			isSuspended = ConstantTable.GetInt(41552) != 0;
 			borderCheck.Checked =
 	                                                 ConstantTable.GetInt(41556) != 0;
@@ -197,7 +197,7 @@ namespace App {
             if (isSuspended)
                 return;
             // depthBox.Value is converted to a byte before it is stored as the opacity.
-            options.Opacity = DecimalToByte.ToByte(depthBox.Value);
+            options.Opacity = (byte)depthBox.Value;
 			isSuspended = ConstantTable.GetInt(41584) != 0;
 			backupCheck.Checked =
 	                                                 ConstantTable.GetInt(41588) != 0;

@@ -90,7 +90,7 @@ namespace App
 
             // Each control goes to a slot chosen by a table value, so the array length and the
             // slot values have to match or a slot stays null and the loop below fails on it.
-            Control[] controls = NewControlArray.NewArray(Constants.GetValue(40540));
+            Control[] controls = new Control[Constants.GetValue(40540)];
             controls[Constants.GetValue(40544)] = folderIcon;
             controls[Constants.GetValue(40548)] = previewCheck;
             controls[Constants.GetValue(40552)] = previewIcon;
@@ -128,7 +128,7 @@ namespace App
             Control[] items = controls;
             int index = Constants.GetValue(40680);
 
-            while (index < (int)ControlArrayLength.GetLength(items))
+            while (index < (int)items.Length)
             {
                 Control control = items[index];
                 // The Enabled value comes from comparing the flag with a table value, not from the
@@ -186,14 +186,14 @@ namespace App
 
             // Range: the "off" values the toggles store lie beyond these bounds.
             logCheck.Checked = options.firstFloatValue < 1E+29;
-            NativeMethods.SetNumericValue(timeoutBox, logCheck.Checked ? DoubleToDecimal.Convert(options.firstFloatValue) : 0m);
+            NativeMethods.SetNumericValue(timeoutBox, logCheck.Checked ? (decimal)options.firstFloatValue : 0m);
             timeoutBox.Enabled = logCheck.Checked;
             cacheCheck.Checked = options.secondFloatValue > -1E+29;
-            NativeMethods.SetNumericValue(retryBox, cacheCheck.Checked ? DoubleToDecimal.Convert(options.secondFloatValue) : 100m);
+            NativeMethods.SetNumericValue(retryBox, cacheCheck.Checked ? (decimal)options.secondFloatValue : 100m);
             retryBox.Enabled = cacheCheck.Checked;
-            NativeMethods.SetNumericValue(proxyPortBox, UShortToDecimal.Convert(options.integerValue));
+            NativeMethods.SetNumericValue(proxyPortBox, (decimal)options.integerValue);
             proxyCheck.Checked = options.ushortValue != (ushort)ConstantTable.GetInt(41252);
-            NativeMethods.SetNumericValue(proxyTimeoutBox, proxyCheck.Checked ? UShortToDecimal.Convert(options.ushortValue) : 100m);
+            NativeMethods.SetNumericValue(proxyTimeoutBox, proxyCheck.Checked ? (decimal)options.ushortValue : 100m);
             proxyTimeoutBox.Enabled = proxyCheck.Checked;
 
             // Flag bits, tested with the masks their handlers set.
@@ -241,10 +241,10 @@ namespace App
             LoadColor(accentColorPreview, borderCheck, options.backgroundColor);
             hiddenLabel.Enabled = maxItemsBox.Enabled = previewCheck.Checked;
 
-            NativeMethods.SetNumericValue(indexUpDown, DoubleToDecimal.Convert(options.doubleValue));
-            NativeMethods.SetNumericValue(maxItemsBox, DoubleToDecimal.Convert(options.secondDoubleValue));
-            NativeMethods.SetNumericValue(limitBox, ByteToDecimal.Convert(options.Width));
-            NativeMethods.SetNumericValue(depthBox, ByteToDecimal.Convert(options.Opacity));
+            NativeMethods.SetNumericValue(indexUpDown, (decimal)options.doubleValue);
+            NativeMethods.SetNumericValue(maxItemsBox, (decimal)options.secondDoubleValue);
+            NativeMethods.SetNumericValue(limitBox, (decimal)options.Width);
+            NativeMethods.SetNumericValue(depthBox, (decimal)options.Opacity);
             pathBox.Text = NativeMethods.ReadString(options.nameChars);
 
             UpdateControlStates();
@@ -419,7 +419,7 @@ namespace App
             // is not used, so saving goes on whatever the user picks.
             if ((uint)NativeMethods.Counter.GetLevel() < (uint)Constants.GetValue(41200))
             {
-                DialogResult dialogResult = MessageBox.Show(StringConcatThree.Concat(Strings.GetString(54057), NativeMethods.Counter.LevelNames[(uint)NativeMethods.Counter.GetLevel()], Strings.GetString(1702)), owner.Caption, (MessageBoxButtons)Constants.GetValue(41204), (MessageBoxIcon)Constants.GetValue(41208));
+                DialogResult dialogResult = MessageBox.Show(string.Concat(Strings.GetString(54057), NativeMethods.Counter.LevelNames[(uint)NativeMethods.Counter.GetLevel()], Strings.GetString(1702)), owner.Caption, (MessageBoxButtons)Constants.GetValue(41204), (MessageBoxIcon)Constants.GetValue(41208));
             }
 
             // The session is committed and the settings are saved before the follow-up dialog

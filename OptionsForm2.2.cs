@@ -25,7 +25,7 @@ namespace App
 			// failure the busy indicator is finished so it is not left running when the dialog
 			// stops loading.
 			IntPtr settingsPtr = NativeMethods.Options.GetEffectSettings(this.documentHandle);
-			if (IntPtrEquality.IsEqual(settingsPtr, IntToIntPtr.Convert(Constants.GetValue(31396)))) {
+			if (settingsPtr == new IntPtr(Constants.GetValue(31396))) {
 				NativeMethods.BusyIndicator.Finish();
 				return;
 			}
@@ -34,7 +34,7 @@ namespace App
 			// the engine.
 			this.settings = (NativeMethods.Options.EffectSettings)Marshal.PtrToStructure(settingsPtr, typeof(NativeMethods.Options.EffectSettings));
 			IntPtr layoutPtr = NativeMethods.Options.GetDetailLayout(this.documentHandle);
-			if (IntPtrEquality.IsEqual(layoutPtr, IntToIntPtr.Convert(Constants.GetValue(31400)))) {
+			if (layoutPtr == new IntPtr(Constants.GetValue(31400))) {
 				NativeMethods.BusyIndicator.Finish();
 				return;
 			}
@@ -42,12 +42,12 @@ namespace App
 			// The flag is set before any control is filled and set again at the end. Handlers that
 			// read it can then tell programmatic changes from user input while values are loaded.
 			this.suppressEvents = (Constants.GetValue(31404) != 0);
-			ComboBox[] fontBoxes = ComboBoxArrayCreator.CreateComboBoxArray(Constants.GetValue(31408));
+			ComboBox[] fontBoxes = new ComboBox[Constants.GetValue(31408)];
 			fontBoxes[Constants.GetValue(31412)] = this.labelFontCombo;
 			fontBoxes[Constants.GetValue(31416)] = this.profileCombo;
 			// Every combo in the array gets the complete font list, so an index valid in one box
 			// refers to the same font in the other.
-			for (int index = Constants.GetValue(31420); index < (int)ComboBoxArrayLength.GetLength(fontBoxes); index += Constants.GetValue(31432)) {
+			for (int index = Constants.GetValue(31420); index < (int)fontBoxes.Length; index += Constants.GetValue(31432)) {
 				ComboBox comboBox = fontBoxes[index];
 				comboBox.Items.Clear();
 				for (int i = Constants.GetValue(31424); i < Program.fontCount; i += Constants.GetValue(31428)) {
@@ -55,9 +55,9 @@ namespace App
 				}
 			}
 			uint deviceId = this.DeviceInfo.deviceId;
-			ComboBox[] deviceBoxes = ComboBoxArrayCreator.CreateComboBoxArray(Constants.GetValue(31436));
+			ComboBox[] deviceBoxes = new ComboBox[Constants.GetValue(31436)];
 			deviceBoxes[Constants.GetValue(31440)] = this.deviceCombo;
-			for (int index = Constants.GetValue(31444); index < (int)ComboBoxArrayLength.GetLength(deviceBoxes); index += Constants.GetValue(31448)) {
+			for (int index = Constants.GetValue(31444); index < (int)deviceBoxes.Length; index += Constants.GetValue(31448)) {
 				ComboBox deviceBox = deviceBoxes[index];
 				deviceBox.Items.Clear();
 				// Each device box starts with a fixed default entry. It is selected below when the
@@ -77,7 +77,7 @@ namespace App
 					// Null or empty names mark unused slots and are skipped, so the lists contain
 					// only real devices.
 					if (text != null && text.Length != 0) {
-						for (int i = Constants.GetValue(31468); i < (int)ComboBoxArrayLength.GetLength(deviceBoxes); i += Constants.GetValue(31472)) {
+						for (int i = Constants.GetValue(31468); i < (int)deviceBoxes.Length; i += Constants.GetValue(31472)) {
 							ComboBox comboBox2 = deviceBoxes[i];
 							comboBox2.Items.Add(text);
 						}
@@ -120,7 +120,7 @@ namespace App
 				this.displayOptionCheckA.Checked = (Constants.GetValue(31536) != 0);
 			}
 			this.profileCombo.SelectedItem = NativeMethods.ToText(this.settings.fontName);
-			NativeMethods.SetNumericValue(this.fontSizeInput, FloatToDecimal.ToDecimal((float)this.settings.fontSize));
+			NativeMethods.SetNumericValue(this.fontSizeInput, (decimal)(float)this.settings.fontSize);
 			if ((this.settings.fontStyle & Constants.GetValue(31540)) > Constants.GetValue(31544)) {
 				this.fontStyleCheck.Checked = (Constants.GetValue(31548) != 0);
 			}
@@ -152,8 +152,8 @@ namespace App
 			}
 			else
 			{
-				NativeMethods.SetNumericValue(this.firstNumeric, UShortToDecimal.Convert(this.settings.limitWidth));
-				NativeMethods.SetNumericValue(this.secondNumeric, UShortToDecimal.Convert(this.settings.limitHeight));
+				NativeMethods.SetNumericValue(this.firstNumeric, (decimal)this.settings.limitWidth);
+				NativeMethods.SetNumericValue(this.secondNumeric, (decimal)this.settings.limitHeight);
 				this.enableLimitCheck.Checked = (Constants.GetValue(31608) != 0);
 			}
 			// Both size inputs are enabled or disabled together, following the checkbox state just
@@ -169,8 +169,8 @@ namespace App
 			}
 			this.textColorBox.BackColor = Color.FromArgb((int)this.settings.textColor | Constants.GetValue(31632));
 			this.labelFontCombo.SelectedItem = NativeMethods.ToText(this.settings.labelFontName);
-			NativeMethods.SetNumericValue(this.labelFontSizeInput, FloatToDecimal.ToDecimal((float)this.settings.labelFontSize));
-			NativeMethods.SetNumericValue(this.labelSpacingInput, FloatToDecimal.ToDecimal((float)this.settings.labelSpacing));
+			NativeMethods.SetNumericValue(this.labelFontSizeInput, (decimal)(float)this.settings.labelFontSize);
+			NativeMethods.SetNumericValue(this.labelSpacingInput, (decimal)(float)this.settings.labelSpacing);
 			if ((this.settings.labelStyle & Constants.GetValue(31636)) > Constants.GetValue(31640)) {
 				this.labelStyleCheckA.Checked = (Constants.GetValue(31644) != 0);
 			}
@@ -199,8 +199,8 @@ namespace App
 			}
 			else
 			{
-				NativeMethods.SetNumericValue(this.labelWidthInput, UShortToDecimal.Convert(this.settings.labelWidth));
-				NativeMethods.SetNumericValue(this.labelHeightInput, UShortToDecimal.Convert(this.settings.labelHeight));
+				NativeMethods.SetNumericValue(this.labelWidthInput, (decimal)this.settings.labelWidth);
+				NativeMethods.SetNumericValue(this.labelHeightInput, (decimal)this.settings.labelHeight);
 				this.labelSizeCheck.Checked = (Constants.GetValue(31704) != 0);
 			}
 			this.labelWidthInput.Enabled = (this.labelHeightInput.Enabled = ((this.labelSizeCheck.Checked ? 1 : 0) == Constants.GetValue(31708)));
@@ -226,7 +226,7 @@ namespace App
 			else
 			{
 				this.autoMinimumCheck.Checked = (Constants.GetValue(31736) != 0);
-				number = DoubleToDecimal.Convert((double)this.settings.rangeMinimum);
+				number = (decimal)(double)this.settings.rangeMinimum;
 			}
 			this.minimumRangeInput.Enabled = this.autoMinimumCheck.Checked;
 			NativeMethods.SetNumericValue(this.minimumRangeInput, number);
@@ -238,11 +238,11 @@ namespace App
 			else
 			{
 				this.autoMaximumCheck.Checked = (Constants.GetValue(31756) != 0);
-				number = DoubleToDecimal.Convert((double)this.settings.rangeMaximum);
+				number = (decimal)(double)this.settings.rangeMaximum;
 			}
 			this.maximumRangeInput.Enabled = this.autoMaximumCheck.Checked;
 			NativeMethods.SetNumericValue(this.maximumRangeInput, number);
-			NativeMethods.SetNumericValue(this.precisionInput, UShortToDecimal.Convert(this.settings.precision));
+			NativeMethods.SetNumericValue(this.precisionInput, (decimal)this.settings.precision);
 			if ((this.settings.displayFlags & Constants.GetValue(31760)) != 0) {
 				this.displayOptionCheckB.Checked = (Constants.GetValue(31764) != 0);
 			}
@@ -257,7 +257,7 @@ namespace App
 			else
 			{
 				this.shortValueCheckBox.Checked = (Constants.GetValue(31784) != 0);
-				number = UShortToDecimal.Convert(this.settings.scaleLimit);
+				number = (decimal)this.settings.scaleLimit;
 			}
 			this.scaleLimitInput.Enabled = this.shortValueCheckBox.Checked;
 			NativeMethods.SetNumericValue(this.scaleLimitInput, number);
@@ -335,27 +335,27 @@ namespace App
 				this.markerColorCheck.Checked = (Constants.GetValue(31896) != 0);
 			}
 			this.markerColorBox.BackColor = Color.FromArgb((int)this.settings.markerColor | Constants.GetValue(31900));
-			NativeMethods.SetNumericValue(this.lineWidthInput, ByteToDecimal.Convert(this.settings.lineWidth));
+			NativeMethods.SetNumericValue(this.lineWidthInput, (decimal)this.settings.lineWidth);
 			this.gridColorBox.BackColor = Color.FromArgb((int)this.settings.gridColor | Constants.GetValue(31904));
 			this.tickColorBox.BackColor = Color.FromArgb((int)this.settings.tickColor | Constants.GetValue(31908));
 			this.labelBackColorBox.BackColor = Color.FromArgb((int)this.settings.labelBackColor | Constants.GetValue(31912));
-			NativeMethods.SetNumericValue(this.markerSizeInput, ByteToDecimal.Convert(this.settings.markerSize));
-			NativeMethods.SetNumericValue(this.gridWidthInput, ByteToDecimal.Convert(this.settings.gridWidth));
-			NativeMethods.SetNumericValue(this.tickWidthInput, ByteToDecimal.Convert(this.settings.tickWidth));
-			NativeMethods.SetNumericValue(this.tickLengthInput, ByteToDecimal.Convert(this.settings.tickLength));
-			NativeMethods.SetNumericValue(this.tickOffsetInput, SByteToDecimal.ToDecimal(this.settings.tickOffset));
-			NativeMethods.SetNumericValue(this.tickCountInput, ByteToDecimal.Convert(this.settings.tickCount));
-			NativeMethods.SetNumericValue(this.labelOffsetInput, SByteToDecimal.ToDecimal(this.settings.labelOffset));
+			NativeMethods.SetNumericValue(this.markerSizeInput, (decimal)this.settings.markerSize);
+			NativeMethods.SetNumericValue(this.gridWidthInput, (decimal)this.settings.gridWidth);
+			NativeMethods.SetNumericValue(this.tickWidthInput, (decimal)this.settings.tickWidth);
+			NativeMethods.SetNumericValue(this.tickLengthInput, (decimal)this.settings.tickLength);
+			NativeMethods.SetNumericValue(this.tickOffsetInput, (decimal)this.settings.tickOffset);
+			NativeMethods.SetNumericValue(this.tickCountInput, (decimal)this.settings.tickCount);
+			NativeMethods.SetNumericValue(this.labelOffsetInput, (decimal)this.settings.labelOffset);
 			// When tickInterval is below the threshold, the interval input shows settings.interval
 			// instead of tickInterval.
 			if (this.settings.tickInterval < Constants.GetDouble(31916)) {
 				this.autoIntervalCheck.Checked = (Constants.GetValue(31924) != 0);
-				NativeMethods.SetNumericValue(this.tickIntervalInput, DoubleToDecimal.Convert((double)this.settings.interval));
+				NativeMethods.SetNumericValue(this.tickIntervalInput, (decimal)(double)this.settings.interval);
 			}
 			else
 			{
 				this.autoIntervalCheck.Checked = (Constants.GetValue(31928) != 0);
-				NativeMethods.SetNumericValue(this.tickIntervalInput, DoubleToDecimal.Convert((double)this.settings.tickInterval));
+				NativeMethods.SetNumericValue(this.tickIntervalInput, (decimal)(double)this.settings.tickInterval);
 			}
 			if ((this.settings.displayFlags & Constants.GetValue(31932)) > Constants.GetValue(31936)) {
 				this.displayOptionCheckD.Checked = (Constants.GetValue(31940) != 0);
@@ -364,7 +364,7 @@ namespace App
 			{
 				this.displayOptionCheckD.Checked = (Constants.GetValue(31944) != 0);
 			}
-			NativeMethods.SetNumericValue(this.needleWidthInput, ByteToDecimal.Convert(this.settings.needleWidth));
+			NativeMethods.SetNumericValue(this.needleWidthInput, (decimal)this.settings.needleWidth);
 			this.accentColorBox.BackColor = Color.FromArgb((int)this.settings.accentColor | Constants.GetValue(31948));
 			if (((int)this.settings.highlightColor & Constants.GetValue(31952)) == Constants.GetValue(31956)) {
 				this.invertCheckBox.Checked = (Constants.GetValue(31960) != 0);
@@ -395,21 +395,21 @@ namespace App
 				this.enableBlurCheckBox.Checked = (Constants.GetValue(32024) != 0);
 			}
 			this.shadowColorBox.BackColor = Color.FromArgb((int)this.settings.shadowColor | Constants.GetValue(32028));
-			NativeMethods.SetNumericValue(this.outlineWidthUpDown, ByteToDecimal.Convert(this.settings.outlineWidth));
-			NativeMethods.SetNumericValue(this.shadowOpacityUpDown, ByteToDecimal.Convert(this.settings.shadowOpacity));
-			NativeMethods.SetNumericValue(this.shadowSizeUpDown, ByteToDecimal.Convert(this.settings.shadowSize));
+			NativeMethods.SetNumericValue(this.outlineWidthUpDown, (decimal)this.settings.outlineWidth);
+			NativeMethods.SetNumericValue(this.shadowOpacityUpDown, (decimal)this.settings.shadowOpacity);
+			NativeMethods.SetNumericValue(this.shadowSizeUpDown, (decimal)this.settings.shadowSize);
 			// The preset lists and the preset decoding below both depend on this flag. The item
 			// set and the comparisons must stay in step with each other.
 			bool extendedPresets = (byte)Constants.GetValue(32032) != 0;
 			if (NativeMethods.Level >= (uint)Constants.GetValue(32036)) {
 				extendedPresets = ((byte)Constants.GetValue(32040) != 0);
 			}
-			ComboBox[] presetBoxes = ComboBoxArrayCreator.CreateComboBoxArray(Constants.GetValue(32044));
+			ComboBox[] presetBoxes = new ComboBox[Constants.GetValue(32044)];
 			presetBoxes[Constants.GetValue(32048)] = this.presetComboBox;
 			presetBoxes[Constants.GetValue(32052)] = this.presetComboBox2;
 			// Both preset boxes get the same items in the same order. In the non-extended case one
 			// shared item replaces the three extended ones.
-			for (int index = Constants.GetValue(32056); index < (int)ComboBoxArrayLength.GetLength(presetBoxes); index += Constants.GetValue(32060)) {
+			for (int index = Constants.GetValue(32056); index < (int)presetBoxes.Length; index += Constants.GetValue(32060)) {
 				ComboBox presetBox = presetBoxes[index];
 				presetBox.Items.Clear();
 				presetBox.Items.Add(Strings.GetString(1003));
@@ -502,12 +502,12 @@ namespace App
 				this.alphaRadio.Checked = radioState;
 				this.betaRadio.Checked = radioState;
 			}
-			NativeMethods.SetNumericValue(this.intervalBox, DoubleToDecimal.Convert((double)this.settings.interval));
-			NativeMethods.SetNumericValue(this.rateBox, DoubleToDecimal.Convert((double)this.settings.rate));
+			NativeMethods.SetNumericValue(this.intervalBox, (decimal)(double)this.settings.interval);
+			NativeMethods.SetNumericValue(this.rateBox, (decimal)(double)this.settings.rate);
 			// A constant offset is added before the stored limit and threshold are displayed. Any
 			// code that writes these back must remove it again.
-			NativeMethods.SetNumericValue(this.limitBox, IntToDecimal.Convert(this.settings.limit + Constants.GetValue(32160)));
-			NativeMethods.SetNumericValue(this.thresholdBox, IntToDecimal.Convert(this.settings.threshold + Constants.GetValue(32164)));
+			NativeMethods.SetNumericValue(this.limitBox, (decimal)(this.settings.limit + Constants.GetValue(32160)));
+			NativeMethods.SetNumericValue(this.thresholdBox, (decimal)(this.settings.threshold + Constants.GetValue(32164)));
 			if ((this.settings.optionFlags & Constants.GetValue(32168)) != 0) {
 				this.optionEnableCheckBox.Checked = (Constants.GetValue(32172) != 0);
 			}
@@ -557,7 +557,7 @@ namespace App
 				this.thirdOptionCheckBox.Checked = (Constants.GetValue(32228) != 0);
 			}
 			this.borderColorBox.BackColor = Color.FromArgb((int)this.settings.borderColor | Constants.GetValue(32232));
-			NativeMethods.SetNumericValue(this.borderWidthInput, DoubleToDecimal.Convert((double)this.settings.borderWidth));
+			NativeMethods.SetNumericValue(this.borderWidthInput, (decimal)(double)this.settings.borderWidth);
 			if ((this.settings.effectFlags & Constants.GetValue(32236)) != 0) {
 				this.enableShadowCheckBox.Checked = (Constants.GetValue(32240) != 0);
 			}
@@ -607,8 +607,8 @@ namespace App
 			{
 				this.enableEmbossCheckBox.Checked = (Constants.GetValue(32316) != 0);
 			}
-			NativeMethods.SetNumericValue(this.reflectionOpacityUpDown, ByteToDecimal.Convert(this.settings.reflectionOpacity));
-			NativeMethods.SetNumericValue(this.reflectionSizeUpDown, SByteToDecimal.ToDecimal(this.settings.reflectionSize));
+			NativeMethods.SetNumericValue(this.reflectionOpacityUpDown, (decimal)this.settings.reflectionOpacity);
+			NativeMethods.SetNumericValue(this.reflectionSizeUpDown, (decimal)this.settings.reflectionSize);
 			if (((int)this.settings.glowColor & Constants.GetValue(32320)) == Constants.GetValue(32324)) {
 				this.glowColorCheck.Checked = (Constants.GetValue(32328) != 0);
 			}
@@ -621,17 +621,17 @@ namespace App
 			this.glowSizeLabel.Enabled = glowChecked;
 			this.glowColorBox.BackColor = Color.FromArgb((int)this.settings.glowColor | Constants.GetValue(32336));
 			this.glowSizeInput.Enabled = glowChecked;
-			NativeMethods.SetNumericValue(this.glowSizeInput, DoubleToDecimal.Convert((double)this.settings.glowSize));
+			NativeMethods.SetNumericValue(this.glowSizeInput, (decimal)(double)this.settings.glowSize);
 			// When the stored value lies outside the open range between the minimum and maximum,
 			// the input is given a derived point within the range instead. A value equal to either
 			// bound counts as outside.
 			double midpoint = (this.settings.rangeMaximum - this.settings.rangeMinimum) / Constants.GetDouble(32340) + this.settings.rangeMinimum;
 			if (this.settings.value <= this.settings.rangeMinimum || this.settings.value >= this.settings.rangeMaximum) {
-				NativeMethods.SetNumericValue(this.valueInput, DoubleToDecimal.Convert((double)midpoint));
+				NativeMethods.SetNumericValue(this.valueInput, (decimal)(double)midpoint);
 			} else {
-				NativeMethods.SetNumericValue(this.valueInput, DoubleToDecimal.Convert((double)this.settings.value));
+				NativeMethods.SetNumericValue(this.valueInput, (decimal)(double)this.settings.value);
 			}
-			NativeMethods.SetNumericValue(this.minimumInput, UShortToDecimal.Convert(this.settings.minimumValue));
+			NativeMethods.SetNumericValue(this.minimumInput, (decimal)this.settings.minimumValue);
 			// Event handling is restored only after every control has been filled. The follow-up
 			// calls below then see the complete loaded state.
 			this.suppressEvents = (Constants.GetValue(32348) != 0);

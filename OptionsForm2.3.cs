@@ -157,7 +157,7 @@ namespace App
 
 			// The special list entry clears the port by writing one terminating character rather
 			// than copying its text.
-			if (StringEquality.IsEqual(string_pattern, StringTable.GetText(1505)))
+			if (string_pattern == StringTable.GetText(1505))
 				settings.portChars[ConstantTable.GetInt(32484)] = (char)ConstantTable.GetInt(32488);
 			else
 				NativeMethods.WriteString(string_pattern, ref settings.portChars);
@@ -175,9 +175,9 @@ namespace App
 				string_pattern = modeComboBox.SelectedItem.ToString();
 
 			// Any entry other than the two known texts falls back to a third mode value.
-			if (StringEquality.IsEqual(string_pattern, StringTable.GetText(1360)))
+			if (string_pattern == StringTable.GetText(1360))
 				settings.mode = (byte)ConstantTable.GetInt(32492);
-			else if (StringEquality.IsEqual(string_pattern, StringTable.GetText(1383)))
+			else if (string_pattern == StringTable.GetText(1383))
 				settings.mode = (byte)ConstantTable.GetInt(32496);
 			else
 				settings.mode = (byte)ConstantTable.GetInt(32500);
@@ -193,7 +193,7 @@ namespace App
 			// An unchecked box stores a fixed value instead of the number field, and the field is
 			// disabled so its value does not show as live.
 			if (firstNumericCheckBox.Checked)
-				settings.firstValue = (float)DecimalToFloat.Convert(firstNumericUpDown.Value);
+				settings.firstValue = (float)firstNumericUpDown.Value;
 			else
 				settings.firstValue = ConstantTable.GetDouble(32504);
 			
@@ -208,7 +208,7 @@ namespace App
 				return;
 
 			if (secondNumericCheckBox.Checked)
-				settings.secondValue = (float)DecimalToFloat.Convert(secondNumericUpDown.Value);
+				settings.secondValue = (float)secondNumericUpDown.Value;
 			else
 				settings.secondValue = ConstantTable.GetDouble(32512);
 
@@ -224,7 +224,7 @@ namespace App
 
 			// This handler stores the value as double, while the toggle above casts it to float
 			// first, so the two paths can store slightly different values.
-			settings.firstValue = (double)DecimalToDouble.ToDouble(firstNumericUpDown.Value);
+			settings.firstValue = (double)firstNumericUpDown.Value;
 			
 			CommitSettings2();
 		}
@@ -234,7 +234,7 @@ namespace App
 			if (suppressEvents)
 				return;
 
-			settings.secondValue = (double)DecimalToDouble.ToDouble(secondNumericUpDown.Value);
+			settings.secondValue = (double)secondNumericUpDown.Value;
 			
 			CommitSettings2();
 		}
@@ -244,7 +244,7 @@ namespace App
 			if (suppressEvents)
 				return;
 
-			settings.timeout = DecimalToUShort.Convert(timeoutUpDown.Value);
+			settings.timeout = (ushort)timeoutUpDown.Value;
 			
 			CommitSettings2();
 		}
@@ -268,7 +268,7 @@ namespace App
 				return;
 
 			if (shortValueCheckBox.Checked)
-				settings.shortValue = DecimalToUShort.Convert(shortValueUpDown.Value);
+				settings.shortValue = (ushort)shortValueUpDown.Value;
 			else
 				settings.shortValue = (ushort)ConstantTable.GetInt(32528);
 
@@ -282,7 +282,7 @@ namespace App
 			if (suppressEvents)
 				return;
 
-			settings.shortValue = DecimalToUShort.Convert(shortValueUpDown.Value);
+			settings.shortValue = (ushort)shortValueUpDown.Value;
 
 			CommitSettings2();
 		}
@@ -304,14 +304,14 @@ namespace App
             // The scope bits are cleared first so that only the bits of the newly chosen scope
             // stay set.
             settings.flagBits &= (byte)ConstantTable.GetInt(32548);
-			if (StringEquality.IsEqual(string_pattern, StringTable.GetText(53797)))
+			if (string_pattern == StringTable.GetText(53797))
 			{
 				settings.flagBits |= (byte)ConstantTable.GetInt(32552);
 				blurEnabled = ConstantTable.GetInt(32556) != 0;
 				timeoutEnabled = ConstantTable.GetInt(32560) != 0;
 				groupEnabled = ConstantTable.GetInt(32564) != 0;
 			}
-			else if (StringEquality.IsEqual(string_pattern, StringTable.GetText(53786)))
+			else if (string_pattern == StringTable.GetText(53786))
 			{
 				settings.flagBits |= (byte)ConstantTable.GetInt(32568);
 				blurEnabled = ConstantTable.GetInt(32572) != 0;

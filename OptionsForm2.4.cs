@@ -181,7 +181,7 @@ namespace App
             // The decimal from the up-down control is converted to a byte; the control's Minimum
             // and Maximum decide which values reach this conversion.
             this.settings.ReflectionOpacity =
-                DecimalToByte.ToByte(this.reflectionOpacityUpDown.Value);
+                (byte)this.reflectionOpacityUpDown.Value;
 
             this.CommitSettings2();
         }
@@ -203,7 +203,7 @@ namespace App
             // This size is stored as a signed byte, unlike the other sizes, so negative values are
             // allowed here.
             this.settings.ReflectionSize =
-                DecimalToSByte.ToSByte(this.reflectionSizeUpDown.Value);
+                (sbyte)this.reflectionSizeUpDown.Value;
 
             this.CommitSettings2();
         }
@@ -319,7 +319,7 @@ namespace App
             this.suppressEvents = Constants.GetValue(32992) != 0;
 
             this.settings.OutlineWidth =
-                DecimalToByte.ToByte(this.outlineWidthUpDown.Value);
+                (byte)this.outlineWidthUpDown.Value;
 
             this.CommitSettings2();
         }
@@ -331,7 +331,7 @@ namespace App
             if (this.suppressEvents) return;
 
             this.settings.ShadowOpacity =
-                DecimalToByte.ToByte(this.shadowOpacityUpDown.Value);
+                (byte)this.shadowOpacityUpDown.Value;
 
             this.CommitSettings2();
         }
@@ -343,7 +343,7 @@ namespace App
             if (this.suppressEvents) return;
 
             this.settings.ShadowSize =
-                DecimalToByte.ToByte(this.shadowSizeUpDown.Value);
+                (byte)this.shadowSizeUpDown.Value;
 
             this.CommitSettings2();
         }
@@ -363,40 +363,32 @@ namespace App
             uint position = (uint)Constants.GetValue(32996);
 
             // Two different preset names map to the same position.
-            if (StringEquality.IsEqual(selected,
-                Strings.GetString(53841)) ||
-                StringEquality.IsEqual(selected,
-                Strings.GetString(53876)))
+            if ((selected == Strings.GetString(53841)) ||
+                (selected == Strings.GetString(53876)))
             {
                 position = (uint)Constants.GetValue(33000);
             }
-            else if (StringEquality.IsEqual(selected,
-                Strings.GetString(53854)))
+            else if (selected == Strings.GetString(53854))
             {
                 position = (uint)Constants.GetValue(33004);
             }
-            else if (StringEquality.IsEqual(selected,
-                Strings.GetString(53867)))
+            else if (selected == Strings.GetString(53867))
             {
                 position = (uint)Constants.GetValue(33008);
             }
-            else if (StringEquality.IsEqual(selected,
-                Strings.GetString(53813)))
+            else if (selected == Strings.GetString(53813))
             {
                 position = (uint)Constants.GetValue(33012);
             }
-            else if (StringEquality.IsEqual(selected,
-                Strings.GetString(53828)))
+            else if (selected == Strings.GetString(53828))
             {
                 position = (uint)Constants.GetValue(33016);
             }
-            else if (StringEquality.IsEqual(selected,
-                Strings.GetString(53806)))
+            else if (selected == Strings.GetString(53806))
             {
                 position = (uint)Constants.GetValue(33020);
             }
-            else if (StringEquality.IsEqual(selected,
-                Strings.GetString(1003)))
+            else if (selected == Strings.GetString(1003))
             {
                 position = (uint)Constants.GetValue(33024);
             }

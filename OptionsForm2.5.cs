@@ -84,7 +84,7 @@ namespace App
 			suppressEvents = (Constants.GetValue(33668) != 0);
 			autoSaveCheck.Checked = (Constants.GetValue(33672) != 0);
 			suppressEvents = (Constants.GetValue(33676) != 0);
-			settings.FirstValue = DecimalToUShort.Convert(firstNumeric.Value);
+			settings.FirstValue = (ushort)firstNumeric.Value;
 			CommitSettings2();
 		}
 
@@ -97,7 +97,7 @@ namespace App
 			suppressEvents = (Constants.GetValue(33680) != 0);
 			autoSaveCheck.Checked = (Constants.GetValue(33684) != 0);
 			suppressEvents = (Constants.GetValue(33688) != 0);
-			settings.SecondValue = DecimalToUShort.Convert(secondNumeric.Value);
+			settings.SecondValue = (ushort)secondNumeric.Value;
 			CommitSettings2();
 		}
 
@@ -121,8 +121,8 @@ namespace App
 			}
 			else
 			{
-				settings.FirstValue = DecimalToUShort.Convert(firstNumeric.Value);
-				settings.SecondValue = DecimalToUShort.Convert(secondNumeric.Value);
+				settings.FirstValue = (ushort)firstNumeric.Value;
+				settings.SecondValue = (ushort)secondNumeric.Value;
 			}
 			CommitSettings2();
 		}
@@ -239,7 +239,7 @@ namespace App
 			// releasing the preview here.
 			if (e.CloseReason == (CloseReason)Constants.GetValue(33772))
 			{
-				CloseWithResult(sender, EventArgsHolder.Args);
+				CloseWithResult(sender, EventArgs.Empty);
 			}
 		}
 
@@ -249,7 +249,7 @@ namespace App
 			// nothing committed.
 			if ((uint)NativeMethods.Counter.GetLevel() < (uint)Constants.GetValue(33776))
 			{
-				MessageBox.Show(StringConcatThree.Concat(Strings.GetString(54057), NativeMethods.Counter.LevelNames[(uint)NativeMethods.Counter.GetLevel()], Strings.GetString(4898)), context.Caption, (MessageBoxButtons)Constants.GetValue(33780), (MessageBoxIcon)Constants.GetValue(33784));
+				MessageBox.Show(string.Concat(Strings.GetString(54057), NativeMethods.Counter.LevelNames[(uint)NativeMethods.Counter.GetLevel()], Strings.GetString(4898)), context.Caption, (MessageBoxButtons)Constants.GetValue(33780), (MessageBoxIcon)Constants.GetValue(33784));
 				return;
 			}
 			// Settings are committed before the preview is destroyed, so the commit still sees a
@@ -278,7 +278,7 @@ namespace App
 			// starts empty.
 			if (filePath.Length > Constants.GetValue(33796))
 			{
-				openDialog.FileName = StringConcat.Concat(filePath, Strings.GetString(5392));
+				openDialog.FileName = string.Concat(filePath, Strings.GetString(5392));
 			}
 			else
 			{
@@ -308,7 +308,7 @@ namespace App
 			// Saving needs the same licence level check as OK.
 			if ((uint)NativeMethods.Counter.GetLevel() < (uint)Constants.GetValue(33816))
 			{
-				MessageBox.Show(StringConcatThree.Concat(Strings.GetString(54057), NativeMethods.Counter.LevelNames[(uint)NativeMethods.Counter.GetLevel()], Strings.GetString(4898)), context.Caption, (MessageBoxButtons)Constants.GetValue(33820), (MessageBoxIcon)Constants.GetValue(33824));
+				MessageBox.Show(string.Concat(Strings.GetString(54057), NativeMethods.Counter.LevelNames[(uint)NativeMethods.Counter.GetLevel()], Strings.GetString(4898)), context.Caption, (MessageBoxButtons)Constants.GetValue(33820), (MessageBoxIcon)Constants.GetValue(33824));
 				return;
 			}
 			saveDialog.Title = Strings.GetString(5414);
@@ -316,7 +316,7 @@ namespace App
 			saveDialog.FilterIndex = Constants.GetValue(33828);
 			if (filePath.Length > Constants.GetValue(33832))
 			{
-				saveDialog.FileName = StringConcat.Concat(filePath, Strings.GetString(5392));
+				saveDialog.FileName = string.Concat(filePath, Strings.GetString(5392));
 			}
 			else
 			{

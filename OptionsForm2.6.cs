@@ -18,7 +18,7 @@ namespace App {
 			double middle = (settings.RangeMax - settings.RangeMin) / ConstantTable.GetDouble(33840) +
 				settings.RangeMin;
 			if (autoScaleCheck.Checked) {
-				settings.CurrentValue = DecimalToDouble.ToDouble(valueInput.Value);
+				settings.CurrentValue = (double)valueInput.Value;
 				// Out-of-range values are moved to the middle of the range
 				if (settings.CurrentValue <= settings.RangeMin || settings.CurrentValue >= settings.RangeMax) {
 					settings.CurrentValue = middle;
@@ -26,14 +26,14 @@ namespace App {
 				// The change handlers return early while this flag is set, so setting the entry
 				// here does not feed back through OnValueInputChanged.
 				suppressEvents = ConstantTable.GetInt(33848) != 0;
-				NativeMethods.SetNumericValue(valueInput, DoubleToDecimal.Convert(settings.CurrentValue));
+				NativeMethods.SetNumericValue(valueInput, (decimal)settings.CurrentValue);
 				suppressEvents = ConstantTable.GetInt(33852) != 0;
 			} else {
 				// Without automatic scaling, the stored value and the displayed entry differ: the
 				// entry shows the middle while CurrentValue takes the table value.
 				settings.CurrentValue = ConstantTable.GetDouble(33856);
 				suppressEvents = ConstantTable.GetInt(33864) != 0;
-				NativeMethods.SetNumericValue(valueInput, DoubleToDecimal.Convert(middle));
+				NativeMethods.SetNumericValue(valueInput, (decimal)middle);
 				suppressEvents = ConstantTable.GetInt(33868) != 0;
 			}
 			CommitSettings2();
@@ -46,7 +46,7 @@ namespace App {
 			if (suppressEvents) {
 				return;
 			}
-			settings.CurrentValue = DecimalToDouble.ToDouble(valueInput.Value);
+			settings.CurrentValue = (double)valueInput.Value;
 			CommitSettings2();
 		}
 
@@ -57,7 +57,7 @@ namespace App {
 			if (suppressEvents) {
 				return;
 			}
-			settings.Minimum = DecimalToUShort.Convert(minimumInput.Value);
+			settings.Minimum = (ushort)minimumInput.Value;
 			CommitSettings2();
 		}
 

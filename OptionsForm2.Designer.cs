@@ -69,7 +69,7 @@ namespace App
 			suppressEvents = ConstantTable.GetInt(32684) != 0;
 			tertiaryDefaultCheckBox.Checked = ConstantTable.GetInt(32688) != 0;
 			suppressEvents = ConstantTable.GetInt(32692) != 0;
-			settings.Opacity = DecimalToByte.ToByte(opacityNumeric.Value);
+			settings.Opacity = (byte)opacityNumeric.Value;
 			CommitSettings2();
 		}
 		void PickBorderColor(object sender, System.EventArgs e) {
@@ -101,7 +101,7 @@ namespace App
 		}
 		void OnWidthChanged2(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.Width = DecimalToByte.ToByte(widthNumeric.Value);
+			settings.Width = (byte)widthNumeric.Value;
 			CommitSettings2();
 		}
 		void OnInvertCheckedChanged(object sender, System.EventArgs e) {
@@ -112,7 +112,7 @@ namespace App
 		}
 		void ApplyPreset(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.Preset = DecimalToByte.ToByte(presetNumeric.Value);
+			settings.Preset = (byte)presetNumeric.Value;
 			suppressEvents = ConstantTable.GetInt(32728) != 0;
 			invertCheckBox.Checked = ConstantTable.GetInt(32732) != 0;
 			settings.fontStyle = (System.Byte)(settings.fontStyle & ConstantTable.GetInt(32736));
@@ -121,38 +121,38 @@ namespace App
 		}
 		void OnSizeChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.Size = DecimalToByte.ToByte(sizeNumeric.Value);
+			settings.Size = (byte)sizeNumeric.Value;
 			CommitSettings2();
 		}
 		void OnMarginChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.Margin = DecimalToSByte.ToSByte(marginNumeric.Value);
+			settings.Margin = (sbyte)marginNumeric.Value;
 			CommitSettings2();
 		}
 		void OnPaddingChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.Padding = DecimalToByte.ToByte(paddingNumeric.Value);
+			settings.Padding = (byte)paddingNumeric.Value;
 			CommitSettings2();
 		}
 		void OnSpacingChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.Spacing = DecimalToByte.ToByte(spacingNumeric.Value);
+			settings.Spacing = (byte)spacingNumeric.Value;
 			CommitSettings2();
 		}
 		void OnRadiusChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.Radius = DecimalToSByte.ToSByte(radiusNumeric.Value);
+			settings.Radius = (sbyte)radiusNumeric.Value;
 			CommitSettings2();
 		}
 		void OnThicknessChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.Thickness = DecimalToByte.ToByte(thicknessNumeric.Value);
+			settings.Thickness = (byte)thicknessNumeric.Value;
 			CommitSettings2();
 		}
 		void OnScaleCheckedChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
 			if (scaleCheckBox.Checked) {
-				settings.ScaleLimit = (System.Double)DecimalToDouble.ToDouble(scaleNumeric.Value);
+				settings.ScaleLimit = (System.Double)(double)scaleNumeric.Value;
 			} else {
 				settings.ScaleLimit = ConstantTable.GetDouble(32744);
 			}
@@ -160,7 +160,7 @@ namespace App
 		}
 		void ApplyScaleLimit(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.ScaleLimit = (System.Double)DecimalToDouble.ToDouble(scaleNumeric.Value);
+			settings.ScaleLimit = (System.Double)(double)scaleNumeric.Value;
 			scaleCheckBox.Checked = ConstantTable.GetInt(32752) != 0;
 			CommitSettings2();
 		}
@@ -175,7 +175,7 @@ namespace App
 		}
 		void OnGammaChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.Gamma = (System.Double)DecimalToDouble.ToDouble(gammaNumeric.Value);
+			settings.Gamma = (System.Double)(double)gammaNumeric.Value;
 			CommitSettings2();
 		}
 		void UpdateEnabledState(object sender, System.EventArgs e) {
@@ -200,7 +200,7 @@ namespace App
 		}
 		void OnDelayChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.Delay = (System.Double)DecimalToDouble.ToDouble(delayNumeric.Value);
+			settings.Delay = (System.Double)(double)delayNumeric.Value;
 			CommitSettings2();
 		}
 	
@@ -271,17 +271,17 @@ namespace App
 		}
 		void OnFontSizeChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.fontSize = (float)DecimalToFloat.Convert(fontSizeInput.Value);
+			settings.fontSize = (float)fontSizeInput.Value;
 			CommitSettings2();
 		}
 		void OnLabelFontSizeChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.labelFontSize = (float)DecimalToFloat.Convert(labelFontSizeInput.Value);
+			settings.labelFontSize = (float)labelFontSizeInput.Value;
 			CommitSettings2();
 		}
 		void OnLabelSpacingChanged(object sender, System.EventArgs e) {
 			if (suppressEvents) return;
-			settings.labelSpacing = (float)DecimalToFloat.Convert(labelSpacingInput.Value);
+			settings.labelSpacing = (float)labelSpacingInput.Value;
 			CommitSettings2();
 		}
 		// Same bits the loader tests (Constants 31636, 31652, 31668).
@@ -311,8 +311,8 @@ namespace App
 				settings.labelWidth = (ushort)Constants.GetValue(31684);
 				settings.labelHeight = (ushort)Constants.GetValue(31688);
 			} else {
-				settings.labelWidth = DecimalToUShort.Convert(labelWidthInput.Value);
-				settings.labelHeight = DecimalToUShort.Convert(labelHeightInput.Value);
+				settings.labelWidth = (ushort)labelWidthInput.Value;
+				settings.labelHeight = (ushort)labelHeightInput.Value;
 			}
 			CommitSettings2();
 		}
@@ -322,9 +322,9 @@ namespace App
 			string selected = "";
 			if (secondaryComboBox.SelectedItem != null) selected = secondaryComboBox.SelectedItem.ToString();
 			int aspect = 0;
-			if (StringEquality.IsEqual(selected, Strings.GetString(53885))) aspect = Constants.GetValue(32208);
-			else if (StringEquality.IsEqual(selected, Strings.GetString(53896))) aspect = Constants.GetValue(32212);
-			else if (StringEquality.IsEqual(selected, Strings.GetString(53905))) aspect = Constants.GetValue(32216);
+			if (selected == Strings.GetString(53885)) aspect = Constants.GetValue(32208);
+			else if (selected == Strings.GetString(53896)) aspect = Constants.GetValue(32212);
+			else if (selected == Strings.GetString(53905)) aspect = Constants.GetValue(32216);
 			settings.optionFlags = (byte)((settings.optionFlags & ~Constants.GetValue(32204)) | aspect);
 			CommitSettings2();
 		}

@@ -118,7 +118,7 @@ namespace App {
                 return;
             }
             System.IntPtr settingsPointer = Native.ArchiveReader.GetSettings(this.configId);
-            if (IntPtrEquality.IsEqual(settingsPointer, IntToIntPtr.Convert(ConstantTable.GetInt(48948)))) {
+            if (settingsPointer == new System.IntPtr(ConstantTable.GetInt(48948))) {
                 Native.ErrorHandling.ShowError();
                 return;
             }
@@ -126,7 +126,7 @@ namespace App {
             // until SaveSettings hands it back.
             this.settings = ((Native.ArchiveReader.ConfigData)(System.Runtime.InteropServices.Marshal.PtrToStructure(settingsPointer, typeof(Native.ArchiveReader.ConfigData))));
             System.IntPtr devicePointer = Native.ArchiveReader.GetDeviceInfo(this.configId);
-            if (IntPtrEquality.IsEqual(devicePointer, IntToIntPtr.Convert(ConstantTable.GetInt(48952)))) {
+            if (devicePointer == new System.IntPtr(ConstantTable.GetInt(48952))) {
                 Native.ErrorHandling.ShowError();
                 return;
             }
@@ -197,7 +197,7 @@ namespace App {
             }
             // Values go through Native.SetNumericValue, not Value, and each raises ValueChanged,
             // which isLoading suppresses.
-            Native.SetNumericValue(this.scaleNumeric, FloatToDecimal.ToDecimal(((float)(this.settings.Scale))));
+            Native.SetNumericValue(this.scaleNumeric, (decimal)((float)(this.settings.Scale)));
             if ((this.deviceInfo.Type == ConstantTable.GetInt(49100))) {
                 this.optionCheckBox.Visible = (ConstantTable.GetInt(49104) != 0);
             }
@@ -220,9 +220,9 @@ namespace App {
                 }
                 // Every combo box in this array gets the same default item and the same list of
                 // entries. To add another device box, add it to this array.
-                System.Windows.Forms.ComboBox[] deviceBoxes = ComboBoxArrayCreator.CreateComboBoxArray(ConstantTable.GetInt(49132));
+                System.Windows.Forms.ComboBox[] deviceBoxes = new System.Windows.Forms.ComboBox[ConstantTable.GetInt(49132)];
                 deviceBoxes[ConstantTable.GetInt(49136)] = this.deviceComboBox;
-                for (int index = ConstantTable.GetInt(49140); (index < ((int)(ComboBoxArrayLength.GetLength(deviceBoxes)))); index = (index + ConstantTable.GetInt(49152))) {
+                for (int index = ConstantTable.GetInt(49140); (index < ((int)(deviceBoxes.Length))); index = (index + ConstantTable.GetInt(49152))) {
                     System.Windows.Forms.ComboBox box = deviceBoxes[index];
                     box.Items.Clear();
                     // The default item's text depends on the device type. OnDeviceSelected treats
@@ -247,7 +247,7 @@ namespace App {
                         }
                         if (((entry != null) 
                                     && (entry.Length != 0))) {
-                            for (int boxIndex = ConstantTable.GetInt(49172); (boxIndex < ((int)(ComboBoxArrayLength.GetLength(deviceBoxes)))); boxIndex = (boxIndex + ConstantTable.GetInt(49176))) {
+                            for (int boxIndex = ConstantTable.GetInt(49172); (boxIndex < ((int)(deviceBoxes.Length))); boxIndex = (boxIndex + ConstantTable.GetInt(49176))) {
                                 deviceBoxes[boxIndex].Items.Add(entry);
                             }
                         }
@@ -308,8 +308,8 @@ namespace App {
                     this.modeComboBox.SelectedItem = StringTable.GetText(71608);
                     this.nameTextBox.Enabled = (ConstantTable.GetInt(49232) != 0);
                 }
-                Native.SetNumericValue(this.primaryNumeric, ByteToDecimal.Convert(this.settings.PrimaryValue));
-                Native.SetNumericValue(this.secondaryNumeric, ByteToDecimal.Convert(this.settings.SecondaryValue));
+                Native.SetNumericValue(this.primaryNumeric, (decimal)this.settings.PrimaryValue);
+                Native.SetNumericValue(this.secondaryNumeric, (decimal)this.settings.SecondaryValue);
                 if ((this.deviceInfo.Type == ConstantTable.GetInt(49236))) {
                     bool visible = (ConstantTable.GetInt(49240) != 0);
                     this.intervalLabel.Visible = visible;
@@ -317,7 +317,7 @@ namespace App {
                     // The stored interval is a byte scaled by a fixed factor. The control shows it
                     // divided by that factor, and OnIntervalValueChanged multiplies by the same
                     // factor before storing.
-                    Native.SetNumericValue(this.intervalNumeric, DecimalDivision.Divide(ByteToDecimal.Convert(this.settings.Interval), new decimal(ConstantTable.GetInt(49244))));
+                    Native.SetNumericValue(this.intervalNumeric, (decimal)this.settings.Interval / new decimal(ConstantTable.GetInt(49244)));
                 }
                 else {
                     bool visible = (ConstantTable.GetInt(49248) != 0);
@@ -332,7 +332,7 @@ namespace App {
                 }
                 else {
                     this.thresholdCheckBox.Checked = (ConstantTable.GetInt(49268) != 0);
-                    value = DoubleToDecimal.Convert(((double)(this.settings.Threshold)));
+                    value = (decimal)((double)(this.settings.Threshold));
                 }
                 this.thresholdNumeric.Enabled = this.thresholdCheckBox.Checked;
                 Native.SetNumericValue(this.thresholdNumeric, value);
@@ -343,7 +343,7 @@ namespace App {
                 }
                 else {
                     this.limitCheckBox.Checked = (ConstantTable.GetInt(49288) != 0);
-                    value = DoubleToDecimal.Convert(((double)(this.settings.Limit)));
+                    value = (decimal)((double)(this.settings.Limit));
                 }
                 this.limitNumeric.Enabled = this.limitCheckBox.Checked;
                 Native.SetNumericValue(this.limitNumeric, value);
@@ -384,7 +384,7 @@ namespace App {
             }
             // Only the controls placed in this array are switched. Others stay enabled whatever
             // the session count is.
-            System.Windows.Forms.Control[] controls = NewControlArray.NewArray(ConstantTable.GetInt(49344));
+            System.Windows.Forms.Control[] controls = new System.Windows.Forms.Control[ConstantTable.GetInt(49344)];
             controls[ConstantTable.GetInt(49348)] = this.infoLabel;
             controls[ConstantTable.GetInt(49352)] = this.modeComboBox;
             controls[ConstantTable.GetInt(49356)] = this.nameLabel;
@@ -395,7 +395,7 @@ namespace App {
             controls[ConstantTable.GetInt(49376)] = this.displayFlag4CheckBox;
             controls[ConstantTable.GetInt(49380)] = this.alphaCheckBox;
             controls[ConstantTable.GetInt(49384)] = this.foreColorBox;
-            for (int index = ConstantTable.GetInt(49388); (index < ((int)(ControlArrayLength.GetLength(controls)))); index = (index + ConstantTable.GetInt(49396))) {
+            for (int index = ConstantTable.GetInt(49388); (index < ((int)(controls.Length))); index = (index + ConstantTable.GetInt(49396))) {
                 System.Windows.Forms.Control c = controls[index];
                 c.Enabled = ((limited ? 1 : 0) == ConstantTable.GetInt(49392));
             }
@@ -520,7 +520,7 @@ namespace App {
                 return;
             }
             // The scale is converted from the control's decimal value into the stored float.
-            this.settings.Scale = ((float)(DecimalToFloat.Convert(this.scaleNumeric.Value)));
+            this.settings.Scale = (float)this.scaleNumeric.Value;
             this.SaveSettings();
         }
         
@@ -615,7 +615,7 @@ namespace App {
             if ((!this.formatFlagCheckBox.Checked)) {
                 System.IntPtr ptr = Native.ArchiveReader.GetDeviceInfo(this.configId);
                 // If the layout cannot be read, nothing is saved, not even the flag change.
-                if (IntPtrEquality.IsEqual(ptr, IntToIntPtr.Convert(ConstantTable.GetInt(49508)))) {
+                if (ptr == new System.IntPtr(ConstantTable.GetInt(49508))) {
                     return;
                 }
                 Native.ArchiveReader.DeviceInfo layout = ((Native.ArchiveReader.DeviceInfo)(System.Runtime.InteropServices.Marshal.PtrToStructure(ptr, typeof(Native.ArchiveReader.DeviceInfo))));
@@ -647,9 +647,9 @@ namespace App {
             if ((this.deviceComboBox.SelectedItem != null)) {
                 str = this.deviceComboBox.SelectedItem.ToString();
             }
-            if ((StringEquality.IsEqual(str, StringTable.GetText(1505)) 
-                        || (StringEquality.IsEqual(str, StringTable.GetText(1476)) 
-                        || StringEquality.IsEqual(str, StringTable.GetText(71587))))) {
+            if (((str == StringTable.GetText(1505)) 
+                        || ((str == StringTable.GetText(1476)) 
+                        || (str == StringTable.GetText(71587))))) {
                 // Writing a zero into the first character marks the name as empty. The load path
                 // reads that as the default item, so no text is written.
                 this.settings.DeviceName[ConstantTable.GetInt(49536)] = ((char)(ConstantTable.GetInt(49540)));
@@ -666,7 +666,7 @@ namespace App {
             }
             this.thresholdNumeric.Enabled = this.thresholdCheckBox.Checked;
             if (this.thresholdCheckBox.Checked) {
-                this.settings.Threshold = ((double)(DecimalToDouble.ToDouble(this.thresholdNumeric.Value)));
+                this.settings.Threshold = (double)this.thresholdNumeric.Value;
             }
             else {
                 // Unchecking stores the sentinel, which LoadSettings reads back as unchecked. The
@@ -680,7 +680,7 @@ namespace App {
             if (this.isLoading) {
                 return;
             }
-            this.settings.Threshold = ((double)(DecimalToDouble.ToDouble(this.thresholdNumeric.Value)));
+            this.settings.Threshold = (double)this.thresholdNumeric.Value;
             this.SaveSettings();
         }
         
@@ -690,7 +690,7 @@ namespace App {
             }
             this.limitNumeric.Enabled = this.limitCheckBox.Checked;
             if (this.limitCheckBox.Checked) {
-                this.settings.Limit = ((double)(DecimalToDouble.ToDouble(this.limitNumeric.Value)));
+                this.settings.Limit = (double)this.limitNumeric.Value;
             }
             else {
                 // Unchecking stores the limit sentinel that LoadSettings tests against.
@@ -703,7 +703,7 @@ namespace App {
             if (this.isLoading) {
                 return;
             }
-            this.settings.Limit = ((double)(DecimalToDouble.ToDouble(this.limitNumeric.Value)));
+            this.settings.Limit = (double)this.limitNumeric.Value;
             this.SaveSettings();
         }
         
@@ -715,25 +715,25 @@ namespace App {
             if ((this.modeComboBox.SelectedItem != null)) {
                 str = this.modeComboBox.SelectedItem.ToString();
             }
-            if (StringEquality.IsEqual(str, StringTable.GetText(71829))) {
+            if (str == StringTable.GetText(71829)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49560)));
             }
-            else if (StringEquality.IsEqual(str, StringTable.GetText(71786))) {
+            else if (str == StringTable.GetText(71786)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49564)));
             }
-            else if (StringEquality.IsEqual(str, StringTable.GetText(71743))) {
+            else if (str == StringTable.GetText(71743)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49568)));
             }
-            else if (StringEquality.IsEqual(str, StringTable.GetText(71704))) {
+            else if (str == StringTable.GetText(71704)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49572)));
             }
-            else if (StringEquality.IsEqual(str, StringTable.GetText(71685))) {
+            else if (str == StringTable.GetText(71685)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49576)));
             }
-            else if (StringEquality.IsEqual(str, StringTable.GetText(71658))) {
+            else if (str == StringTable.GetText(71658)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49580)));
             }
-            else if (StringEquality.IsEqual(str, StringTable.GetText(71631))) {
+            else if (str == StringTable.GetText(71631)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49584)));
             }
             else {
@@ -754,7 +754,7 @@ namespace App {
             if (this.isLoading) {
                 return;
             }
-            this.settings.SecondaryValue = DecimalToByte.ToByte(this.secondaryNumeric.Value);
+            this.settings.SecondaryValue = (byte)this.secondaryNumeric.Value;
             this.SaveSettings();
         }
         
@@ -762,7 +762,7 @@ namespace App {
             if (this.isLoading) {
                 return;
             }
-            this.settings.PrimaryValue = DecimalToByte.ToByte(this.primaryNumeric.Value);
+            this.settings.PrimaryValue = (byte)this.primaryNumeric.Value;
             this.SaveSettings();
         }
         
@@ -772,7 +772,7 @@ namespace App {
             }
             // Multiplies back by the load factor. The result must fit a byte, so the control's
             // maximum has to stay within range once scaled.
-            this.settings.Interval = DecimalToByte.ToByte(DecimalMultiply.Multiply(this.intervalNumeric.Value, new decimal(ConstantTable.GetInt(49608))));
+            this.settings.Interval = (byte)(this.intervalNumeric.Value * new decimal(ConstantTable.GetInt(49608)));
             this.SaveSettings();
         }
         
@@ -935,17 +935,17 @@ namespace App {
             this.displayFlag4CheckBox.UseVisualStyleBackColor = (ConstantTable.GetInt(49880) != 0);
             this.displayFlag4CheckBox.CheckedChanged += new System.EventHandler(this.OnDisplayFlag4Changed);
             this.scaleNumeric.Location = new System.Drawing.Point(ConstantTable.GetInt(49884), ConstantTable.GetInt(49888));
-            int[] scaleMaximum = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(49892));
+            int[] scaleMaximum = new int[ConstantTable.GetInt(49892)];
             scaleMaximum[ConstantTable.GetInt(49896)] = ConstantTable.GetInt(49900);
             this.scaleNumeric.Maximum = new decimal(scaleMaximum);
-            int[] scaleMinimum = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(49904));
+            int[] scaleMinimum = new int[ConstantTable.GetInt(49904)];
             scaleMinimum[ConstantTable.GetInt(49908)] = ConstantTable.GetInt(49912);
             this.scaleNumeric.Minimum = new decimal(scaleMinimum);
             this.scaleNumeric.Name = StringTable.GetText(72236);
             this.scaleNumeric.Size = new System.Drawing.Size(ConstantTable.GetInt(49916), ConstantTable.GetInt(49920));
             this.scaleNumeric.TabIndex = ConstantTable.GetInt(49924);
             this.toolTip.SetToolTip(this.scaleNumeric, StringTable.GetText(72251));
-            int[] scaleValue = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(49928));
+            int[] scaleValue = new int[ConstantTable.GetInt(49928)];
             scaleValue[ConstantTable.GetInt(49932)] = ConstantTable.GetInt(49936);
             this.scaleNumeric.Value = new decimal(scaleValue);
             this.scaleNumeric.ValueChanged += new System.EventHandler(this.OnScaleValueChanged);
@@ -1018,10 +1018,10 @@ namespace App {
             this.thresholdCheckBox.CheckedChanged += new System.EventHandler(this.OnThresholdCheckedChanged);
             this.limitNumeric.DecimalPlaces = ConstantTable.GetInt(50172);
             this.limitNumeric.Location = new System.Drawing.Point(ConstantTable.GetInt(50176), ConstantTable.GetInt(50180));
-            int[] limitMaximum = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50184));
+            int[] limitMaximum = new int[ConstantTable.GetInt(50184)];
             limitMaximum[ConstantTable.GetInt(50188)] = ConstantTable.GetInt(50192);
             this.limitNumeric.Maximum = new decimal(limitMaximum);
-            int[] limitMinimum = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50196));
+            int[] limitMinimum = new int[ConstantTable.GetInt(50196)];
             limitMinimum[ConstantTable.GetInt(50200)] = ConstantTable.GetInt(50204);
             limitMinimum[ConstantTable.GetInt(50208)] = ConstantTable.GetInt(50212);
             this.limitNumeric.Minimum = new decimal(limitMinimum);
@@ -1032,10 +1032,10 @@ namespace App {
             this.limitNumeric.ValueChanged += new System.EventHandler(this.OnLimitValueChanged);
             this.thresholdNumeric.DecimalPlaces = ConstantTable.GetInt(50228);
             this.thresholdNumeric.Location = new System.Drawing.Point(ConstantTable.GetInt(50232), ConstantTable.GetInt(50236));
-            int[] thresholdMaximum = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50240));
+            int[] thresholdMaximum = new int[ConstantTable.GetInt(50240)];
             thresholdMaximum[ConstantTable.GetInt(50244)] = ConstantTable.GetInt(50248);
             this.thresholdNumeric.Maximum = new decimal(thresholdMaximum);
-            int[] thresholdMinimum = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50252));
+            int[] thresholdMinimum = new int[ConstantTable.GetInt(50252)];
             thresholdMinimum[ConstantTable.GetInt(50256)] = ConstantTable.GetInt(50260);
             thresholdMinimum[ConstantTable.GetInt(50264)] = ConstantTable.GetInt(50268);
             this.thresholdNumeric.Minimum = new decimal(thresholdMinimum);
@@ -1064,35 +1064,35 @@ namespace App {
             this.formatFlagCheckBox.UseVisualStyleBackColor = (ConstantTable.GetInt(50344) != 0);
             this.formatFlagCheckBox.CheckedChanged += new System.EventHandler(this.OnFormatFlagChanged);
             this.secondaryNumeric.Location = new System.Drawing.Point(ConstantTable.GetInt(50348), ConstantTable.GetInt(50352));
-            int[] secondaryMaximum = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50356));
+            int[] secondaryMaximum = new int[ConstantTable.GetInt(50356)];
             secondaryMaximum[ConstantTable.GetInt(50360)] = ConstantTable.GetInt(50364);
             this.secondaryNumeric.Maximum = new decimal(secondaryMaximum);
             this.secondaryNumeric.Name = StringTable.GetText(72912);
             this.secondaryNumeric.Size = new System.Drawing.Size(ConstantTable.GetInt(50368), ConstantTable.GetInt(50372));
             this.secondaryNumeric.TabIndex = ConstantTable.GetInt(50376);
             this.toolTip.SetToolTip(this.secondaryNumeric, StringTable.GetText(72945));
-            int[] secondaryValue = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50380));
+            int[] secondaryValue = new int[ConstantTable.GetInt(50380)];
             secondaryValue[ConstantTable.GetInt(50384)] = ConstantTable.GetInt(50388);
             this.secondaryNumeric.Value = new decimal(secondaryValue);
             this.secondaryNumeric.ValueChanged += new System.EventHandler(this.OnSecondaryValueChanged);
             this.primaryNumeric.Location = new System.Drawing.Point(ConstantTable.GetInt(50392), ConstantTable.GetInt(50396));
-            int[] primaryMaximum = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50400));
+            int[] primaryMaximum = new int[ConstantTable.GetInt(50400)];
             primaryMaximum[ConstantTable.GetInt(50404)] = ConstantTable.GetInt(50408);
             this.primaryNumeric.Maximum = new decimal(primaryMaximum);
-            int[] primaryMinimum = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50412));
+            int[] primaryMinimum = new int[ConstantTable.GetInt(50412)];
             primaryMinimum[ConstantTable.GetInt(50416)] = ConstantTable.GetInt(50420);
             this.primaryNumeric.Minimum = new decimal(primaryMinimum);
             this.primaryNumeric.Name = StringTable.GetText(73010);
             this.primaryNumeric.Size = new System.Drawing.Size(ConstantTable.GetInt(50424), ConstantTable.GetInt(50428));
             this.primaryNumeric.TabIndex = ConstantTable.GetInt(50432);
             this.toolTip.SetToolTip(this.primaryNumeric, StringTable.GetText(73029));
-            int[] primaryValue = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50436));
+            int[] primaryValue = new int[ConstantTable.GetInt(50436)];
             primaryValue[ConstantTable.GetInt(50440)] = ConstantTable.GetInt(50444);
             this.primaryNumeric.Value = new decimal(primaryValue);
             this.primaryNumeric.ValueChanged += new System.EventHandler(this.OnPrimaryValueChanged);
             this.intervalNumeric.DecimalPlaces = ConstantTable.GetInt(50448);
             this.intervalNumeric.Location = new System.Drawing.Point(ConstantTable.GetInt(50452), ConstantTable.GetInt(50456));
-            int[] intervalMaximum = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50460));
+            int[] intervalMaximum = new int[ConstantTable.GetInt(50460)];
             intervalMaximum[ConstantTable.GetInt(50464)] = ConstantTable.GetInt(50468);
             intervalMaximum[ConstantTable.GetInt(50472)] = ConstantTable.GetInt(50476);
             this.intervalNumeric.Maximum = new decimal(intervalMaximum);
@@ -1100,7 +1100,7 @@ namespace App {
             this.intervalNumeric.Size = new System.Drawing.Size(ConstantTable.GetInt(50480), ConstantTable.GetInt(50484));
             this.intervalNumeric.TabIndex = ConstantTable.GetInt(50488);
             this.toolTip.SetToolTip(this.intervalNumeric, StringTable.GetText(73121));
-            int[] intervalValue = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(50492));
+            int[] intervalValue = new int[ConstantTable.GetInt(50492)];
             intervalValue[ConstantTable.GetInt(50496)] = ConstantTable.GetInt(50500);
             this.intervalNumeric.Value = new decimal(intervalValue);
             this.intervalNumeric.ValueChanged += new System.EventHandler(this.OnIntervalValueChanged);

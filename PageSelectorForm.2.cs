@@ -92,7 +92,7 @@ namespace App
                         if (pageName.Length > ConstantTable.GetInt(74668))
                         {
                             // A selection matching this table entry is not written as a page.
-                            if (StringComparer.NotEquals(pageName, StringTable.GetText(1505)))
+                            if (pageName != StringTable.GetText(1505))
                             {
                                 int pageResult = NativeMethods.Options.SetPage(SessionId, pageName);
                             }

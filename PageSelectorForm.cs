@@ -251,7 +251,7 @@ namespace App
             // The slot order of this array is the order of these assignments, not the numbering in
             // the control names. The fifth slot is pictureEight, so reordering these lines changes
             // which file lands in which box.
-            pictures = NewPictureBoxArray.NewArray(ConstantTable.GetInt(74280));
+            pictures = new PictureBox[ConstantTable.GetInt(74280)];
             pictures[ConstantTable.GetInt(74284)] = pictureOne;
             pictures[ConstantTable.GetInt(74288)] = pictureTwo;
             pictures[ConstantTable.GetInt(74292)] = pictureThree;
@@ -270,7 +270,7 @@ namespace App
             pictures[ConstantTable.GetInt(74344)] = pictureThirteen;
             // Captions must be listed in the same order as the pictures so that a slot's label
             // matches its image.
-            captions = NewLabelArray.NewArray(ConstantTable.GetInt(74348));
+            captions = new Label[ConstantTable.GetInt(74348)];
             captions[ConstantTable.GetInt(74352)] = labelOne;
             captions[ConstantTable.GetInt(74356)] = labelTwo;
             captions[ConstantTable.GetInt(74360)] = labelThree;
@@ -408,12 +408,12 @@ namespace App
                 if (itemIndex < files.Count && itemIndex >= ConstantTable.GetInt(74532))
                 {
                     name = files[itemIndex];
-                    path = StringHolder.Text;
+                    path = "";
                     caption = "";
                     handles[pageCount] = (uint)ConstantTable.GetInt(74536);
                     // This special entry gets a fixed caption and the hint image. It never gets a
                     // folder path, so its stored name stays the holder text.
-                    if (StringEquality.IsEqual(name, StringTable.GetText(100212)))
+                    if (name == StringTable.GetText(100212))
                     {
                         caption = StringTable.GetText(100215);
                         pictures[pageCount].Image = hintPicture.Image;

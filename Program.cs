@@ -389,7 +389,7 @@ namespace App
         return;
       }
       // Picking a position also ticks the gauge-colour box without firing its handler.
-      pageSettings.GaugeColorPosition = DecimalToUShort.Convert(numericGaugePosition.Value);
+      pageSettings.GaugeColorPosition = (ushort)numericGaugePosition.Value;
       updating = true; // let SaveChanges() update mainForm.IsModified
       checkGaugeColor.Checked = true;
       updating = false; // restore update flag to default
@@ -452,7 +452,7 @@ namespace App
       if (updating) {
         return;
       }
-      pageSettings.Features = DecimalToByte.ToByte(numericFeatures.Value);
+      pageSettings.Features = (byte)numericFeatures.Value;
       SaveChanges();
     }
     private void checkMidnightColor_CheckedChanged(object sender, EventArgs e) {
@@ -479,7 +479,7 @@ namespace App
       if (updating) {
         return;
       }
-      pageSettings.Redline = DecimalToUShort.Convert(numericRedline.Value);
+      pageSettings.Redline = (ushort)numericRedline.Value;
       updating = true; // let SaveChanges() update mainForm.IsModified
       // A redline change also ticks the midnight-colour box, the same way as a colour pick.
       checkMidnightColor.Checked = true;
@@ -570,7 +570,7 @@ namespace App
       if (updating) {
         return;
       }
-      pageSettings.AnimationRedline = DecimalToUShort.Convert(numericAnimationRedline.Value);
+      pageSettings.AnimationRedline = (ushort)numericAnimationRedline.Value;
       updating = true; // let SaveChanges() update mainForm.IsModified
       checkFreqVolume.Checked = true;
       updating = false; // restore update flag to default

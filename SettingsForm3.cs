@@ -69,7 +69,7 @@ namespace App
         /// on every refresh. The click handlers read fixed indices from it, so a slot index must
         /// stay paired with the same button in both button arrays.
         /// </summary>
-        private uint[] toCpuIds = UIntArrayCreator.CreateUIntArray(ConstantTable.GetInt(10144));
+        private uint[] toCpuIds = new uint[ConstantTable.GetInt(10144)];
 
         //##############################################################################
         // member functions
@@ -125,7 +125,7 @@ namespace App
             // nameButtons and classButtons are parallel. Slot n uses nameButtons[n] for the car
             // name and classButtons[n] for its class icon. The handler for each button reads the
             // same index from toCpuIds.
-            System.Windows.Forms.Button[] nameButtons = NewButtonArray.NewArray(ConstantTable.GetInt(8156));
+            System.Windows.Forms.Button[] nameButtons = new Button[ConstantTable.GetInt(8156)];
             nameButtons[ConstantTable.GetInt(8160)] = toCpu9Button;
             nameButtons[ConstantTable.GetInt(8164)] = toCpu3Button;
             nameButtons[ConstantTable.GetInt(8168)] = toCpu6Button;
@@ -133,7 +133,7 @@ namespace App
             nameButtons[ConstantTable.GetInt(8176)] = toCpu11Button;
             nameButtons[ConstantTable.GetInt(8180)] = blackToCpuButton;
             nameButtons[ConstantTable.GetInt(8184)] = addToCpuButton;
-            System.Windows.Forms.Button[] classButtons = NewButtonArray.NewArray(ConstantTable.GetInt(8188));
+            System.Windows.Forms.Button[] classButtons = new Button[ConstantTable.GetInt(8188)];
             classButtons[ConstantTable.GetInt(8192)] = toCpu1Button;
             classButtons[ConstantTable.GetInt(8196)] = toCpu8Button;
             classButtons[ConstantTable.GetInt(8200)] = toCpu14Button;
@@ -155,7 +155,7 @@ namespace App
             {
                 IntPtr recordPtr = Native.NativeMethods.GetRecordPointer((uint)index);
                 // if valid pointer
-                if (!IntPtrEquality.IsEqual(recordPtr, IntToIntPtr.Convert(ConstantTable.GetInt(8232))))
+                if (!(recordPtr == new IntPtr(ConstantTable.GetInt(8232))))
                 {
                     Native.NativeMethods.PageEntry car = (Native.NativeMethods.PageEntry)System.Runtime.InteropServices.Marshal.PtrToStructure(recordPtr, typeof(Native.NativeMethods.PageEntry));
                     // ignore invalid cars
@@ -189,7 +189,7 @@ namespace App
                                     toCpuIds[slotCount] = (uint)index;
                                     // The button text is built from a fixed prefix followed by the
                                     // car name.
-                                    nameButtons[slotCount].Text = StringConcat.Concat(StringTable.GetText(13459), carName);
+                                    nameButtons[slotCount].Text = string.Concat(StringTable.GetText(13459), carName);
                                     classButtons[slotCount].ImageKey = GetClassImageKey(car.Kind);   // update car class icon
                                     slotCount += (uint)ConstantTable.GetInt(8276);
                                 }
@@ -357,14 +357,14 @@ namespace App
             parentForm.IsModified = ConstantTable.GetInt(8424) != 0;
             // Starts from a shared text and is replaced by the selected item when one exists. A
             // null, empty or none-option value all mean no car.
-            string selectedName = StringHolder.Text;
+            string selectedName = "";
             // get text directly
             if (vehicleToPlayerComboBox.SelectedItem != null)
             {
                 selectedName = vehicleToPlayerComboBox.SelectedItem.ToString();
             }
             // was a valid, non-empty string selected?
-            if (selectedName == null || selectedName.Length == 0 || StringEquality.IsEqual(selectedName, StringTable.GetText(1476)))
+            if (selectedName == null || selectedName.Length == 0 || (selectedName == StringTable.GetText(1476)))
             {
                 playerCarId = (uint)ConstantTable.GetInt(8428);
                 // The check box is set with isLoading raised, so
@@ -507,11 +507,11 @@ namespace App
             if (isLoading) { return; } // return while refreshing
             Native.DeviceSession.ReadState();
             parentForm.IsModified = ConstantTable.GetInt(8536) != 0;
-            string selectedName = StringHolder.Text;
+            string selectedName = "";
             // get text directly
             if (vehicleToCpu2ComboBox.SelectedItem != null) { selectedName = vehicleToCpu2ComboBox.SelectedItem.ToString(); }
             // was a valid item selected?
-            if (selectedName == null || selectedName.Length == 0 || StringEquality.IsEqual(selectedName, StringTable.GetText(1476)))
+            if (selectedName == null || selectedName.Length == 0 || (selectedName == StringTable.GetText(1476)))
             {
                 player2CarId = (uint)ConstantTable.GetInt(8540);
             }
@@ -558,7 +558,7 @@ namespace App
                 parentForm.ApplySession(pageSelector.SessionId);
                 parentForm.UpdateDisplay(); // sync data structure
                 parentForm.CommitSession(pageSelector.SessionId);
-                parentForm.ShowPreviewWindow(null, EventArgsHolder.Args);
+                parentForm.ShowPreviewWindow(null, EventArgs.Empty);
             }
             this.RemoveOwnedForm(pageSelector);
             pageSelector.Dispose();
@@ -579,15 +579,15 @@ namespace App
                     if (texturePath.Length > ConstantTable.GetInt(8564))
                     {
                         uint textureSelection;
-                        if (StringEquality.IsEqual(texturePath, StringTable.GetText(13473)))
+                        if (texturePath == StringTable.GetText(13473))
                         {
                             textureSelection = (uint)ConstantTable.GetInt(8568);
                         }
-                        else if (StringEquality.IsEqual(texturePath, StringTable.GetText(13482)))
+                        else if (texturePath == StringTable.GetText(13482))
                         {
                             textureSelection = (uint)ConstantTable.GetInt(8572);
                         }
-                        else if (StringEquality.IsEqual(texturePath, StringTable.GetText(13493)))
+                        else if (texturePath == StringTable.GetText(13493))
                         {
                             textureSelection = (uint)ConstantTable.GetInt(8576);
                         }
@@ -633,7 +633,7 @@ namespace App
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(System.Type.GetTypeFromHandle(TypeHandleTwelve.GetTypeHandle()));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SettingsForm3));
             this.toPlayerGroupBox = new System.Windows.Forms.GroupBox();
             this.toPlayerButton = new System.Windows.Forms.Button();
             this.toCpuImageList = new System.Windows.Forms.ImageList(this.components);
@@ -708,7 +708,7 @@ namespace App
             //
             // toCpuImageList
             //
-            try { this.toCpuImageList.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(13777))); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 4; blank++) this.toCpuImageList.Images.Add(new System.Drawing.Bitmap(16, 16)); }
+            try { this.toCpuImageList.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.GetText(13777)); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 4; blank++) this.toCpuImageList.Images.Add(new System.Drawing.Bitmap(16, 16)); }
             this.toCpuImageList.TransparentColor = System.Drawing.Color.White;
             this.toCpuImageList.Images.SetKeyName(ConstantTable.GetInt(8656), StringTable.GetText(1012));
             this.toCpuImageList.Images.SetKeyName(ConstantTable.GetInt(8660), StringTable.GetText(1023));
@@ -758,7 +758,7 @@ namespace App
             //
             // playerAndToCpu2ImageList
             //
-            try { this.playerAndToCpu2ImageList.ImageStream = ImageListStreamerCast.ToImageListStreamer(resources.GetObject(StringTable.GetText(14322))); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 5; blank++) this.playerAndToCpu2ImageList.Images.Add(new System.Drawing.Bitmap(16, 16)); }
+            try { this.playerAndToCpu2ImageList.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.GetText(14322)); } catch (System.Resources.MissingManifestResourceException) { for (int blank = 0; blank < 5; blank++) this.playerAndToCpu2ImageList.Images.Add(new System.Drawing.Bitmap(16, 16)); }
             this.playerAndToCpu2ImageList.TransparentColor = System.Drawing.Color.White;
             this.playerAndToCpu2ImageList.Images.SetKeyName(ConstantTable.GetInt(8804), StringTable.GetText(13533));
             this.playerAndToCpu2ImageList.Images.SetKeyName(ConstantTable.GetInt(8808), StringTable.GetText(14136));

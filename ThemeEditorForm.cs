@@ -115,7 +115,7 @@ namespace App
 			// The native store owns this pointer. PtrToStructure copies it into the managed
 			// struct, and the pointer is not freed here.
 			IntPtr p = Native.ArchiveReader.GetSettings(this.objectId);
-			if ( IntPtrEquality.IsEqual(p, IntToIntPtr.Convert(ConstantTable.GetInt(14580))) )
+			if ( p == new IntPtr(ConstantTable.GetInt(14580)) )
 			{
 				Native.ErrorHandling.ReportInvalidObject();
 				return;
@@ -124,7 +124,7 @@ namespace App
 			// change to that struct shifts every field after the change.
 			this.settings = (ThemeEditorForm.ThemeSettings) Marshal.PtrToStructure(p,typeof(ThemeEditorForm.ThemeSettings));
 			IntPtr q = Native.ArchiveReader.GetDeviceInfo(this.objectId);
-			if ( IntPtrEquality.IsEqual(q, IntToIntPtr.Convert(ConstantTable.GetInt(14584))) )
+			if ( q == new IntPtr(ConstantTable.GetInt(14584)) )
 			{
 				Native.ErrorHandling.ReportInvalidObject();
 				return;
@@ -136,9 +136,9 @@ namespace App
 			uint source = this.deviceInfo.SourceId;
 			// The combo boxes to fill are gathered in an array so that more boxes can share the
 			// same list of names. Only comboStyle is placed in it here.
-			ComboBox[] combos = ComboBoxArrayCreator.CreateComboBoxArray(ConstantTable.GetInt(14592));
+			ComboBox[] combos = new ComboBox[ConstantTable.GetInt(14592)];
 			combos[ConstantTable.GetInt(14596)] = this.comboStyle;
-			for ( int m = ConstantTable.GetInt(14600); m < ComboBoxArrayLength.GetLength(combos); m += ConstantTable.GetInt(14604) )
+			for ( int m = ConstantTable.GetInt(14600); m < combos.Length; m += ConstantTable.GetInt(14604) )
 			{
 				ComboBox combo = combos[m];
 				// The list is rebuilt on each load. The first entry is the no-style text, which
@@ -164,7 +164,7 @@ namespace App
 					}//end block    
 					if ( name != null && name.Length != 0 )
 					{
-						for ( int o = ConstantTable.GetInt(14624); o < ComboBoxArrayLength.GetLength(combos); o += ConstantTable.GetInt(14628) )
+						for ( int o = ConstantTable.GetInt(14624); o < combos.Length; o += ConstantTable.GetInt(14628) )
 						{
 							combos[o].Items.Add(name);
 						}//end block
@@ -194,7 +194,7 @@ namespace App
 			else
 			{
 				this.checkIndent.Checked = ConstantTable.GetInt(14660) != 0;
-				value = DoubleToDecimal.Convert((double) this.settings.indent);
+				value = (decimal)((double) this.settings.indent);
 			}//end block
 			// The spinner is enabled only while its checkbox is ticked. checkIndent_CheckedChanged
 			// keeps the same rule.
@@ -213,7 +213,7 @@ namespace App
 			else
 			{
 				this.checkSpacing.Checked = ConstantTable.GetInt(14680) != 0;
-				value = DoubleToDecimal.Convert((double) this.settings.spacing);
+				value = (decimal)((double) this.settings.spacing);
 			}//end block
 			this.numSpacing.Enabled = this.checkSpacing.Checked;
 			Native.SetNumericValue(this.numSpacing,value);
@@ -272,7 +272,7 @@ namespace App
 			// Colours are stored as uint. They are ORed with this mask before display, so the
 			// swatch shows a colour even when the stored word has its top bits cleared.
 			this.pictureBackColor.BackColor = Color.FromArgb((int)this.settings.backColor | ConstantTable.GetInt(14744));
-			Native.SetNumericValue(this.numLineHeight,FloatToDecimal.ToDecimal((float) this.settings.lineHeight));
+			Native.SetNumericValue(this.numLineHeight,(decimal)((float) this.settings.lineHeight));
 			// The three flag checkboxes each read one bit of styleFlags. checkFlag1_CheckedChanged
 			// through checkFlag3_CheckedChanged set and clear the same bits.
 			if ( (this.settings.styleFlags & ConstantTable.GetInt(14748)) > ConstantTable.GetInt(14752) )
@@ -320,9 +320,9 @@ namespace App
 				this.checkStrike.Checked = ConstantTable.GetInt(14828) != 0;
 			}//end block
 			this.pictureStrikeColor.BackColor = Color.FromArgb((int)this.settings.strikeColor | ConstantTable.GetInt(14832));
-			Native.SetNumericValue(this.numShadowOffset,ByteToDecimal.Convert(this.settings.shadowOffset));
+			Native.SetNumericValue(this.numShadowOffset,(decimal)this.settings.shadowOffset);
 			this.pictureTextColor.BackColor = Color.FromArgb((int)this.settings.textColor | ConstantTable.GetInt(14836));
-			Native.SetNumericValue(this.numBorderWidth,ByteToDecimal.Convert(this.settings.borderWidth));
+			Native.SetNumericValue(this.numBorderWidth,(decimal)this.settings.borderWidth);
 			// The title comes from a fixed 64-char buffer. SaveSettings writes it back through
 			// Native.StringToChars into the same buffer.
 			this.textTitle.Text = Native.CharsToString(this.settings.titleText);
@@ -335,7 +335,7 @@ namespace App
 				this.checkBorder.Checked = ConstantTable.GetInt(14852) != 0;
 			}//end block
 			this.pictureBorderColor.BackColor = Color.FromArgb((int)this.settings.borderColor | ConstantTable.GetInt(14856));
-			Native.SetNumericValue(this.numFontSize,FloatToDecimal.ToDecimal((float) this.settings.fontSize));
+			Native.SetNumericValue(this.numFontSize,(decimal)((float) this.settings.fontSize));
 			if ( ((int) this.settings.gradientColor & ConstantTable.GetInt(14860)) == ConstantTable.GetInt(14864) )
 			{
 				this.checkGradient.Checked = ConstantTable.GetInt(14868) != 0;
@@ -345,9 +345,9 @@ namespace App
 				this.checkGradient.Checked = ConstantTable.GetInt(14872) != 0;
 			}//end block
 			this.pictureGradientColor.BackColor = Color.FromArgb((int)this.settings.gradientColor | ConstantTable.GetInt(14876));
-			Native.SetNumericValue(this.numGradientStop,ByteToDecimal.Convert(this.settings.gradientStop));
-			Native.SetNumericValue(this.numGradientSize,FloatToDecimal.ToDecimal((float) this.settings.gradientSize));
-			Native.SetNumericValue(this.numAlpha,ByteToDecimal.Convert(this.settings.alpha));
+			Native.SetNumericValue(this.numGradientStop,(decimal)this.settings.gradientStop);
+			Native.SetNumericValue(this.numGradientSize,(decimal)((float) this.settings.gradientSize));
+			Native.SetNumericValue(this.numAlpha,(decimal)this.settings.alpha);
 			// The guard is given its final value only after every control is filled. Changing this
 			// order lets the handlers save during the load.
 			this.isUpdating = ConstantTable.GetInt(14880) != 0;
@@ -485,7 +485,7 @@ namespace App
 			}//end block
 			// Either of these two texts means "no style". Only the first char is zeroed, which is
 			// what ApplySettings and UpdateStyleLabel test.
-			if ( StringEquality.IsEqual(a, StringTable.GetText(1505)) || StringEquality.IsEqual(a, StringTable.GetText(1476)) )
+			if ( (a == StringTable.GetText(1505)) || (a == StringTable.GetText(1476)) )
 			{
 				this.settings.styleName[ConstantTable.GetInt(14952)] = (char)ConstantTable.GetInt(14956);
 			}//end block
@@ -511,7 +511,7 @@ namespace App
 			{
 				// The spinner value passes through float before being stored in the double field,
 				// so it can lose precision.
-				this.settings.indent = (float)DecimalToFloat.Convert(this.numIndent.Value);
+				this.settings.indent = (float)this.numIndent.Value;
 			}//end block
 			else
 			{
@@ -533,7 +533,7 @@ namespace App
 			}//end block
 			if ( this.checkSpacing.Checked )
 			{
-				this.settings.spacing = (float)DecimalToFloat.Convert(this.numSpacing.Value);
+				this.settings.spacing = (float)this.numSpacing.Value;
 			}//end block
 			else
 			{
@@ -554,7 +554,7 @@ namespace App
 			{
 				return;
 			}//end block
-			this.settings.indent = (float)DecimalToFloat.Convert(this.numIndent.Value);
+			this.settings.indent = (float)this.numIndent.Value;
 			this.SaveSettings();
 		}//end numIndent_ValueChanged method
 
@@ -565,7 +565,7 @@ namespace App
 			{
 				return;
 			}//end block
-			this.settings.spacing = (float)DecimalToFloat.Convert(this.numSpacing.Value);
+			this.settings.spacing = (float)this.numSpacing.Value;
 			this.SaveSettings();
 		}//end numSpacing_ValueChanged method
 
@@ -588,15 +588,15 @@ namespace App
 			this.settings.styleFlags = (byte) (this.settings.styleFlags & ConstantTable.GetInt(14976));
 			// If the text matches none of the three, the bits stay cleared. This is the base mode,
 			// the same one ApplySettings falls back to.
-			if ( StringEquality.IsEqual(a, StringTable.GetText(27182)) )
+			if ( a == StringTable.GetText(27182) )
 			{
 				this.settings.styleFlags = (byte) (this.settings.styleFlags | ConstantTable.GetInt(14980));
 			}//end block
-			else if ( StringEquality.IsEqual(a, StringTable.GetText(27159)) )
+			else if ( a == StringTable.GetText(27159) )
 			{
 				this.settings.styleFlags = (byte) (this.settings.styleFlags | ConstantTable.GetInt(14984));
 			}//end block
-			else if ( StringEquality.IsEqual(a, StringTable.GetText(27134)) )
+			else if ( a == StringTable.GetText(27134) )
 			{
 				this.settings.styleFlags = (byte) (this.settings.styleFlags | ConstantTable.GetInt(14988));
 			}//end block
@@ -644,7 +644,7 @@ namespace App
 			{
 				return;
 			}//end block
-			this.settings.lineHeight = (float)DecimalToFloat.Convert(this.numLineHeight.Value);
+			this.settings.lineHeight = (float)this.numLineHeight.Value;
 			this.SaveSettings();
 		}//end numLineHeight_ValueChanged method
 
@@ -784,7 +784,7 @@ namespace App
 			{
 				return;
 			}//end block
-			this.settings.shadowOffset = DecimalToByte.ToByte(this.numShadowOffset.Value);
+			this.settings.shadowOffset = (byte)this.numShadowOffset.Value;
 			this.isUpdating=ConstantTable.GetInt(15088) != 0;
 			this.checkStrike.Checked=ConstantTable.GetInt(15092) != 0;
 			this.isUpdating=ConstantTable.GetInt(15096) != 0;
@@ -811,7 +811,7 @@ namespace App
 			{
 				return;
 			}//end block
-			this.settings.borderWidth = DecimalToByte.ToByte(this.numBorderWidth.Value);
+			this.settings.borderWidth = (byte)this.numBorderWidth.Value;
 			this.SaveSettings();
 		}//end numBorderWidth_ValueChanged method
 
@@ -881,7 +881,7 @@ namespace App
 			{
 				return;
 			}//end block
-			this.settings.fontSize = (float)DecimalToFloat.Convert(this.numFontSize.Value);
+			this.settings.fontSize = (float)this.numFontSize.Value;
 			this.isUpdating=ConstantTable.GetInt(15156) != 0;
 			this.checkBorder.Checked=ConstantTable.GetInt(15160) != 0;
 			this.isUpdating=ConstantTable.GetInt(15164) != 0;
@@ -933,7 +933,7 @@ namespace App
 			{
 				return;
 			}//end block
-			this.settings.gradientStop = DecimalToByte.ToByte(this.numGradientStop.Value);
+			this.settings.gradientStop = (byte)this.numGradientStop.Value;
 			this.isUpdating=ConstantTable.GetInt(15188) != 0;
 			this.checkGradient.Checked=ConstantTable.GetInt(15192) != 0;
 			this.isUpdating=ConstantTable.GetInt(15196) != 0;
@@ -947,7 +947,7 @@ namespace App
 			{
 				return;
 			}//end block
-			this.settings.gradientSize = (float)DecimalToFloat.Convert(this.numGradientSize.Value);
+			this.settings.gradientSize = (float)this.numGradientSize.Value;
 			this.isUpdating=ConstantTable.GetInt(15200) != 0;
 			this.checkGradient.Checked=ConstantTable.GetInt(15204) != 0;
 			this.isUpdating=ConstantTable.GetInt(15208) != 0;
@@ -965,7 +965,7 @@ namespace App
 			{
 				return;
 			}//end block
-			this.settings.alpha = DecimalToByte.ToByte(this.numAlpha.Value);
+			this.settings.alpha = (byte)this.numAlpha.Value;
 			this.SaveSettings();
 		}//end numAlpha_ValueChanged method
 
@@ -1062,17 +1062,17 @@ namespace App
 			// new decimal(int[]) needs exactly four ints: low, mid and high words, then the flags
 			// word holding sign and scale. Each array is built fresh and only the slots set here
 			// are non-zero.
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15244));
+			bits = new int[ConstantTable.GetInt(15244)];
 			bits[ConstantTable.GetInt(15248)] = ConstantTable.GetInt(15252);
 			this.numBorderWidth.Maximum = new decimal(bits);
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15256));
+			bits = new int[ConstantTable.GetInt(15256)];
 			bits[ConstantTable.GetInt(15260)] = ConstantTable.GetInt(15264);
 			this.numBorderWidth.Minimum = new decimal(bits);
 			this.numBorderWidth.Name = StringTable.GetText(27207);
 			this.numBorderWidth.Size = new System.Drawing.Size(ConstantTable.GetInt(15268), ConstantTable.GetInt(15272));
 			this.numBorderWidth.TabIndex = ConstantTable.GetInt(15276);
 			this.toolTip.SetToolTip(this.numBorderWidth, StringTable.GetText(27230));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15280));
+			bits = new int[ConstantTable.GetInt(15280)];
 			bits[ConstantTable.GetInt(15284)] = ConstantTable.GetInt(15288);
 			this.numBorderWidth.Value = new decimal(bits);
 			// The handler is attached after Value is set, so the initial value does not trigger a
@@ -1083,17 +1083,17 @@ namespace App
 			// 
 			this.numFontSize.Font = new System.Drawing.Font(StringTable.GetText(5475), ConstantTable.GetFloat(15292), (System.Drawing.FontStyle)ConstantTable.GetInt(15296), (System.Drawing.GraphicsUnit)ConstantTable.GetInt(15300), ((byte)(ConstantTable.GetInt(15304))));
 			this.numFontSize.Location = new System.Drawing.Point(ConstantTable.GetInt(15308), ConstantTable.GetInt(15312));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15316));
+			bits = new int[ConstantTable.GetInt(15316)];
 			bits[ConstantTable.GetInt(15320)] = ConstantTable.GetInt(15324);
 			this.numFontSize.Maximum = new decimal(bits);
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15328));
+			bits = new int[ConstantTable.GetInt(15328)];
 			bits[ConstantTable.GetInt(15332)] = ConstantTable.GetInt(15336);
 			this.numFontSize.Minimum = new decimal(bits);
 			this.numFontSize.Name = StringTable.GetText(7923);
 			this.numFontSize.Size = new System.Drawing.Size(ConstantTable.GetInt(15340), ConstantTable.GetInt(15344));
 			this.numFontSize.TabIndex = ConstantTable.GetInt(15348);
 			this.toolTip.SetToolTip(this.numFontSize, StringTable.GetText(27271));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15352));
+			bits = new int[ConstantTable.GetInt(15352)];
 			bits[ConstantTable.GetInt(15356)] = ConstantTable.GetInt(15360);
 			this.numFontSize.Value = new decimal(bits);
 			this.numFontSize.ValueChanged += new System.EventHandler(this.numFontSize_ValueChanged);
@@ -1162,17 +1162,17 @@ namespace App
 			// numShadowOffset
 			// 
 			this.numShadowOffset.Location = new System.Drawing.Point(ConstantTable.GetInt(15500), ConstantTable.GetInt(15504));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15508));
+			bits = new int[ConstantTable.GetInt(15508)];
 			bits[ConstantTable.GetInt(15512)] = ConstantTable.GetInt(15516);
 			this.numShadowOffset.Maximum = new decimal(bits);
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15520));
+			bits = new int[ConstantTable.GetInt(15520)];
 			bits[ConstantTable.GetInt(15524)] = ConstantTable.GetInt(15528);
 			this.numShadowOffset.Minimum = new decimal(bits);
 			this.numShadowOffset.Name = StringTable.GetText(27535);
 			this.numShadowOffset.Size = new System.Drawing.Size(ConstantTable.GetInt(15532), ConstantTable.GetInt(15536));
 			this.numShadowOffset.TabIndex = ConstantTable.GetInt(15540);
 			this.toolTip.SetToolTip(this.numShadowOffset, StringTable.GetText(27558));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15544));
+			bits = new int[ConstantTable.GetInt(15544)];
 			bits[ConstantTable.GetInt(15548)] = ConstantTable.GetInt(15552);
 			this.numShadowOffset.Value = new decimal(bits);
 			this.numShadowOffset.ValueChanged += new System.EventHandler(this.numShadowOffset_ValueChanged);
@@ -1284,12 +1284,12 @@ namespace App
 			// 
 			this.numSpacing.DecimalPlaces = ConstantTable.GetInt(15800);
 			this.numSpacing.Location = new System.Drawing.Point(ConstantTable.GetInt(15804), ConstantTable.GetInt(15808));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15812));
+			bits = new int[ConstantTable.GetInt(15812)];
 			bits[ConstantTable.GetInt(15816)] = ConstantTable.GetInt(15820);
 			this.numSpacing.Maximum = new decimal(bits);
 			// This Minimum sets two slots, one of which lies in the flags word. That word sets the
 			// sign or scale, which one value in the low word cannot express.
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15824));
+			bits = new int[ConstantTable.GetInt(15824)];
 			bits[ConstantTable.GetInt(15828)] = ConstantTable.GetInt(15832);
 			bits[ConstantTable.GetInt(15836)] = ConstantTable.GetInt(15840);
 			this.numSpacing.Minimum = new decimal(bits);
@@ -1303,10 +1303,10 @@ namespace App
 			// 
 			this.numIndent.DecimalPlaces = ConstantTable.GetInt(15856);
 			this.numIndent.Location = new System.Drawing.Point(ConstantTable.GetInt(15860), ConstantTable.GetInt(15864));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15868));
+			bits = new int[ConstantTable.GetInt(15868)];
 			bits[ConstantTable.GetInt(15872)] = ConstantTable.GetInt(15876);
 			this.numIndent.Maximum = new decimal(bits);
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(15880));
+			bits = new int[ConstantTable.GetInt(15880)];
 			bits[ConstantTable.GetInt(15884)] = ConstantTable.GetInt(15888);
 			bits[ConstantTable.GetInt(15892)] = ConstantTable.GetInt(15896);
 			this.numIndent.Minimum = new decimal(bits);
@@ -1358,10 +1358,10 @@ namespace App
 			// 
 			this.numLineHeight.DecimalPlaces = ConstantTable.GetInt(16012);
 			this.numLineHeight.Location = new System.Drawing.Point(ConstantTable.GetInt(16016), ConstantTable.GetInt(16020));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16024));
+			bits = new int[ConstantTable.GetInt(16024)];
 			bits[ConstantTable.GetInt(16028)] = ConstantTable.GetInt(16032);
 			this.numLineHeight.Maximum = new decimal(bits);
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16036));
+			bits = new int[ConstantTable.GetInt(16036)];
 			bits[ConstantTable.GetInt(16040)] = ConstantTable.GetInt(16044);
 			bits[ConstantTable.GetInt(16048)] = ConstantTable.GetInt(16052);
 			this.numLineHeight.Minimum = new decimal(bits);
@@ -1369,7 +1369,7 @@ namespace App
 			this.numLineHeight.Size = new System.Drawing.Size(ConstantTable.GetInt(16056), ConstantTable.GetInt(16060));
 			this.numLineHeight.TabIndex = ConstantTable.GetInt(16064);
 			this.toolTip.SetToolTip(this.numLineHeight, StringTable.GetText(28012));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16068));
+			bits = new int[ConstantTable.GetInt(16068)];
 			bits[ConstantTable.GetInt(16072)] = ConstantTable.GetInt(16076);
 			this.numLineHeight.Value = new decimal(bits);
 			this.numLineHeight.ValueChanged += new System.EventHandler(this.numLineHeight_ValueChanged);
@@ -1414,17 +1414,17 @@ namespace App
 			// numGradientStop
 			// 
 			this.numGradientStop.Location = new System.Drawing.Point(ConstantTable.GetInt(16164), ConstantTable.GetInt(16168));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16172));
+			bits = new int[ConstantTable.GetInt(16172)];
 			bits[ConstantTable.GetInt(16176)] = ConstantTable.GetInt(16180);
 			this.numGradientStop.Maximum = new decimal(bits);
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16184));
+			bits = new int[ConstantTable.GetInt(16184)];
 			bits[ConstantTable.GetInt(16188)] = ConstantTable.GetInt(16192);
 			this.numGradientStop.Minimum = new decimal(bits);
 			this.numGradientStop.Name = StringTable.GetText(28371);
 			this.numGradientStop.Size = new System.Drawing.Size(ConstantTable.GetInt(16196), ConstantTable.GetInt(16200));
 			this.numGradientStop.TabIndex = ConstantTable.GetInt(16204);
 			this.toolTip.SetToolTip(this.numGradientStop, StringTable.GetText(28394));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16208));
+			bits = new int[ConstantTable.GetInt(16208)];
 			bits[ConstantTable.GetInt(16212)] = ConstantTable.GetInt(16216);
 			this.numGradientStop.Value = new decimal(bits);
 			this.numGradientStop.ValueChanged += new System.EventHandler(this.numGradientStop_ValueChanged);
@@ -1433,14 +1433,14 @@ namespace App
 			// 
 			this.numGradientSize.DecimalPlaces = ConstantTable.GetInt(16220);
 			this.numGradientSize.Location = new System.Drawing.Point(ConstantTable.GetInt(16224), ConstantTable.GetInt(16228));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16232));
+			bits = new int[ConstantTable.GetInt(16232)];
 			bits[ConstantTable.GetInt(16236)] = ConstantTable.GetInt(16240);
 			this.numGradientSize.Maximum = new decimal(bits);
 			this.numGradientSize.Name = StringTable.GetText(28433);
 			this.numGradientSize.Size = new System.Drawing.Size(ConstantTable.GetInt(16244), ConstantTable.GetInt(16248));
 			this.numGradientSize.TabIndex = ConstantTable.GetInt(16252);
 			this.toolTip.SetToolTip(this.numGradientSize, StringTable.GetText(28464));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16256));
+			bits = new int[ConstantTable.GetInt(16256)];
 			bits[ConstantTable.GetInt(16260)] = ConstantTable.GetInt(16264);
 			this.numGradientSize.Value = new decimal(bits);
 			this.numGradientSize.ValueChanged += new System.EventHandler(this.numGradientSize_ValueChanged);
@@ -1448,17 +1448,17 @@ namespace App
 			// numAlpha
 			// 
 			this.numAlpha.Location = new System.Drawing.Point(ConstantTable.GetInt(16268), ConstantTable.GetInt(16272));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16276));
+			bits = new int[ConstantTable.GetInt(16276)];
 			bits[ConstantTable.GetInt(16280)] = ConstantTable.GetInt(16284);
 			this.numAlpha.Maximum = new decimal(bits);
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16288));
+			bits = new int[ConstantTable.GetInt(16288)];
 			bits[ConstantTable.GetInt(16292)] = ConstantTable.GetInt(16296);
 			this.numAlpha.Minimum = new decimal(bits);
 			this.numAlpha.Name = StringTable.GetText(28529);
 			this.numAlpha.Size = new System.Drawing.Size(ConstantTable.GetInt(16300), ConstantTable.GetInt(16304));
 			this.numAlpha.TabIndex = ConstantTable.GetInt(16308);
 			this.toolTip.SetToolTip(this.numAlpha, StringTable.GetText(28564));
-			bits = IntArrayCreator.CreateIntArray(ConstantTable.GetInt(16312));
+			bits = new int[ConstantTable.GetInt(16312)];
 			bits[ConstantTable.GetInt(16316)] = ConstantTable.GetInt(16320);
 			this.numAlpha.Value = new decimal(bits);
 			this.numAlpha.ValueChanged += new System.EventHandler(this.numAlpha_ValueChanged);
