@@ -39,7 +39,7 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// Job 1: the start restores the registry settings (preview size, frame rate), titles the
+		/// The start restores the registry settings (preview size, frame rate), titles the
 		/// window with product, version and edition, lays it out around the preview and hands the
 		/// preview window to the engine.
 		/// </summary>
@@ -83,7 +83,7 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// Job 2: a project saved from the menu (asked for a name), the save asked for on exit (Cancel
+		/// A project saved from the menu (asked for a name), the save asked for on exit (Cancel
 		/// stays, Yes saves and exits), reopened from the command line and through the Open menu
 		/// (which asks first to save a modified document), inputs and objects.
 		/// </summary>
@@ -150,7 +150,7 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// Job 3: inputs added from the menu and by dropping a file, renamed in the list's label
+		/// Inputs added from the menu and by dropping a file, renamed in the list's label
 		/// edit opened by the Rename button, exported at a typed value, removed (Delete key); the
 		/// remove is refused while the entry picker shows.
 		/// </summary>
@@ -205,7 +205,7 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// Job 4: a typed length and position, the slider, the two marks at the position and the
+		/// A typed length and position, the slider, the two marks at the position and the
 		/// slider following playback on the timer. The basic edition caps the position at 60 s; a
 		/// still frame does not run the preview.
 		/// </summary>
@@ -252,7 +252,7 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// Job 5: objects added through the style gallery, listed with check boxes, hidden by the
+		/// Objects added through the style gallery, listed with check boxes, hidden by the
 		/// check box, moved (two selected one step up together; to the top), dragged in the
 		/// preview, opened in the properties window and removed.
 		/// </summary>
@@ -311,7 +311,7 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// Job 6: help and about go through Program.OpenFile (the placeholder names cannot be
+		/// Help and about go through Program.OpenFile (the placeholder names cannot be
 		/// shell-opened here, so its warning names them; basic level opens S106901); the tool
 		/// windows hide with the main window when the progress window is minimised and return with
 		/// it.

@@ -85,7 +85,7 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// Job 1: on a project with a sector list, plus a gauge, a text and a leaderboard from the
+		/// On a project with a sector list, plus a gauge, a text and a leaderboard from the
 		/// gallery, each panel keeps two or more edited fields when reopened; typed values beyond a
 		/// box's range come back clamped (SettingsForm's precision stays within the byte it fills).
 		/// </summary>
@@ -147,7 +147,7 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// Job 2: the gauge panel's Edit button opens the full editor with its preview running;
+		/// The gauge panel's Edit button opens the full editor with its preview running;
 		/// edits reach the object at once, OK and style export are refused at the basic level (the
 		/// dialog stays open), Cancel drops the edits. A style file (exported by the engine, which
 		/// the gate keeps from the user) loads into another gauge's editor, opened with its maximum off.
@@ -208,7 +208,7 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// Job 3: the bitmap editor (bitmap panel, Style..., its editor button) loads an image into
+		/// The bitmap editor (bitmap panel, Style..., its editor button) loads an image into
 		/// the bitmap object, saves it out (the same bytes), picks a colour, resets the object (after
 		/// that there is nothing to save) and, closed, hands the style dialog back usable.
 		/// </summary>
@@ -255,7 +255,7 @@ namespace App.Tests
 		}
 
 		/// <summary>
-		/// Job 4: the style dialog of a bitmap object (its only opener, the bitmap panel's Style...
+		/// The style dialog of a bitmap object (its only opener, the bitmap panel's Style...
 		/// button): colours and fields edited and kept by OK, export refused below level 3, a style
 		/// file loaded, and Cancel dropping what was loaded.
 		/// </summary>
