@@ -200,26 +200,26 @@ namespace App
 			int width = base.Width;
 			// The available height excludes the menu strip. All vertical checks below compare
 			// against this value.
-			int num = base.Height - this.menuStrip.Height;
-			int num2 = (int)this.imageWidth;
-			int num3 = (int)this.imageHeight;
-			if (num2 < ConstantTable.GetInt(78044))
+			int clientHeight = base.Height - this.menuStrip.Height;
+			int previewWidth = (int)this.imageWidth;
+			int previewHeight = (int)this.imageHeight;
+			if (previewWidth < ConstantTable.GetInt(78044))
 			{
-				num2 = ConstantTable.GetInt(78048);
+				previewWidth = ConstantTable.GetInt(78048);
 			}
-			if (num3 < ConstantTable.GetInt(78052))
+			if (previewHeight < ConstantTable.GetInt(78052))
 			{
-				num3 = ConstantTable.GetInt(78056);
+				previewHeight = ConstantTable.GetInt(78056);
 			}
-			this.imageGroup.Width = num2 + this.ScaleToWidth(ConstantTable.GetInt(78060));
-			this.imageGroup.Height = num3 + this.ScaleToHeight(ConstantTable.GetInt(78064));
+			this.imageGroup.Width = previewWidth + this.ScaleToWidth(ConstantTable.GetInt(78060));
+			this.imageGroup.Height = previewHeight + this.ScaleToHeight(ConstantTable.GetInt(78064));
 			// The image group is widened at least to the right edge of the close button, so that
 			// button stays inside the group.
 			if (this.imageGroup.Left + this.imageGroup.Width < this.ButtonClose.Left + this.ButtonClose.Width)
 			{
 				this.imageGroup.Width = this.ButtonClose.Left + this.ButtonClose.Width - this.imageGroup.Left;
 			}
-			this.levelTrack.Top = num3 + this.ScaleToHeight(ConstantTable.GetInt(78068));
+			this.levelTrack.Top = previewHeight + this.ScaleToHeight(ConstantTable.GetInt(78068));
 			this.prevButton.Top = this.levelTrack.Top + this.ScaleToHeight(ConstantTable.GetInt(78072));
 			this.zoomInButton.Top = this.prevButton.Top;
 			this.nextButton.Top = this.zoomInButton.Top;
@@ -227,17 +227,17 @@ namespace App
 			this.leftPanel.Top = this.rightPanel.Top;
 			this.footerPanel.Top = this.leftPanel.Top;
 			this.footerPanel.Left = this.imageGroup.Width - (this.footerPanel.Width + this.ScaleToWidth(ConstantTable.GetInt(78080)));
-			this.levelTrack.Width = num2 + this.ScaleToWidth(ConstantTable.GetInt(78084));
+			this.levelTrack.Width = previewWidth + this.ScaleToWidth(ConstantTable.GetInt(78084));
 			this.PlaceMarkers(ConstantTable.GetInt(78088));
 			// When the image group does not fit, the form grows instead of shrinking the group.
 			// Setting Height raises a resize, which calls LayoutControls again, and the flag
 			// assigned just before decides whether that nested pass runs. The rest of this pass is
 			// skipped.
-			if (this.imageGroup.Top + this.imageGroup.Height + this.ScaleToHeight(ConstantTable.GetInt(78092)) > num)
+			if (this.imageGroup.Top + this.imageGroup.Height + this.ScaleToHeight(ConstantTable.GetInt(78092)) > clientHeight)
 			{
-				int num4 = this.imageGroup.Top + this.imageGroup.Height + this.ScaleToHeight(ConstantTable.GetInt(78096)) - num;
+				int missingHeight = this.imageGroup.Top + this.imageGroup.Height + this.ScaleToHeight(ConstantTable.GetInt(78096)) - clientHeight;
 				this.isLayouting = (ConstantTable.GetInt(78100) != 0);
-				this.Height = this.Height + num4;
+				this.Height = this.Height + missingHeight;
 				return;
 			}
 			this.rightGroup.Left = (this.leftGroup.Left = width - (this.leftGroup.Width + this.ScaleToWidth(ConstantTable.GetInt(78104))));
@@ -245,21 +245,21 @@ namespace App
 			// overlap the image group.
 			if (this.leftGroup.Left < this.imageGroup.Left + this.imageGroup.Width + this.ScaleToWidth(ConstantTable.GetInt(78108)))
 			{
-				int num5 = this.imageGroup.Left + this.imageGroup.Width + this.ScaleToWidth(ConstantTable.GetInt(78112)) - this.leftGroup.Left;
+				int missingWidth = this.imageGroup.Left + this.imageGroup.Width + this.ScaleToWidth(ConstantTable.GetInt(78112)) - this.leftGroup.Left;
 				this.isLayouting = (ConstantTable.GetInt(78116) != 0);
-				this.Width += num5;
+				this.Width += missingWidth;
 				return;
 			}
 			// The left group takes a fixed fraction of the remaining height. The right group then
 			// fills whatever space lies below it.
-			this.leftGroup.Height = (num - ConstantTable.GetInt(78120)) * ConstantTable.GetInt(78124) / ConstantTable.GetInt(78128);
+			this.leftGroup.Height = (clientHeight - ConstantTable.GetInt(78120)) * ConstantTable.GetInt(78124) / ConstantTable.GetInt(78128);
 			this.itemList.Height = this.leftGroup.Height - this.itemList.Top - (this.ButtonBrowse.Height + this.ButtonRemove.Height + this.ScaleToHeight(ConstantTable.GetInt(78132)));
 			this.ButtonRemove.Top = this.itemList.Top + this.itemList.Height + this.ScaleToHeight(ConstantTable.GetInt(78136));
 			this.ButtonReset.Top = (this.ButtonLaunch.Top = this.ButtonRemove.Top);
 			this.ButtonBrowse.Top = this.ButtonRemove.Top + this.ButtonRemove.Height + this.ScaleToHeight(ConstantTable.GetInt(78140));
 			this.ButtonDetails.Top = this.ButtonBrowse.Top;
 			this.rightGroup.Top = this.leftGroup.Top + this.leftGroup.Height + this.ScaleToHeight(ConstantTable.GetInt(78144));
-			this.rightGroup.Height = num - this.rightGroup.Top - this.ScaleToHeight(ConstantTable.GetInt(78148));
+			this.rightGroup.Height = clientHeight - this.rightGroup.Top - this.ScaleToHeight(ConstantTable.GetInt(78148));
 			this.fileList.Height = this.rightGroup.Height - this.fileList.Top - this.ButtonAbout.Height - this.ScaleToHeight(ConstantTable.GetInt(78152));
 			this.ButtonAbout.Top = this.fileList.Top + this.fileList.Height + this.ScaleToHeight(ConstantTable.GetInt(78156));
 			this.ButtonOptions.Top = this.ButtonAbout.Top;
@@ -293,30 +293,30 @@ namespace App
 				// Start is the position just past the last occurrence of the first character, or a
 				// fallback when it is absent. End is the last occurrence of the second character,
 				// or the end of the string.
-				int num = this.filePath.LastIndexOf((char)ConstantTable.GetInt(78172));
-				int num2 = this.filePath.LastIndexOf((char)ConstantTable.GetInt(78176));
-				if (num < ConstantTable.GetInt(78180) || num >= this.filePath.Length)
+				int nameStart = this.filePath.LastIndexOf((char)ConstantTable.GetInt(78172));
+				int nameEnd = this.filePath.LastIndexOf((char)ConstantTable.GetInt(78176));
+				if (nameStart < ConstantTable.GetInt(78180) || nameStart >= this.filePath.Length)
 				{
-					num = ConstantTable.GetInt(78184);
+					nameStart = ConstantTable.GetInt(78184);
 				}
 				else
 				{
-					num += ConstantTable.GetInt(78188);
+					nameStart += ConstantTable.GetInt(78188);
 				}
-				if (num2 < ConstantTable.GetInt(78192) || num2 >= this.filePath.Length || num2 < num)
+				if (nameEnd < ConstantTable.GetInt(78192) || nameEnd >= this.filePath.Length || nameEnd < nameStart)
 				{
-					num2 = this.filePath.Length;
+					nameEnd = this.filePath.Length;
 				}
-				// num2 becomes a length from here on, so num + num2 is again the end index used by
-				// Insert.
-				num2 -= num;
-				this.CurrentFilePath = this.filePath.Substring(num, num2);
+				// nameEnd becomes a length from here on, so nameStart + nameEnd is again the end index
+				// used by Insert.
+				nameEnd -= nameStart;
+				this.CurrentFilePath = this.filePath.Substring(nameStart, nameEnd);
 				if (appendSuffix)
 				{
 					this.CurrentFilePath = string.Concat(this.CurrentFilePath, StringTable.GetText(105109));
 					// The suffix is inserted where the displayed name ends, so any text after that
 					// point in the path stays after the suffix.
-					this.filePath = this.filePath.Insert(num + num2, StringTable.GetText(105109));
+					this.filePath = this.filePath.Insert(nameStart + nameEnd, StringTable.GetText(105109));
 				}
 			}
 			this.UpdateTitle();
