@@ -78,10 +78,10 @@ public partial class MainForm : Form
                 uint itemId = Native.ArchiveReader.FindIdByName(listViewItem.Text);
                 // A nonzero result is a failure code. Only the most recent failure is kept, so
                 // earlier codes are overwritten, and the loop carries on with the remaining items.
-                int num = Native.ArchiveReader.CopyItem(itemId, priority);
-                if (num != 0)
+                int result = Native.ArchiveReader.CopyItem(itemId, priority);
+                if (result != 0)
                 {
-                    lastError = num;
+                    lastError = result;
                 }
             }
         }
@@ -302,7 +302,7 @@ public partial class MainForm : Form
             {
                 ListViewItem listViewItem = (ListViewItem)enumerator.Current;
                 uint itemId = Native.ArchiveReader.FindIdByName(listViewItem.Text);
-                int num = Native.ArchiveReader.MarkItem(itemId, ConstantTable.GetInt(80420), (uint)ConstantTable.GetInt(80424));
+                Native.ArchiveReader.MarkItem(itemId, ConstantTable.GetInt(80420), (uint)ConstantTable.GetInt(80424));
             }
         }
         finally
@@ -329,9 +329,9 @@ public partial class MainForm : Form
         Native.DeviceSession.BeginChange();
         // The selection is walked from the last index down to the first, so the items are marked
         // in the reverse of list order.
-        for (int num = fileList.SelectedItems.Count - ConstantTable.GetInt(80448); num >= ConstantTable.GetInt(80464); num -= ConstantTable.GetInt(80460))
+        for (int index = fileList.SelectedItems.Count - ConstantTable.GetInt(80448); index >= ConstantTable.GetInt(80464); index -= ConstantTable.GetInt(80460))
         {
-            int num2 = Native.ArchiveReader.MarkItem(Native.ArchiveReader.FindIdByName(fileList.SelectedItems[num].Text), ConstantTable.GetInt(80452), (uint)ConstantTable.GetInt(80456));
+            Native.ArchiveReader.MarkItem(Native.ArchiveReader.FindIdByName(fileList.SelectedItems[index].Text), ConstantTable.GetInt(80452), (uint)ConstantTable.GetInt(80456));
         }
         LoadEntries((uint)ConstantTable.GetInt(80468));
         IsModified = ConstantTable.GetInt(80472) != 0;

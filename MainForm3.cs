@@ -356,18 +356,16 @@ namespace App
             Application.DoEvents();
             try
             {
-                System.Diagnostics.Process process1;
-                process1 = new System.Diagnostics.Process();
-                process1.StartInfo.UseShellExecute = ConstantTable.GetInt(11616) != 0;
-                process1.StartInfo.FileName = fileName;
-                process1.StartInfo.Verb = StringTable.GetText(18883);
-                bool ret2;
-                ret2 = process1.Start();
+                System.Diagnostics.Process editor = new System.Diagnostics.Process();
+                editor.StartInfo.UseShellExecute = ConstantTable.GetInt(11616) != 0;
+                editor.StartInfo.FileName = fileName;
+                editor.StartInfo.Verb = StringTable.GetText(18883);
+                bool started = editor.Start();
                 // Waiting here means the reload below sees the file the editor saved, not the one
                 // written before it started.
-                if (ret2)
+                if (started)
                 {
-                    process1.WaitForExit();
+                    editor.WaitForExit();
                 }
                 else
                 {
@@ -382,8 +380,7 @@ namespace App
                 // deleting the temp file.
                 lblEditing.Visible = ConstantTable.GetInt(11620) != 0;
                 Cursor.Current = Cursors.Default;
-                DialogResult result2;
-                result2 = MessageBox.Show(StringTable.GetText(18892) + fileName + StringTable.GetText(18925) + result.Message, Application.ProductName, ((MessageBoxButtons)(ConstantTable.GetInt(11624))), ((MessageBoxIcon)(ConstantTable.GetInt(11628))));
+                MessageBox.Show(StringTable.GetText(18892) + fileName + StringTable.GetText(18925) + result.Message, Application.ProductName, ((MessageBoxButtons)(ConstantTable.GetInt(11624))), ((MessageBoxIcon)(ConstantTable.GetInt(11628))));
                 return;
             }
             
