@@ -154,7 +154,7 @@ namespace App
 
         private void UpdateToggleVisibility()
         {
-            bool flag = ConstantTable.GetInt(20148) != 0;
+            bool showButton = ConstantTable.GetInt(20148) != 0;
             // Only mode 0 consults the native session; every other mode keeps the table default.
             if (dialogMode == 0u)
             {
@@ -167,19 +167,19 @@ namespace App
                     // large numbers.
                     if ((uint)deviceInfo < (uint)ConstantTable.GetInt(20152))
                     {
-                        flag = ConstantTable.GetInt(20156) != 0;
+                        showButton = ConstantTable.GetInt(20156) != 0;
                     }
                     // This check comes after the uptime comparison, so when AllowMenuToggle is set
                     // its value overrides the one from that comparison.
                     if (config.AllowMenuToggle)
                     {
-                        flag = ConstantTable.GetInt(20160) != 0;
+                        showButton = ConstantTable.GetInt(20160) != 0;
                     }
                 }
             }
-            // The button is visible only when the flag, as 0 or 1, equals the table entry, so
-            // changing either the flag logic or that entry flips visibility.
-            cancelButton.Visible = (flag ? 1 : 0) == ConstantTable.GetInt(20164);
+            // The button is visible only when showButton, as 0 or 1, equals the table entry, so
+            // changing either the showButton logic or that entry flips visibility.
+            cancelButton.Visible = (showButton ? 1 : 0) == ConstantTable.GetInt(20164);
         }
 
         private void HandleOptionsDialogClick(object sender, EventArgs e)

@@ -45,35 +45,35 @@ namespace App
       Cursor.Current = Cursors.WaitCursor;
       // A result at or above the success threshold means the loader accepted the file and must be
       // finished. Otherwise, in mode 0 only, the same path is retried as a device session, and
-      // flag switches to the session branch.
-      int num = Native.FileLoader.Load(this.fileDialog.FileName, (uint) ConstantTable.GetInt(19748), (uint) ConstantTable.GetInt(19752));
-      bool flag = ConstantTable.GetInt(19756) != 0;
-      if (num >= ConstantTable.GetInt(19760))
+      // isSession switches to the session branch.
+      int loadResult = Native.FileLoader.Load(this.fileDialog.FileName, (uint) ConstantTable.GetInt(19748), (uint) ConstantTable.GetInt(19752));
+      bool isSession = ConstantTable.GetInt(19756) != 0;
+      if (loadResult >= ConstantTable.GetInt(19760))
         Native.FileLoader.Finish();
       else if (this.dialogMode == 0U)
       {
-        num = Native.DeviceSession.Open(this.fileDialog.FileName);
-        flag = ConstantTable.GetInt(19764) != 0;
+        loadResult = Native.DeviceSession.Open(this.fileDialog.FileName);
+        isSession = ConstantTable.GetInt(19764) != 0;
       }
       // Restored before any error report so the report is not shown under a wait cursor.
       Cursor.Current = Cursors.Default;
       // On hard failure the error is reported and, for a session, the stored file name is cleared
       // so config does not point at a file that failed to open. The form stays visible.
-      if (num < ConstantTable.GetInt(19768))
+      if (loadResult < ConstantTable.GetInt(19768))
       {
         Native.ErrorHandling.Report();
-        if (flag)
+        if (isSession)
           this.config.SetFileName("");
         return;
       }
       // Results above this bound are warnings: they are reported, but loading still continues.
-      if (num > ConstantTable.GetInt(19772))
+      if (loadResult > ConstantTable.GetInt(19772))
         Native.ErrorHandling.Report();
-      if (flag)
+      if (isSession)
       {
         // Two specific result codes store the file name with an extra option set. Every other
         // accepted code uses the plain overload.
-        if (num == ConstantTable.GetInt(19776) || num == ConstantTable.GetInt(19780))
+        if (loadResult == ConstantTable.GetInt(19776) || loadResult == ConstantTable.GetInt(19780))
           this.config.SetFileName(this.fileDialog.FileName, ConstantTable.GetInt(19784) != 0);
         else
           this.config.SetFileName(this.fileDialog.FileName);
@@ -188,9 +188,9 @@ namespace App
 
     protected override void OnMouseWheel(MouseEventArgs e)
     {
-      // flag records whether the value actually moved, so OnScroll is raised only on a real
+      // scrolled records whether the value actually moved, so OnScroll is raised only on a real
       // change. At either end of the range nothing is raised.
-      bool flag = ConstantTable.GetInt(19884) != 0;
+      bool scrolled = ConstantTable.GetInt(19884) != 0;
       int delta = e.Delta;
       if (this.isDirty || !this.pageScrollBar.Visible)
         return;
@@ -204,16 +204,16 @@ namespace App
         if (this.pageScrollBar.Value < this.pageScrollBar.Maximum)
         {
           this.pageScrollBar.Value += ConstantTable.GetInt(19896);
-          flag = ConstantTable.GetInt(19900) != 0;
+          scrolled = ConstantTable.GetInt(19900) != 0;
         }
       }
       else if (delta > ConstantTable.GetInt(19904) && this.pageScrollBar.Value > this.pageScrollBar.Minimum)
       {
         this.pageScrollBar.Value -= ConstantTable.GetInt(19908);
-        flag = ConstantTable.GetInt(19912) != 0;
+        scrolled = ConstantTable.GetInt(19912) != 0;
       }
       this.isDirty = ConstantTable.GetInt(19916) != 0;
-      if (!flag)
+      if (!scrolled)
         return;
       this.HandleScroll((object) null, new ScrollEventArgs(ScrollEventType.EndScroll, 0));
     }
@@ -236,12 +236,12 @@ namespace App
       Native.LoadPending = ConstantTable.GetInt(19932) != 0;
       if (this.dialogMode == 0U)
       {
-        bool flag = ConstantTable.GetInt(19936) != 0;
+        bool applyFilter = ConstantTable.GetInt(19936) != 0;
         if (this.fileDisplayNames[actionnumber].ToUpper().Contains(StringTable.GetText(36699)))
-          flag = ConstantTable.GetInt(19940) != 0;
-        if (Native.Level < (uint) ConstantTable.GetInt(19944) && Program.GetUserInt(StringTable.GetText(16997), ConstantTable.GetInt(19948)) > ConstantTable.GetInt(19952) && flag)
+          applyFilter = ConstantTable.GetInt(19940) != 0;
+        if (Native.Level < (uint) ConstantTable.GetInt(19944) && Program.GetUserInt(StringTable.GetText(16997), ConstantTable.GetInt(19948)) > ConstantTable.GetInt(19952) && applyFilter)
           this.ClearFilter();
-        Native.ApplyFilter = flag;
+        Native.ApplyFilter = applyFilter;
       }
       else
         Native.ApplyFilter = ConstantTable.GetInt(19956) != 0;

@@ -296,8 +296,8 @@ namespace App
 						// The flag is saved before the message box appears, so this prompt is
 						// shown once whatever the user answers.
 						App.Program.SetUserInt(App.StringTable.GetText(104276), App.ConstantTable.GetInt(77812));
-						System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(App.StringTable.GetText(104319), this.Caption, (System.Windows.Forms.MessageBoxButtons)App.ConstantTable.GetInt(77816), (System.Windows.Forms.MessageBoxIcon)App.ConstantTable.GetInt(77820));
-						if (dialogResult == (System.Windows.Forms.DialogResult)App.ConstantTable.GetInt(77824))
+						System.Windows.Forms.DialogResult activationAnswer = System.Windows.Forms.MessageBox.Show(App.StringTable.GetText(104319), this.Caption, (System.Windows.Forms.MessageBoxButtons)App.ConstantTable.GetInt(77816), (System.Windows.Forms.MessageBoxIcon)App.ConstantTable.GetInt(77820));
+						if (activationAnswer == (System.Windows.Forms.DialogResult)App.ConstantTable.GetInt(77824))
 						{
 							App.ActivationForm activationForm = new App.ActivationForm(this);
 							base.AddOwnedForm(activationForm);
@@ -331,7 +331,7 @@ namespace App
 					App.Program.SetSplashStatus(App.StringTable.GetText(104724));
 					App.InputForm inputForm = new App.InputForm();
 					base.AddOwnedForm(inputForm);
-					System.Windows.Forms.DialogResult dialogResult2 = inputForm.ShowDialog();
+					System.Windows.Forms.DialogResult inputResult = inputForm.ShowDialog();
 					uint selectedDevice = inputForm.SelectedDevice;
 					base.RemoveOwnedForm(inputForm);
 					inputForm.Dispose();
@@ -354,7 +354,7 @@ namespace App
 					}
 					// Connect only runs for one dialog result. The session is closed whether the
 					// connection worked or not.
-					if (dialogResult2 == (System.Windows.Forms.DialogResult)App.ConstantTable.GetInt(77856))
+					if (inputResult == (System.Windows.Forms.DialogResult)App.ConstantTable.GetInt(77856))
 					{
 						int connectResult = App.Native.Connect();
 						if (connectResult != 0)

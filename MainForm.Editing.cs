@@ -46,9 +46,9 @@ namespace App
             Native.DeviceSession.SaveUndo();
             // Walks the selection by index from the end toward the lower bound, so each selected
             // entry is cleared in reverse order.
-            for (int x = (fileList.SelectedItems.Count - ConstantTable.GetInt(80516)); x >= ConstantTable.GetInt(80532); x -= ConstantTable.GetInt(80528))
+            for (int index = (fileList.SelectedItems.Count - ConstantTable.GetInt(80516)); index >= ConstantTable.GetInt(80532); index -= ConstantTable.GetInt(80528))
             {
-                Native.ArchiveReader.SetFlags(Native.ArchiveReader.FindByName(fileList.SelectedItems[x].Text), //index
+                Native.ArchiveReader.SetFlags(Native.ArchiveReader.FindByName(fileList.SelectedItems[index].Text), //index
                 ConstantTable.GetInt(80520),
                 (uint)ConstantTable.GetInt(80524));         //visible
             }

@@ -20,26 +20,26 @@ public partial class MainForm : Form
 
     private void CopySelectedItems(object sender, EventArgs e)
     {
-        DialogResult dialogResult;
+        DialogResult answer;
         uint priority = (uint)ConstantTable.GetInt(80216);
         // Too small a selection shows a message and returns without changing anything.
         if (fileList.SelectedItems.Count < ConstantTable.GetInt(80220))
         {
-            DialogResult dialogResult2 = MessageBox.Show(StringTable.GetText(110843), Caption, (MessageBoxButtons)ConstantTable.GetInt(80224), (MessageBoxIcon)ConstantTable.GetInt(80228));
+            MessageBox.Show(StringTable.GetText(110843), Caption, (MessageBoxButtons)ConstantTable.GetInt(80224), (MessageBoxIcon)ConstantTable.GetInt(80228));
             return;
         }
         if (fileList.SelectedItems.Count > ConstantTable.GetInt(80232))
         {
-            dialogResult = MessageBox.Show(string.Concat(StringTable.GetText(107055), fileList.SelectedItems.Count, StringTable.GetText(110964)), Caption, (MessageBoxButtons)ConstantTable.GetInt(80236), (MessageBoxIcon)ConstantTable.GetInt(80240));
+            answer = MessageBox.Show(string.Concat(StringTable.GetText(107055), fileList.SelectedItems.Count, StringTable.GetText(110964)), Caption, (MessageBoxButtons)ConstantTable.GetInt(80236), (MessageBoxIcon)ConstantTable.GetInt(80240));
         }
         else
         {
             // With a single selection, the prompt names that item instead of giving a count.
-            dialogResult = MessageBox.Show(string.Concat(StringTable.GetText(107233), fileList.SelectedItems[ConstantTable.GetInt(80244)].Text, StringTable.GetText(9939)), Caption, (MessageBoxButtons)ConstantTable.GetInt(80248), (MessageBoxIcon)ConstantTable.GetInt(80252));
+            answer = MessageBox.Show(string.Concat(StringTable.GetText(107233), fileList.SelectedItems[ConstantTable.GetInt(80244)].Text, StringTable.GetText(9939)), Caption, (MessageBoxButtons)ConstantTable.GetInt(80248), (MessageBoxIcon)ConstantTable.GetInt(80252));
         }
         // Only the confirming button proceeds. Any other answer, including closing the dialog,
         // cancels the copy.
-        if (dialogResult != (DialogResult)ConstantTable.GetInt(80256))
+        if (answer != (DialogResult)ConstantTable.GetInt(80256))
         {
             return;
         }
@@ -108,19 +108,19 @@ public partial class MainForm : Form
     {
         if (fileList.SelectedItems.Count < ConstantTable.GetInt(80296))
         {
-            DialogResult dialogResult = MessageBox.Show(StringTable.GetText(111017), Caption, (MessageBoxButtons)ConstantTable.GetInt(80300), (MessageBoxIcon)ConstantTable.GetInt(80304));
+            MessageBox.Show(StringTable.GetText(111017), Caption, (MessageBoxButtons)ConstantTable.GetInt(80300), (MessageBoxIcon)ConstantTable.GetInt(80304));
             return;
         }
         if (FlagStore.Component08 == null || FlagStore.Component08.IsDisposed)
         {
             // The size is taken from the old window when it exists but has been disposed. The
             // replacement then reopens at the size the user last gave it.
-            int value = ConstantTable.GetInt(80308);
-            int value2 = ConstantTable.GetInt(80312);
+            int savedWidth = ConstantTable.GetInt(80308);
+            int savedHeight = ConstantTable.GetInt(80312);
             if (FlagStore.Component08 != null)
             {
-                value = FlagStore.Component08.Width;
-                value2 = FlagStore.Component08.Height;
+                savedWidth = FlagStore.Component08.Width;
+                savedHeight = FlagStore.Component08.Height;
             }
             FlagStore.Component08 = new MainForm5(this);
             // The preview window is owned by this form, so it stays above the main window and is
@@ -128,10 +128,10 @@ public partial class MainForm : Form
             AddOwnedForm(FlagStore.Component08);
             // The saved size is applied only when both width and height exceed their thresholds.
             // Otherwise the new window keeps its default size.
-            if (value > ConstantTable.GetInt(80316) && value2 > ConstantTable.GetInt(80320))
+            if (savedWidth > ConstantTable.GetInt(80316) && savedHeight > ConstantTable.GetInt(80320))
             {
-                FlagStore.Component08.Width = value;
-                FlagStore.Component08.Height = value2;
+                FlagStore.Component08.Width = savedWidth;
+                FlagStore.Component08.Height = savedHeight;
             }
         }
         FlagStore.Component08.ApplyMode(Native.ArchiveReader.FindIdByName(fileList.SelectedItems[ConstantTable.GetInt(80324)].Text));
@@ -140,13 +140,13 @@ public partial class MainForm : Form
         int top;
         // Each placement branch overwrites this flag from the table. The window is moved, and
         // shown if hidden, only when the final value is set.
-        bool flag = (byte)ConstantTable.GetInt(80328) != 0;
+        bool moveWindow = (byte)ConstantTable.GetInt(80328) != 0;
         if (FlagStore.Component08.Visible)
         {
             FlagStore.Component08.BringToFront();
             left = FlagStore.Component08.Left;
             top = FlagStore.Component08.Top;
-            flag = (byte)ConstantTable.GetInt(80332) != 0;
+            moveWindow = (byte)ConstantTable.GetInt(80332) != 0;
         }
         else
         {
@@ -155,19 +155,19 @@ public partial class MainForm : Form
             // with its top.
             left = desktopBounds.Left + DesktopBounds.Width;
             top = base.Top;
-            flag = (byte)ConstantTable.GetInt(80336) != 0;
+            moveWindow = (byte)ConstantTable.GetInt(80336) != 0;
         }
         // Left and right are checked as alternatives. A window wider than the working area is
         // aligned to the right edge and may still start off screen to the left.
         if (left < workingArea.Left)
         {
             left = workingArea.Left;
-            flag = (byte)ConstantTable.GetInt(80340) != 0;
+            moveWindow = (byte)ConstantTable.GetInt(80340) != 0;
         }
         else if (left + FlagStore.Component08.ClientWidth > workingArea.Right)
         {
             left = workingArea.Right - FlagStore.Component08.ClientWidth;
-            flag = (byte)ConstantTable.GetInt(80344) != 0;
+            moveWindow = (byte)ConstantTable.GetInt(80344) != 0;
             Select();
             Left = left - Width;
             if (Left < workingArea.Left)
@@ -180,14 +180,14 @@ public partial class MainForm : Form
         if (top < workingArea.Top)
         {
             top = workingArea.Top;
-            flag = (byte)ConstantTable.GetInt(80348) != 0;
+            moveWindow = (byte)ConstantTable.GetInt(80348) != 0;
         }
         else if (top + FlagStore.Component08.ClientHeight > workingArea.Bottom)
         {
             top = workingArea.Bottom - FlagStore.Component08.ClientHeight;
-            flag = (byte)ConstantTable.GetInt(80352) != 0;
+            moveWindow = (byte)ConstantTable.GetInt(80352) != 0;
         }
-        if (flag)
+        if (moveWindow)
         {
             FlagStore.Component08.Select();
             FlagStore.Component08.Left = left;
@@ -221,13 +221,13 @@ public partial class MainForm : Form
                     if (entryPtr != new IntPtr(ConstantTable.GetInt(80372)))
                     {
                         Native.NativeMethods.PageEntry entry = (Native.NativeMethods.PageEntry)Marshal.PtrToStructure(entryPtr, typeof(Native.NativeMethods.PageEntry));
-                        string strB = Native.PtrToString(entry.NamePtr);
+                        string entryName = Native.PtrToString(entry.NamePtr);
                         // The selection is cleared first so that at most one entry ends up
                         // selected. The loop stops at the first name that matches.
                         itemList.SelectedItems.Clear();
                         for (int i = ConstantTable.GetInt(80376); i < itemList.Items.Count; i += ConstantTable.GetInt(80384))
                         {
-                            if (itemList.Items[i].Text == strB)
+                            if (itemList.Items[i].Text == entryName)
                             {
                                 itemList.Items[i].Selected = ConstantTable.GetInt(80380) != 0;
                                 itemList.Items[i].ListView.Select();
@@ -250,28 +250,28 @@ public partial class MainForm : Form
             Rectangle workingArea = Screen.GetWorkingArea(this);
             int left = FlagStore.Component08.Left;
             int top = FlagStore.Component08.Top;
-            bool flag = (byte)ConstantTable.GetInt(80388) != 0;
+            bool moveWindow = (byte)ConstantTable.GetInt(80388) != 0;
             if (left < workingArea.Left)
             {
                 left = workingArea.Left;
-                flag = (byte)ConstantTable.GetInt(80392) != 0;
+                moveWindow = (byte)ConstantTable.GetInt(80392) != 0;
             }
             else if (left + FlagStore.Component08.ClientWidth > workingArea.Right)
             {
                 left = workingArea.Right - FlagStore.Component08.ClientWidth;
-                flag = (byte)ConstantTable.GetInt(80396) != 0;
+                moveWindow = (byte)ConstantTable.GetInt(80396) != 0;
             }
             if (top < workingArea.Top)
             {
                 top = workingArea.Top;
-                flag = (byte)ConstantTable.GetInt(80400) != 0;
+                moveWindow = (byte)ConstantTable.GetInt(80400) != 0;
             }
             else if (top + FlagStore.Component08.ClientHeight > workingArea.Bottom)
             {
                 top = workingArea.Bottom - FlagStore.Component08.ClientHeight;
-                flag = (byte)ConstantTable.GetInt(80404) != 0;
+                moveWindow = (byte)ConstantTable.GetInt(80404) != 0;
             }
-            if (flag)
+            if (moveWindow)
             {
                 FlagStore.Component08.Select();
                 FlagStore.Component08.Left = left;
@@ -291,7 +291,7 @@ public partial class MainForm : Form
         UpdatePreviewData();
         if (fileList.SelectedItems.Count < ConstantTable.GetInt(80408))
         {
-            DialogResult dialogResult = MessageBox.Show(StringTable.GetText(111106), Caption, (MessageBoxButtons)ConstantTable.GetInt(80412), (MessageBoxIcon)ConstantTable.GetInt(80416));
+            MessageBox.Show(StringTable.GetText(111106), Caption, (MessageBoxButtons)ConstantTable.GetInt(80412), (MessageBoxIcon)ConstantTable.GetInt(80416));
             return;
         }
         Native.DeviceSession.BeginChange();
@@ -323,7 +323,7 @@ public partial class MainForm : Form
         UpdatePreviewData();
         if (fileList.SelectedItems.Count < ConstantTable.GetInt(80436))
         {
-            DialogResult dialogResult = MessageBox.Show(StringTable.GetText(111106), Caption, (MessageBoxButtons)ConstantTable.GetInt(80440), (MessageBoxIcon)ConstantTable.GetInt(80444));
+            MessageBox.Show(StringTable.GetText(111106), Caption, (MessageBoxButtons)ConstantTable.GetInt(80440), (MessageBoxIcon)ConstantTable.GetInt(80444));
             return;
         }
         Native.DeviceSession.BeginChange();

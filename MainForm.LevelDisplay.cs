@@ -34,19 +34,19 @@ namespace App {
                 return;
             }
             float level;
-            string text;
+            string rateText;
             bool cancelled;
             cancelled = ConstantTable.GetInt(79596) != 0;
-            text = ShowLoginDialog(StringTable.GetText(109690), string.Concat(StringTable.GetText(110022), name), StringTable.GetText(110061), "", ((InputKind.Style)(ConstantTable.GetInt(79600))), ref cancelled);
+            rateText = ShowLoginDialog(StringTable.GetText(109690), string.Concat(StringTable.GetText(110022), name), StringTable.GetText(110061), "", ((InputKind.Style)(ConstantTable.GetInt(79600))), ref cancelled);
             if (cancelled) {
                 return;
             }
             // A blank or whitespace-only entry uses the default rate instead of being parsed.
-            if (text.Trim().Length == 0) {
+            if (rateText.Trim().Length == 0) {
                 level = ConstantTable.GetFloat(79604);
             }
             else {
-                level = Native.FloatText.Parse(text);
+                level = Native.FloatText.Parse(rateText);
                 // A parsed rate at or below the lower bound is rejected with a message and nothing
                 // is exported.
                 if (level <= ConstantTable.GetFloat(79608)) {
@@ -208,15 +208,15 @@ namespace App {
         private void ApplyLevelText(object sender, EventArgs e) {
             bool cancelled;
             cancelled = ConstantTable.GetInt(79816) != 0;
-            string text;
-            text = ShowLoginDialog(StringTable.GetText(110294), StringTable.GetText(110371), "", valueLabel.Text, ((InputKind.Style)(ConstantTable.GetInt(79820))), ref cancelled);
+            string levelText;
+            levelText = ShowLoginDialog(StringTable.GetText(110294), StringTable.GetText(110371), "", valueLabel.Text, ((InputKind.Style)(ConstantTable.GetInt(79820))), ref cancelled);
             if (cancelled) {
                 return;
             }
             // The refresh timer is paused while the level is changed and the display redrawn, so a
             // tick cannot render a half-updated state.
             RefreshTimer.Enabled = ConstantTable.GetInt(79824) != 0;
-            CurrentLevel = Native.FloatText.Parse(text);
+            CurrentLevel = Native.FloatText.Parse(levelText);
             if (CurrentLevel < ConstantTable.GetFloat(79828)) {
                 CurrentLevel = ConstantTable.GetFloat(79832);
             }
@@ -229,8 +229,8 @@ namespace App {
         public void ApplyTargetText(object sender, EventArgs e) {
             bool cancelled;
             cancelled = ConstantTable.GetInt(79840) != 0;
-            string text;
-            text = ShowLoginDialog(StringTable.GetText(110380), StringTable.GetText(34478), "", targetLabel.Text, ((InputKind.Style)(ConstantTable.GetInt(79844))), ref cancelled);
+            string maxLevelText;
+            maxLevelText = ShowLoginDialog(StringTable.GetText(110380), StringTable.GetText(34478), "", targetLabel.Text, ((InputKind.Style)(ConstantTable.GetInt(79844))), ref cancelled);
             if (cancelled) {
                 return;
             }
@@ -238,7 +238,7 @@ namespace App {
             // MaxLevel is replaced before CurrentLevel is clamped below, so the current level is
             // checked against the new limit.
             Native.DeviceSession.BeginUpdate();
-            MaxLevel = Native.FloatText.Parse(text);
+            MaxLevel = Native.FloatText.Parse(maxLevelText);
             Native.DeviceSession.SetLimit(MaxLevel);
             // Changing the limit flags the form as modified; the typed value is not range-checked
             // before it is sent to the session.

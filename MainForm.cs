@@ -75,10 +75,10 @@ namespace App
                 AddOwnedForm(FlagStore.Component09);
             }
             FlagStore.Component09.Setup(title, message, label, defaultValue, mode);
-            DialogResult dialogResult = FlagStore.Component09.ShowDialog();
+            DialogResult answer = FlagStore.Component09.ShowDialog();
             // Only the expected dialog result returns the entered text. Any other result reports
             // not accepted and returns defaultValue unchanged.
-            if (dialogResult == (DialogResult)ConstantTable.GetInt(77132))
+            if (answer == (DialogResult)ConstantTable.GetInt(77132))
             {
                 cancelled = (ConstantTable.GetInt(77136) != 0);
                 return FlagStore.Component09.GetText();
@@ -97,8 +97,8 @@ namespace App
                 AddOwnedForm(FlagStore.Component10);
             }
             FlagStore.Component10.Setup(text, title, message);
-            DialogResult dialogResult = FlagStore.Component10.ShowDialog();
-            return dialogResult;
+            DialogResult answer = FlagStore.Component10.ShowDialog();
+            return answer;
         }
         
         private void HandleLoad(object sender, EventArgs e)
@@ -141,7 +141,7 @@ namespace App
                 parts[ConstantTable.GetInt(77192)] = StringTable.GetText(2993);
                 parts[ConstantTable.GetInt(77196)] = errorText;
                 parts[ConstantTable.GetInt(77200)] = StringTable.GetText(103758);
-                DialogResult dialogResult = MessageBox.Show(string.Concat(parts), StringTable.GetText(103849), (MessageBoxButtons)ConstantTable.GetInt(77204), (MessageBoxIcon)ConstantTable.GetInt(77208));
+                MessageBox.Show(string.Concat(parts), StringTable.GetText(103849), (MessageBoxButtons)ConstantTable.GetInt(77204), (MessageBoxIcon)ConstantTable.GetInt(77208));
                 Program.CloseSplash();
                 Application.Exit();
                 return;

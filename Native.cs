@@ -84,7 +84,7 @@ namespace App
 				int stored = NativeFlagReader.ReadInt32(48);
 				// The read leaves the stream positioned right after the hashed region. The
 				// ReadByte calls below depend on that position, so no seek may happen in between.
-				int p = fileStream.Read(buffer, NativeFlagReader.ReadInt32(52), dataLength);
+				fileStream.Read(buffer, NativeFlagReader.ReadInt32(52), dataLength);
 				for (i = NativeFlagReader.ReadInt32(56); i < dataLength; i += NativeFlagReader.ReadInt32(96))
 				{
 					int value = buffer[i];
@@ -291,20 +291,20 @@ namespace App
 		/// </summary>
 		public static System.IntPtr MarshalToPointer(object data)
 		{
-			IntPtr intPtr;
+			IntPtr pointer;
 			if (data == null)
 			{
-				intPtr = (IntPtr) NativeFlagReader.ReadInt32(220);
+				pointer = (IntPtr) NativeFlagReader.ReadInt32(220);
 			}
 			else
 			{
-				intPtr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
+				pointer = Marshal.AllocHGlobal(Marshal.SizeOf(data));
 				// The third argument tells StructureToPtr whether to free old contents first. On
 				// freshly allocated memory that must be false, because the block holds no valid
 				// earlier structure.
-				Marshal.StructureToPtr(data, intPtr, NativeFlagReader.ReadInt32(224) != 0);
+				Marshal.StructureToPtr(data, pointer, NativeFlagReader.ReadInt32(224) != 0);
 			}
-			return intPtr;
+			return pointer;
 		}
 		
 		/// <summary>
@@ -1049,7 +1049,7 @@ namespace App
 			/// </summary>
 			public static string DispObjTypeName(uint type)
 			{
-				string text = string.Format(StringTable.Get(1082), (object) type);
+				string typeName = string.Format(StringTable.Get(1082), (object) type);
 				// Only the low byte is used. For example, 266 is read as 10.
 				DispObjType objType = (DispObjType) (byte) type;
 				byte typeValue = (byte) objType;
@@ -1057,49 +1057,49 @@ namespace App
 				{
 					if (objType == DispObjType.None)
 					{
-						text = StringTable.Get(1085);
+						typeName = StringTable.Get(1085);
 					}
 					else if (objType == DispObjType.Group)
 					{
-						text = StringTable.Get(1096);
+						typeName = StringTable.Get(1096);
 					}
 					else
 					{
 						switch (typeValue - NativeFlagReader.ReadInt32(408))
 						{
 						case 0:
-							text = StringTable.Get(1129);
+							typeName = StringTable.Get(1129);
 							break;
 						case 1:
-							text = StringTable.Get(1029);
+							typeName = StringTable.Get(1029);
 							break;
 						case 2:
-							text = StringTable.Get(1189);
+							typeName = StringTable.Get(1189);
 							break;
 						case 3:
-							text = StringTable.Get(1200);
+							typeName = StringTable.Get(1200);
 							break;
 						case 4:
-							text = StringTable.Get(1160);
+							typeName = StringTable.Get(1160);
 							break;
 						}
 					}
-					return text;
+					return typeName;
 				}
 				// Ids in this switch that match no case keep the formatted fallback text.
 				switch (typeValue - NativeFlagReader.ReadInt32(412))
 				{
 				case 0:
-					text = StringTable.Get(1209);
+					typeName = StringTable.Get(1209);
 					break;
 				case 1:
 					if (Native.CoreVersion >= (uint) NativeFlagReader.ReadInt32(424))
 					{
-						text = StringTable.Get(1220);
+						typeName = StringTable.Get(1220);
 					}
 					else
 					{
-						text = StringTable.Get(1255);
+						typeName = StringTable.Get(1255);
 					}
 					break;
 				// These two ids deliberately keep the fallback text.
@@ -1107,47 +1107,47 @@ namespace App
 				case 3:
 					break;
 				case 4:
-					text = StringTable.Get(1274);
+					typeName = StringTable.Get(1274);
 					break;
 				case 5:
-					text = StringTable.Get(1293);
+					typeName = StringTable.Get(1293);
 					break;
 				default:
 					if (typeValue == NativeFlagReader.ReadInt32(416))
 					{
 						if (Native.CoreVersion >= (uint) NativeFlagReader.ReadInt32(428))
 						{
-							text = StringTable.Get(1314);
+							typeName = StringTable.Get(1314);
 						}
 						break;
 					}
 					switch (typeValue - NativeFlagReader.ReadInt32(420))
 					{
 					case 0:
-						text = StringTable.Get(1347);
+						typeName = StringTable.Get(1347);
 						break;
 					case 1:
-						text = StringTable.Get(1366);
+						typeName = StringTable.Get(1366);
 						break;
 					case 2:
-						text = StringTable.Get(1389);
+						typeName = StringTable.Get(1389);
 						break;
 					case 4:
-						text = StringTable.Get(1410);
+						typeName = StringTable.Get(1410);
 						break;
 					case 5:
-						text = StringTable.Get(1425);
+						typeName = StringTable.Get(1425);
 						break;
 					case 6:
-						text = StringTable.Get(1448);
+						typeName = StringTable.Get(1448);
 						break;
 					case 7:
-						text = StringTable.Get(1471);
+						typeName = StringTable.Get(1471);
 						break;
 					}
 					break;
 				}
-				return text;
+				return typeName;
 			}
 
 			/// <summary>
