@@ -230,44 +230,44 @@ namespace App
 		if (offsetScrollBar.Value == ConstantTable.GetInt(65016)) {
 			offsetLabel.Text = StringTable.GetText(72491);
 		} else if (offsetScrollBar.Value < ConstantTable.GetInt(65020)) {
-			offsetLabel.Text = string.Concat((object)(ConstantTable.GetInt(65024) - offsetScrollBar.Value), StringTable.GetText(77142));
+			offsetLabel.Text = string.Concat(ConstantTable.GetInt(65024) - offsetScrollBar.Value, StringTable.GetText(77142));
 		} else if (offsetScrollBar.Value > ConstantTable.GetInt(65028)) {
-			offsetLabel.Text = string.Concat((object)(offsetScrollBar.Value - ConstantTable.GetInt(65032)), StringTable.GetText(77155));
+			offsetLabel.Text = string.Concat(offsetScrollBar.Value - ConstantTable.GetInt(65032), StringTable.GetText(77155));
 		} else {
 			offsetLabel.Text = "";
 		}
 	}
 
 	private void HandleFirstValueChanged(object sender, System.EventArgs e) {
-		firstValueLabel.Text = string.Concat((object)firstScrollBar.Value,
+		firstValueLabel.Text = string.Concat(firstScrollBar.Value,
 			StringTable.GetText(43030));
 		firstValueLabel.Refresh();
 		SaveSettingsIfDue();
 	}
 
 	private void HandleSecondValueChanged(object sender, System.EventArgs e) {
-		secondValueLabel.Text = string.Concat((object)secondScrollBar.Value,
+		secondValueLabel.Text = string.Concat(secondScrollBar.Value,
 			StringTable.GetText(43030));
 		secondValueLabel.Refresh();
 		SaveSettingsIfDue();
 	}
 
 	private void HandleThirdValueChanged(object sender, System.EventArgs e) {
-		thirdValueLabel.Text = string.Concat((object)thirdScrollBar.Value,
+		thirdValueLabel.Text = string.Concat(thirdScrollBar.Value,
 			StringTable.GetText(43030));
 		thirdValueLabel.Refresh();
 		SaveSettingsIfDue();
 	}
 
 	private void HandleFourthValueChanged(object sender, System.EventArgs e) {
-		fourthValueLabel.Text = string.Concat((object)fourthScrollBar.Value,
+		fourthValueLabel.Text = string.Concat(fourthScrollBar.Value,
 			StringTable.GetText(87202));
 		fourthValueLabel.Refresh();
 		SaveSettingsIfDue();
 	}
 
 	private void HandleFifthValueChanged(object sender, System.EventArgs e) {
-		fifthValueLabel.Text = string.Concat((object)fifthScrollBar.Value,
+		fifthValueLabel.Text = string.Concat(fifthScrollBar.Value,
 			StringTable.GetText(43030));
 		fifthValueLabel.Refresh();
 		SaveSettingsIfDue();
