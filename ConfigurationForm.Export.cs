@@ -22,13 +22,13 @@ namespace App
                 return;
             }
             // 获得当前选中项字符串。
-            string text = selected.ToString();
+            string selectedMode = selected.ToString();
             // Text that matches none of the three entries gives paper size 0.
-            if (text == StringTable.GetText(46021)) {
+            if (selectedMode == StringTable.GetText(46021)) {
                 this.activeTheme = (Native.PaperSize)2000;
-            } else if (text == StringTable.GetText(46042)) {
+            } else if (selectedMode == StringTable.GetText(46042)) {
                 this.activeTheme = (Native.PaperSize)5000;
-            } else if (text == StringTable.GetText(46067)) {
+            } else if (selectedMode == StringTable.GetText(46067)) {
                 this.activeTheme = (Native.PaperSize)10000;
             } else {
                 this.activeTheme = (Native.PaperSize)0;
@@ -51,14 +51,14 @@ namespace App
                 return;
             }
             // 获得当前选中项字符串。
-            string text = selected.ToString();
+            string selectedScale = selected.ToString();
             // 去掉后缀。
-            text = text.Replace(StringTable.GetText(46633), string.Empty);
+            selectedScale = selectedScale.Replace(StringTable.GetText(46633), string.Empty);
             // 转换为无符号整数。
             try {
                 // If parsing fails (empty, non-numeric, negative or above UInt32.MaxValue), the
                 // previous columnGap is kept and the display still refreshes.
-                this.columnGap = Convert.ToUInt32(text);
+                this.columnGap = Convert.ToUInt32(selectedScale);
             } catch (Exception) {
             }
             this.comboBoxFrom.SelectedItem = StringTable.GetText(44585);
@@ -224,20 +224,20 @@ namespace App
                 Native.ErrorHandling.ShowLastError();
             }
             if (result >= 0) {
-                string text = "";
-                string text2 = "";
-                string text3 = "";
-                string text4 = "";
-                bool flag = false;
+                string field1 = "";
+                string field2 = "";
+                string field3 = "";
+                string field4 = "";
+                bool fieldFlag = false;
                 if (this.previewMode > 0) {
                     var dialog = new AboutForm(this.saveDialog.FileName, ConstantTable.GetInt(26888) != 0);
                     this.AddOwnedForm(dialog);
                     if (dialog.ShowDialog() == DialogResult.OK) {
-                        text = dialog.Field1;
-                        text2 = dialog.Field2;
-                        text3 = dialog.Field3;
-                        text4 = dialog.Field4;
-                        flag = dialog.FieldFlag;
+                        field1 = dialog.Field1;
+                        field2 = dialog.Field2;
+                        field3 = dialog.Field3;
+                        field4 = dialog.Field4;
+                        fieldFlag = dialog.FieldFlag;
                     } else {
                         // Dismissing the first detail dialog clears previewMode, so no
                         // confirm-on-cancel is set and no detail dialog follows the export.
@@ -268,13 +268,13 @@ namespace App
                     var dialog = new AboutForm(this.saveDialog.FileName, ConstantTable.GetInt(26920) != 0);
                     this.AddOwnedForm(dialog);
                     // The details entered before the export are carried into the second dialog.
-                    dialog.Field1 = text;
-                    dialog.Field2 = text2;
-                    dialog.Field3 = text3;
-                    dialog.Field4 = text4;
-                    dialog.FieldFlag = flag;
+                    dialog.Field1 = field1;
+                    dialog.Field2 = field2;
+                    dialog.Field3 = field3;
+                    dialog.Field4 = field4;
+                    dialog.FieldFlag = fieldFlag;
                     dialog.ApplyFields();
-                    DialogResult finalResult = dialog.ShowDialog();
+                    dialog.ShowDialog();
                     this.RemoveOwnedForm(dialog);
                     dialog.Dispose();
                 }

@@ -206,9 +206,9 @@ namespace App
             rgcbFilter[ConstantTable.GetInt(25560)] = comboBoxSegmentEnd;
             // Clears both segment combo boxes and their selection before they are refilled, so a
             // repeated load never appends to old entries.
-            for (int num = ConstantTable.GetInt(25564); num < (int)rgcbFilter.Length; num += ConstantTable.GetInt(25568))
+            for (int boxIndex = ConstantTable.GetInt(25564); boxIndex < (int)rgcbFilter.Length; boxIndex += ConstantTable.GetInt(25568))
             {
-                ComboBox cb = rgcbFilter[num];
+                ComboBox cb = rgcbFilter[boxIndex];
                 cb.Items.Clear();
                 cb.SelectedItem = "";
             }
@@ -244,16 +244,16 @@ namespace App
                 for (; i <= iCurrentEnd + ConstantTable.GetInt(25664); i += ConstantTable.GetInt(25660))
                 {
                     string fDisplay = Convert.ToString(i);
-                    int num;
+                    int boxIndex;
                     // Once i reaches iCurrentEnd the entry is added without a time and the loop
                     // stops, so the final entry never reads a sample past the end.
                     if (i >= iCurrentEnd)
                     {
                         fDisplay = string.Concat(StringTable.GetText(21005), fDisplay, StringTable.GetText(46200));
-                        for (num = ConstantTable.GetInt(25632); num < (int)rgcbFilter.Length; num += ConstantTable.GetInt(25636))
+                        for (boxIndex = ConstantTable.GetInt(25632); boxIndex < (int)rgcbFilter.Length; boxIndex += ConstantTable.GetInt(25636))
                         {
-                            ComboBox cb31 = rgcbFilter[num];
-                            cb31.Items.Add(fDisplay);
+                            ComboBox segmentBox = rgcbFilter[boxIndex];
+                            segmentBox.Items.Add(fDisplay);
                         }
                         break;
                     }
@@ -262,10 +262,10 @@ namespace App
                     // entry shows 18.5.
                     float fSplit = (float)Native.Buffers.Sample(iCurrentStart, i + ConstantTable.GetInt(25640), (uint)ConstantTable.GetInt(25644), (uint)ConstantTable.GetInt(25648));
                     fDisplay = string.Concat(StringTable.GetText(21005), fDisplay, StringTable.GetText(46229), Native.FloatText.FormatTime(fSplit - fStart));
-                    for (num = ConstantTable.GetInt(25652); num < (int)rgcbFilter.Length; num += ConstantTable.GetInt(25656))
+                    for (boxIndex = ConstantTable.GetInt(25652); boxIndex < (int)rgcbFilter.Length; boxIndex += ConstantTable.GetInt(25656))
                     {
-                        ComboBox cb32 = rgcbFilter[num];
-                        cb32.Items.Add(fDisplay);
+                        ComboBox segmentBox = rgcbFilter[boxIndex];
+                        segmentBox.Items.Add(fDisplay);
                     }
                     // Carries this sample forward so the next entry shows only its own segment
                     // time, not the running total.

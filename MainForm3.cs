@@ -209,10 +209,9 @@ namespace App
             
             if (chbLight.Checked)
             {
-                int hres;
                 // Live mode renders through the current session each time. Otherwise the view is
                 // only repainted.
-                hres = Native.PreviewApi.Render(previewId, Native.Session.GetCurrent(), ((uint)(ConstantTable.GetInt(11552))), ((uint)(ConstantTable.GetInt(11556))));
+                Native.PreviewApi.Render(previewId, Native.Session.GetCurrent(), ((uint)(ConstantTable.GetInt(11552))), ((uint)(ConstantTable.GetInt(11556))));
             }
             else
             {
@@ -288,9 +287,9 @@ namespace App
                 // The folder is remembered before loading, so it is kept even when the load fails.
                 Program.SetUserString(StringTable.GetText(18680), System.IO.Path.GetDirectoryName(openFileDialog.FileName));
                 Cursor.Current = Cursors.WaitCursor;
-                int ret = Native.ArchiveReader.LoadFile(deviceId, openFileDialog.FileName);
+                int loadResult = Native.ArchiveReader.LoadFile(deviceId, openFileDialog.FileName);
                 Cursor.Current = Cursors.Default;
-                if ((ret != 0))
+                if ((loadResult != 0))
                 {
                     Native.ErrorHandling.ShowLastError();
                 }
@@ -312,9 +311,9 @@ namespace App
                         && !(saveFileDialog.FileName == StringTable.GetText(15948))))
             {
                 Cursor.Current = Cursors.WaitCursor;
-                int ret = Native.ArchiveReader.SaveFile(deviceId, saveFileDialog.FileName);
+                int saveResult = Native.ArchiveReader.SaveFile(deviceId, saveFileDialog.FileName);
                 Cursor.Current = Cursors.Default;
-                if ((ret != 0))
+                if ((saveResult != 0))
                 {
                     Native.ErrorHandling.ShowLastError();
                 }
@@ -330,19 +329,19 @@ namespace App
         /// </summary>
         private void btnCode_Click(object sender, System.EventArgs e)
         {
-            int ret;
+            int result;
             string fileName;
             fileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), StringTable.GetText(18832));
             Cursor.Current = Cursors.WaitCursor;
             // Lets the wait cursor paint before the blocking native save.
             Application.DoEvents();
-            ret = Native.ArchiveReader.SaveFile(deviceId, fileName);
-            if ((ret != 0))
+            result = Native.ArchiveReader.SaveFile(deviceId, fileName);
+            if ((result != 0))
             {
                 Native.ErrorHandling.ShowLastError();
                 // Save errors are always shown. Only results below the threshold abort; other
                 // non-zero results still go on to open the file.
-                if ((ret < ConstantTable.GetInt(11608)))
+                if ((result < ConstantTable.GetInt(11608)))
                 {
                     Cursor.Current = Cursors.Default;
                     return;
@@ -374,21 +373,21 @@ namespace App
                     MessageBox.Show(lblEditing.Text, Application.ProductName);
                 }
             }
-            catch (System.Exception result)
+            catch (System.Exception exception)
             {
                 // If the editor cannot be started, the method returns without reloading or
                 // deleting the temp file.
                 lblEditing.Visible = ConstantTable.GetInt(11620) != 0;
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(StringTable.GetText(18892) + fileName + StringTable.GetText(18925) + result.Message, Application.ProductName, ((MessageBoxButtons)(ConstantTable.GetInt(11624))), ((MessageBoxIcon)(ConstantTable.GetInt(11628))));
+                MessageBox.Show(StringTable.GetText(18892) + fileName + StringTable.GetText(18925) + exception.Message, Application.ProductName, ((MessageBoxButtons)(ConstantTable.GetInt(11624))), ((MessageBoxIcon)(ConstantTable.GetInt(11628))));
                 return;
             }
             
             lblEditing.Visible = ConstantTable.GetInt(11632) != 0;
             Cursor.Current = Cursors.WaitCursor;
             Application.DoEvents();
-            ret = Native.ArchiveReader.LoadFile(deviceId, fileName);
-            if ((ret != 0))
+            result = Native.ArchiveReader.LoadFile(deviceId, fileName);
+            if ((result != 0))
             {
                 Native.ErrorHandling.ShowLastError();
             }
@@ -428,8 +427,7 @@ namespace App
                 atmmode = (byte)(atmmode & ConstantTable.GetInt(11640));
             }
             
-            int ret;
-            ret = Native.ArchiveReader.SetMode(deviceId, atmmode);
+            Native.ArchiveReader.SetMode(deviceId, atmmode);
             mySR();
         }
         
@@ -463,12 +461,12 @@ namespace App
             
             if (tracking)
             {
-                int retval;
+                int pickResult;
                 // A return equal to the constant means the pick is still in progress and the cross
                 // cursor stays. Any other value ends tracking: values below the threshold are
                 // errors, and the rest carry a packed colour.
-                retval = Native.GetPickedColor();
-                if ((retval == ConstantTable.GetInt(11648)))
+                pickResult = Native.GetPickedColor();
+                if ((pickResult == ConstantTable.GetInt(11648)))
                 {
                     this.Cursor = Cursors.Cross;
                 }
@@ -476,7 +474,7 @@ namespace App
                 {
                     this.Cursor = Cursors.Default;
                     tracking = ConstantTable.GetInt(11652) != 0;
-                    if ((retval < ConstantTable.GetInt(11656)))
+                    if ((pickResult < ConstantTable.GetInt(11656)))
                     {
                         Native.ErrorHandling.ShowLastError();
                     }
@@ -485,9 +483,9 @@ namespace App
                         int red;
                         int green;
                         int blue;
-                        red = ((retval >> ConstantTable.GetInt(11660)) & ConstantTable.GetInt(11664));
-                        green = ((retval >> ConstantTable.GetInt(11668)) & ConstantTable.GetInt(11672));
-                        blue = (retval & ConstantTable.GetInt(11676));
+                        red = ((pickResult >> ConstantTable.GetInt(11660)) & ConstantTable.GetInt(11664));
+                        green = ((pickResult >> ConstantTable.GetInt(11668)) & ConstantTable.GetInt(11672));
+                        blue = (pickResult & ConstantTable.GetInt(11676));
                         // The channel taken from the highest shift goes into the last
                         // Color.FromArgb slot.
                         pbAtmColor.BackColor = Color.FromArgb(blue, green, red);
@@ -501,8 +499,7 @@ namespace App
                             // flag bit is set by the mask, not by the previous value.
                             viewData.dFogMode = ((uint)(pbAtmColor.BackColor.ToArgb()));
                             viewData.dFogMode = (viewData.dFogMode & ((uint)(ConstantTable.GetInt(11684))));
-                            int ret;
-                            ret = Native.ArchiveReader.SetViewData(deviceId, ref viewData);
+                            Native.ArchiveReader.SetViewData(deviceId, ref viewData);
                         }
                         
                         pbAtmColor.Refresh();
@@ -553,9 +550,9 @@ namespace App
                 string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
                 Cursor.Current = Cursors.WaitCursor;
                 // Only the first dropped file is loaded. Any other files in the drop are ignored.
-                int ret = Native.ArchiveReader.LoadFile(deviceId, files[ConstantTable.GetInt(11700)]);
+                int loadResult = Native.ArchiveReader.LoadFile(deviceId, files[ConstantTable.GetInt(11700)]);
                 Cursor.Current = Cursors.Default;
-                if ((ret != 0))
+                if ((loadResult != 0))
                 {
                     Native.ErrorHandling.ShowLastError();
                 }
@@ -605,8 +602,7 @@ namespace App
                 // Inverse of the scaling in mySR. The integer slider position becomes a fractional
                 // angle.
                 viewData.fCameraAzimuth = tbLightElevation.Value / ConstantTable.GetFloat(11712);
-                int ret;
-                ret = Native.ArchiveReader.SetViewData(deviceId, ref viewData);
+                Native.ArchiveReader.SetViewData(deviceId, ref viewData);
             }
             
             mySR();
@@ -634,8 +630,7 @@ namespace App
                 // Negated to match the negation in mySR. Dropping either negation would flip the
                 // camera altitude on every round trip.
                 viewData.fCameraAltitude = -(float)tbLightAzimuth.Value / ConstantTable.GetFloat(11724);
-                int ret;
-                ret = Native.ArchiveReader.SetViewData(deviceId, ref viewData);
+                Native.ArchiveReader.SetViewData(deviceId, ref viewData);
             }
             
             mySR();
@@ -665,8 +660,7 @@ namespace App
                     viewData.dFogMode = viewData.dFogMode | ((uint)(ConstantTable.GetInt(11736)));
                 }
                 
-                int ret;
-                ret = Native.ArchiveReader.SetViewData(deviceId, ref viewData);
+                Native.ArchiveReader.SetViewData(deviceId, ref viewData);
             }
             
             enableDisableLightColor();
@@ -693,8 +687,7 @@ namespace App
                     // The mask keeps the stored value in the same layout that the screen picker
                     // writes.
                     viewData.dFogMode = viewData.dFogMode & ((uint)(ConstantTable.GetInt(11748)));
-                    int ret;
-                    ret = Native.ArchiveReader.SetViewData(deviceId, ref viewData);
+                    Native.ArchiveReader.SetViewData(deviceId, ref viewData);
                 }
                 
                 pbAtmColor.Refresh();
@@ -734,8 +727,7 @@ namespace App
                 // The cast throws OverflowException if the value lies outside the byte range. The
                 // designer maximum must stay within it.
                 viewData.fAtmHG = ((byte)(numLightHighlights.Value));
-                int ret;
-                ret = Native.ArchiveReader.SetViewData(deviceId, ref viewData);
+                Native.ArchiveReader.SetViewData(deviceId, ref viewData);
             }
             
             mySR();
@@ -756,8 +748,7 @@ namespace App
                 viewData = ((Native.ArchiveReader.ViewData)(Marshal.PtrToStructure(pRVD, typeof(Native.ArchiveReader.ViewData))));
                 // The same byte-range rule applies here as for the highlights value.
                 viewData.fAtmLimit = ((byte)(numLightShadow.Value));
-                int ret;
-                ret = Native.ArchiveReader.SetViewData(deviceId, ref viewData);
+                Native.ArchiveReader.SetViewData(deviceId, ref viewData);
             }
             
             mySR();

@@ -11,7 +11,7 @@ namespace App
             // Setting trackBar.Value raises the change handlers. The lock makes those handlers
             // return early while the position is set in code, and the previous lock state is
             // restored afterwards.
-            bool a = isLocked;
+            bool wasLocked = isLocked;
             isLocked = ConstantTable.GetInt(5800) != 0;
 
             // The position is mapped onto 0..Maximum in proportion to range and clamped. For
@@ -28,7 +28,7 @@ namespace App
             }
             trackBar.Value = value;
 
-            isLocked = a;
+            isLocked = wasLocked;
         }
 
         double GetTrackBarScaledValue(TrackBar trackBar, double range)
@@ -145,55 +145,56 @@ namespace App
         {
             // The lock flag is saved and restored rather than cleared. This lets nested callers
             // that already hold the lock keep it after this method returns.
-            bool a = isLocked;
+            bool wasLocked = isLocked;
             isLocked = ConstantTable.GetInt(5932) != 0;
 
-            bool b = ConstantTable.GetInt(5936) != 0;
-            bool c = ConstantTable.GetInt(5940) != 0;
+            bool highlightStatus = ConstantTable.GetInt(5936) != 0;
+            bool highlightSecondary = ConstantTable.GetInt(5940) != 0;
 
-            double t = GetTrackBarScaledValue(primaryTrackBar, maxValue2);
+            double primaryPosition = GetTrackBarScaledValue(primaryTrackBar, maxValue2);
 
             // The slider time is shifted by the stored target and zoom values, so the result
             // always starts from zoomValue; anything below it is clamped back to zoomValue.
-            double val = t - targetValue + zoomValue;
-            if (val < (zoomValue))
+            double secondaryPosition = primaryPosition - targetValue + zoomValue;
+            if (secondaryPosition < (zoomValue))
             {
-                val = zoomValue;
-                c = ConstantTable.GetInt(5944) != 0;
+                secondaryPosition = zoomValue;
+                highlightSecondary = ConstantTable.GetInt(5944) != 0;
             }
             else if (parsedValue >= ConstantTable.GetDouble(5948))
             {
                 if (parsedValue < ConstantTable.GetDouble(5956) || parsedValue > ConstantTable.GetDouble(5964))
                 {
                     // Scaling stretches only the part above zoomValue, so zoomValue itself stays
-                    // fixed. For example, zoomValue 2, val 5 and parsedValue 2 give 2 + 3 × 2 = 8.
-                    val = zoomValue + (val - zoomValue) * parsedValue;
+                    // fixed. For example, zoomValue 2, secondaryPosition 5 and parsedValue 2
+                    // give 2 + 3 × 2 = 8.
+                    secondaryPosition = zoomValue + (secondaryPosition - zoomValue) * parsedValue;
                 }
 
                 // The result is capped at tolerance so the secondary slider never goes past its
                 // range. The label only turns red when the overshoot is beyond a margin.
-                if (val > tolerance)
+                if (secondaryPosition > tolerance)
                 {
-                    if (val > tolerance + ConstantTable.GetDouble(5972))
+                    if (secondaryPosition > tolerance + ConstantTable.GetDouble(5972))
                     {
-                        c = ConstantTable.GetInt(5980) != 0;
+                        highlightSecondary = ConstantTable.GetInt(5980) != 0;
                     }
-                    val = tolerance;
+                    secondaryPosition = tolerance;
                 }
             }
             else
             {
-                val = zoomValue;
-                b = ConstantTable.GetInt(5984) != 0;
+                secondaryPosition = zoomValue;
+                highlightStatus = ConstantTable.GetInt(5984) != 0;
             }
 
             if (!skipUpdate)
             {
-                SetTrackBarPosition(secondaryTrackBar, val, tolerance);
-                secondaryValueBox.Text = Native.FloatText.ToText((float)val);
+                SetTrackBarPosition(secondaryTrackBar, secondaryPosition, tolerance);
+                secondaryValueBox.Text = Native.FloatText.ToText((float)secondaryPosition);
             }
 
-            if (c)
+            if (highlightSecondary)
             {
                 secondaryLabel.ForeColor = System.Drawing.Color.Red;
             }
@@ -201,7 +202,7 @@ namespace App
             {
                 secondaryLabel.ForeColor = System.Drawing.Color.Black;
             }
-            if (b)
+            if (highlightStatus)
             {
                 statusLabel.ForeColor = System.Drawing.Color.Red;
             }
@@ -210,7 +211,7 @@ namespace App
                 statusLabel.ForeColor = System.Drawing.Color.Black;
             }
 
-            isLocked = a;
+            isLocked = wasLocked;
         }
 
         void UpdateCalculatedReadout()
@@ -220,15 +221,15 @@ namespace App
 
         void UpdateCalculatedReadout(bool skipUpdate)
         {
-            bool a = isLocked;
+            bool wasLocked = isLocked;
             isLocked = ConstantTable.GetInt(5992) != 0;
 
-            double val = GetTrackBarScaledValue(secondaryTrackBar, tolerance);
-            double t = GetTrackBarScaledValue(primaryTrackBar, maxValue2);
+            double secondaryPosition = GetTrackBarScaledValue(secondaryTrackBar, tolerance);
+            double primaryPosition = GetTrackBarScaledValue(primaryTrackBar, maxValue2);
 
             // The offset is the scaled secondary position minus the primary position. A negative
             // offset means the secondary lags, and the amount of that lag becomes the deficit.
-            double offset = val * parsedValue - t;
+            double offset = secondaryPosition * parsedValue - primaryPosition;
 
             double deficit = ConstantTable.GetDouble(5996);
             if (offset < ConstantTable.GetDouble(6004))
@@ -279,7 +280,7 @@ namespace App
             // which setting the slider would trigger the same recalculation again.
             UpdateReadout(ConstantTable.GetInt(6044) != 0);
 
-            isLocked = a;
+            isLocked = wasLocked;
         }
 
         void OnSourceSelectionChanged(object sender, EventArgs e)
@@ -289,16 +290,16 @@ namespace App
                 return;
             }
 
-            uint v;
+            uint selectedPage;
             if (primaryList.SelectedItem != null)
             {
-                v = Native.NativeMethods.FindByName(primaryList.SelectedItem.ToString());
+                selectedPage = Native.NativeMethods.FindByName(primaryList.SelectedItem.ToString());
             }
             else
             {
-                v = (uint)ConstantTable.GetInt(6048);
+                selectedPage = (uint)ConstantTable.GetInt(6048);
             }
-            if (v == channel)
+            if (selectedPage == channel)
             {
                 return;
             }
@@ -314,12 +315,12 @@ namespace App
 
             // The new primary source is paired with the current target; the target handler does
             // the reverse.
-            SelectPage(v, address, (uint)ConstantTable.GetInt(6056));
+            SelectPage(selectedPage, address, (uint)ConstantTable.GetInt(6056));
         }
 
         bool ConfirmSelectionChange(bool allowCancel)
         {
-            bool ret = ConstantTable.GetInt(6060) != 0;
+            bool hasUnsavedChanges = ConstantTable.GetInt(6060) != 0;
 
             IntPtr infoPointer = Native.NativeMethods.GetInfo(channel);
 
@@ -332,19 +333,19 @@ namespace App
 
                 if (System.Math.Abs(entry.ZoomValue - zoomValue) > ConstantTable.GetDouble(6068))
                 {
-                    ret = ConstantTable.GetInt(6076) != 0;
+                    hasUnsavedChanges = ConstantTable.GetInt(6076) != 0;
                 }
                 else if (System.Math.Abs(entry.TargetValue - targetValue) > ConstantTable.GetDouble(6080))
                 {
-                    ret = ConstantTable.GetInt(6088) != 0;
+                    hasUnsavedChanges = ConstantTable.GetInt(6088) != 0;
                 }
                 else if (System.Math.Abs(entry.ParsedValue - parsedValue) > ConstantTable.GetDouble(6092))
                 {
-                    ret = ConstantTable.GetInt(6100) != 0;
+                    hasUnsavedChanges = ConstantTable.GetInt(6100) != 0;
                 }
             }
 
-            if (ret)
+            if (hasUnsavedChanges)
             {
                 System.Windows.Forms.MessageBoxButtons buttons = (System.Windows.Forms.MessageBoxButtons)ConstantTable.GetInt(6104);
                 if (allowCancel)
@@ -374,21 +375,21 @@ namespace App
                 return;
             }
 
-            uint v;
+            uint selectedPage;
             if (secondaryList.SelectedItem != null)
             {
-                v = Native.NativeMethods.FindByName(secondaryList.SelectedItem.ToString());
+                selectedPage = Native.NativeMethods.FindByName(secondaryList.SelectedItem.ToString());
             }
             else
             {
-                v = (uint)ConstantTable.GetInt(6132);
+                selectedPage = (uint)ConstantTable.GetInt(6132);
             }
-            if (v == address)
+            if (selectedPage == address)
             {
                 return;
             }
 
-            SelectPage(channel, v, (uint)ConstantTable.GetInt(6136));
+            SelectPage(channel, selectedPage, (uint)ConstantTable.GetInt(6136));
         }
 
         void OnSourceLabelClick(object sender, EventArgs e)

@@ -151,11 +151,11 @@ public partial class MainForm6 : Form
 	/// </summary>
 	private void WriteZoomStructure()
 	{
-		nint intPtr = Native.NativeMethods.GetPageRecord(channel);
+		nint recordPtr = Native.NativeMethods.GetPageRecord(channel);
 
 		// A record pointer equal to the sentinel value means there is no record for this channel,
 		// so nothing is written and the call ends quietly.
-		if (intPtr == new IntPtr(ConstantTable.GetInt(5592)))
+		if (recordPtr == new IntPtr(ConstantTable.GetInt(5592)))
 		{
 			return;
 		}
@@ -163,7 +163,7 @@ public partial class MainForm6 : Form
 		// The record is marshalled into a managed copy, changed there and written back through
 		// SetPageEntry. Changing the copy alone would not reach the native side.
 		var entry =
-			(Native.NativeMethods.PageEntry)Marshal.PtrToStructure(intPtr, typeof(Native.NativeMethods.PageEntry));
+			(Native.NativeMethods.PageEntry)Marshal.PtrToStructure(recordPtr, typeof(Native.NativeMethods.PageEntry));
 
 		entry.Zoom = (float)zoomValue;
 		entry.Target = (float)targetValue;
@@ -218,9 +218,9 @@ public partial class MainForm6 : Form
 		if ((int)altPage == ConstantTable.GetInt(5620))
 		{
 			uint maintrack = (uint)ConstantTable.GetInt(5624);
-			uint c = Native.NativeMethods.GetPageCount();
+			uint pageCount = Native.NativeMethods.GetPageCount();
 
-			for (uint i = (uint)ConstantTable.GetInt(5628); i < c; i += (uint)ConstantTable.GetInt(5644))
+			for (uint i = (uint)ConstantTable.GetInt(5628); i < pageCount; i += (uint)ConstantTable.GetInt(5644))
 			{
 				if (i != page)
 				{
@@ -285,11 +285,11 @@ public partial class MainForm6 : Form
 		for (uint index = (uint)ConstantTable.GetInt(5716); index < count;
 		     index += (uint)ConstantTable.GetInt(5740))
 		{
-			nint intPtr1 = Native.NativeMethods.GetPageRecord(index);
+			nint recordPtr = Native.NativeMethods.GetPageRecord(index);
 
-			if (!(intPtr1 == new IntPtr(ConstantTable.GetInt(5720))))
+			if (!(recordPtr == new IntPtr(ConstantTable.GetInt(5720))))
 			{
-				Native.NativeMethods.PageEntry entry = (Native.NativeMethods.PageEntry)Marshal.PtrToStructure(intPtr1, typeof(Native.NativeMethods.PageEntry));
+				Native.NativeMethods.PageEntry entry = (Native.NativeMethods.PageEntry)Marshal.PtrToStructure(recordPtr, typeof(Native.NativeMethods.PageEntry));
 
 				// Only records that pass the kind and flags filter appear in either list. The
 				// secondary list applies one more kind exclusion on top of that.

@@ -396,8 +396,8 @@ namespace App {
             controls[ConstantTable.GetInt(49380)] = this.alphaCheckBox;
             controls[ConstantTable.GetInt(49384)] = this.foreColorBox;
             for (int index = ConstantTable.GetInt(49388); (index < ((int)(controls.Length))); index = (index + ConstantTable.GetInt(49396))) {
-                System.Windows.Forms.Control c = controls[index];
-                c.Enabled = ((limited ? 1 : 0) == ConstantTable.GetInt(49392));
+                System.Windows.Forms.Control control = controls[index];
+                control.Enabled = ((limited ? 1 : 0) == ConstantTable.GetInt(49392));
             }
             // Below this level the colour-alpha controls are hidden, even though SaveSettings
             // still uses the checkbox state.
@@ -581,11 +581,11 @@ namespace App {
             if (this.isLoading) {
                 return;
             }
-            string value = "";
+            string selectedFont = "";
             if ((this.fontComboBox.SelectedItem != null)) {
-                value = this.fontComboBox.SelectedItem.ToString();
+                selectedFont = this.fontComboBox.SelectedItem.ToString();
             }
-            Native.WriteString(value, ref this.settings.FontName);
+            Native.WriteString(selectedFont, ref this.settings.FontName);
             this.SaveSettings();
         }
         
@@ -613,12 +613,12 @@ namespace App {
                 return;
             }
             if ((!this.formatFlagCheckBox.Checked)) {
-                System.IntPtr ptr = Native.ArchiveReader.GetDeviceInfo(this.configId);
+                System.IntPtr layoutPointer = Native.ArchiveReader.GetDeviceInfo(this.configId);
                 // If the layout cannot be read, nothing is saved, not even the flag change.
-                if (ptr == new System.IntPtr(ConstantTable.GetInt(49508))) {
+                if (layoutPointer == new System.IntPtr(ConstantTable.GetInt(49508))) {
                     return;
                 }
-                Native.ArchiveReader.DeviceInfo layout = ((Native.ArchiveReader.DeviceInfo)(System.Runtime.InteropServices.Marshal.PtrToStructure(ptr, typeof(Native.ArchiveReader.DeviceInfo))));
+                Native.ArchiveReader.DeviceInfo layout = ((Native.ArchiveReader.DeviceInfo)(System.Runtime.InteropServices.Marshal.PtrToStructure(layoutPointer, typeof(Native.ArchiveReader.DeviceInfo))));
                 // The layout grows by fixed amounts. If it would then reach past the right or
                 // bottom bound, it is moved left or up so its far edge sits on the bound, and its
                 // size stays the same.
@@ -643,19 +643,19 @@ namespace App {
             if (this.isLoading) {
                 return;
             }
-            string str = "";
+            string selectedDevice = "";
             if ((this.deviceComboBox.SelectedItem != null)) {
-                str = this.deviceComboBox.SelectedItem.ToString();
+                selectedDevice = this.deviceComboBox.SelectedItem.ToString();
             }
-            if (((str == StringTable.GetText(1505)) 
-                        || ((str == StringTable.GetText(1476)) 
-                        || (str == StringTable.GetText(71587))))) {
+            if (((selectedDevice == StringTable.GetText(1505)) 
+                        || ((selectedDevice == StringTable.GetText(1476)) 
+                        || (selectedDevice == StringTable.GetText(71587))))) {
                 // Writing a zero into the first character marks the name as empty. The load path
                 // reads that as the default item, so no text is written.
                 this.settings.DeviceName[ConstantTable.GetInt(49536)] = ((char)(ConstantTable.GetInt(49540)));
             }
             else {
-                Native.WriteString(str, ref this.settings.DeviceName);
+                Native.WriteString(selectedDevice, ref this.settings.DeviceName);
             }
             this.SaveSettings();
         }
@@ -711,29 +711,29 @@ namespace App {
             if (this.isLoading) {
                 return;
             }
-            string str = "";
+            string selectedMode = "";
             if ((this.modeComboBox.SelectedItem != null)) {
-                str = this.modeComboBox.SelectedItem.ToString();
+                selectedMode = this.modeComboBox.SelectedItem.ToString();
             }
-            if (str == StringTable.GetText(71829)) {
+            if (selectedMode == StringTable.GetText(71829)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49560)));
             }
-            else if (str == StringTable.GetText(71786)) {
+            else if (selectedMode == StringTable.GetText(71786)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49564)));
             }
-            else if (str == StringTable.GetText(71743)) {
+            else if (selectedMode == StringTable.GetText(71743)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49568)));
             }
-            else if (str == StringTable.GetText(71704)) {
+            else if (selectedMode == StringTable.GetText(71704)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49572)));
             }
-            else if (str == StringTable.GetText(71685)) {
+            else if (selectedMode == StringTable.GetText(71685)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49576)));
             }
-            else if (str == StringTable.GetText(71658)) {
+            else if (selectedMode == StringTable.GetText(71658)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49580)));
             }
-            else if (str == StringTable.GetText(71631)) {
+            else if (selectedMode == StringTable.GetText(71631)) {
                 this.settings.Mode = ((byte)(ConstantTable.GetInt(49584)));
             }
             else {

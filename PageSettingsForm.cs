@@ -139,8 +139,8 @@ namespace App
       pictureGaugeColor.BackColor = Color.FromArgb((int)(pageSettings.GaugeColor | 0xFF000000));
       Native.SetNumericValue(numericGaugePosition, (decimal)pageSettings.GaugeColorPosition);
       comboLanguage.Items.Clear();
-      int index0 = comboLanguage.Items.Add("Englis&h");
-      int index1 = comboLanguage.Items.Add("&Chinese");
+      comboLanguage.Items.Add("Englis&h");
+      comboLanguage.Items.Add("&Chinese");
       // Either of the two low flag bits selects Chinese. The language handler sets or clears both
       // bits together.
       if ((pageSettings.Flags & 0x3) > 0) {
@@ -273,17 +273,17 @@ namespace App
       if (updating) {
         return;
       }
-      string item = "";
+      string selectedCarId = "";
       if (comboCarId.SelectedItem != null) {
-        item = comboCarId.SelectedItem.ToString();
+        selectedCarId = comboCarId.SelectedItem.ToString();
       }
       // "[force]" or nothing selected clears the car ID
-      if (item == "[force]" || item == "") {
+      if (selectedCarId == "[force]" || selectedCarId == "") {
         // Only the first char is cleared; the rest of the old ID stays in the array but is ignored
         // from then on.
         pageSettings.CarId[0] = '\0';
       } else {
-        Native.StringToChars(item, ref pageSettings.CarId);
+        Native.StringToChars(selectedCarId, ref pageSettings.CarId);
       }
       SaveChanges();
     }
@@ -400,11 +400,11 @@ namespace App
       if (updating) {
         return;
       }
-      string item = "";
+      string selectedLanguage = "";
       if (comboLanguage.SelectedItem != null) {
-        item = comboLanguage.SelectedItem.ToString();
+        selectedLanguage = comboLanguage.SelectedItem.ToString();
       }
-      if (item == "&Chinese") {
+      if (selectedLanguage == "&Chinese") {
         pageSettings.Flags |= 0b11;
       } else {
         // Clears the two language bits, as 0b11 does not, and keeps the upper six.

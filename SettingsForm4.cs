@@ -124,8 +124,8 @@ public class SettingsForm4 : Form
         // would throw here.
         for (int i = ConstantTable.GetInt(46392); i < controls.Length; i += ConstantTable.GetInt(46400))
         {
-            Control c = controls[i];
-            c.Enabled = (found ? 1 : 0) == ConstantTable.GetInt(46396);
+            Control control = controls[i];
+            control.Enabled = (found ? 1 : 0) == ConstantTable.GetInt(46396);
         }
 
         // Both colour-class combo boxes are shown or hidden together, depending on the native
@@ -149,23 +149,23 @@ public class SettingsForm4 : Form
         // A sentinel id means no item is selected, so nothing is loaded. taskId still keeps the
         // sentinel afterwards.
         if ((int)taskId == ConstantTable.GetInt(46424)) return;
-        IntPtr value = Native.ArchiveReader.GetSettings(taskId);
-        if (value == (IntPtr)ConstantTable.GetInt(46428))
+        IntPtr settingsPtr = Native.ArchiveReader.GetSettings(taskId);
+        if (settingsPtr == (IntPtr)ConstantTable.GetInt(46428))
         {
             Native.ErrorHandling.ReportFailure();
             return;
         }
 
-        settings = (ControlState)Marshal.PtrToStructure(value, typeof(ControlState));
+        settings = (ControlState)Marshal.PtrToStructure(settingsPtr, typeof(ControlState));
 
-        IntPtr value2 = Native.ArchiveReader.GetDeviceInfo(taskId);
-        if (value2 == (IntPtr)ConstantTable.GetInt(46432))
+        IntPtr deviceInfoPtr = Native.ArchiveReader.GetDeviceInfo(taskId);
+        if (deviceInfoPtr == (IntPtr)ConstantTable.GetInt(46432))
         {
             Native.ErrorHandling.ReportFailure();
             return;
         }
 
-        deviceInfo = (Native.ArchiveReader.DeviceInfo)Marshal.PtrToStructure(value2, typeof(Native.ArchiveReader.DeviceInfo));
+        deviceInfo = (Native.ArchiveReader.DeviceInfo)Marshal.PtrToStructure(deviceInfoPtr, typeof(Native.ArchiveReader.DeviceInfo));
         // Raised before any control is assigned, and lowered only at the end after UpdateSettings.
         updateInProgress = ConstantTable.GetInt(46436) != 0;
 
@@ -232,9 +232,9 @@ public class SettingsForm4 : Form
         comboBoxRelativeRaceLeader.Items.Add(StringTable.GetText(68118));
         // One entry per count from the start value up to the smaller of the device-derived count
         // and a hard cap. With a count of zero or below, only the two text entries are offered.
-        for (int count = (int)Native.Buffers.GetCount(deviceInfo.Capacity, ConstantTable.GetFloat(46540), (uint)ConstantTable.GetInt(46544), (uint)ConstantTable.GetInt(46548)), d = ConstantTable.GetInt(46552); d <= count && d <= ConstantTable.GetInt(46560); d += ConstantTable.GetInt(46556))
+        for (int count = (int)Native.Buffers.GetCount(deviceInfo.Capacity, ConstantTable.GetFloat(46540), (uint)ConstantTable.GetInt(46544), (uint)ConstantTable.GetInt(46548)), relCount = ConstantTable.GetInt(46552); relCount <= count && relCount <= ConstantTable.GetInt(46560); relCount += ConstantTable.GetInt(46556))
         {
-            comboBoxRelativeRaceLeader.Items.Add(Convert.ToString(d));
+            comboBoxRelativeRaceLeader.Items.Add(Convert.ToString(relCount));
         }
         if ((settings.Flags & ConstantTable.GetInt(46564)) > ConstantTable.GetInt(46568))
         {
@@ -519,9 +519,9 @@ public class SettingsForm4 : Form
 
         // Allocated memory is freed after the call. If SetSettings throws, FreeHGlobal is skipped,
         // because there is no try/finally.
-        IntPtr value = Native.StructToHGlobal(settings);
-        Native.ArchiveReader.SetSettings(taskId, value);
-        Marshal.FreeHGlobal(value);
+        IntPtr settingsPtr = Native.StructToHGlobal(settings);
+        Native.ArchiveReader.SetSettings(taskId, settingsPtr);
+        Marshal.FreeHGlobal(settingsPtr);
 
         theParent.UpdateDisplay();
     }
@@ -746,26 +746,26 @@ public class SettingsForm4 : Form
         // If nothing is selected, the empty string reaches the final branch, and
         // Convert.ToByte("") throws FormatException. Any non-numeric item other than the two texts
         // would throw the same way.
-        string a = "";
+        string selectedLeader = "";
         if (comboBoxRelativeRaceLeader.SelectedItem != null)
         {
-            a = comboBoxRelativeRaceLeader.SelectedItem.ToString();
+            selectedLeader = comboBoxRelativeRaceLeader.SelectedItem.ToString();
         }
 
         // The leader bit is cleared first, so picking a count or the first text turns it off.
         // RelCount is left unchanged when the leader text is chosen.
         settings.Flags = (byte)(settings.Flags & ConstantTable.GetInt(47080));
-        if (a == StringTable.GetText(68118))
+        if (selectedLeader == StringTable.GetText(68118))
         {
             settings.Flags = (byte)(settings.Flags | ConstantTable.GetInt(47084));
         }
-        else if (a == StringTable.GetText(68111))
+        else if (selectedLeader == StringTable.GetText(68111))
         {
             settings.RelCount = (byte)ConstantTable.GetInt(47088);
         }
         else
         {
-            settings.RelCount = Convert.ToByte(a);
+            settings.RelCount = Convert.ToByte(selectedLeader);
         }
 
         checkBoxFillBackground.Checked = ConstantTable.GetInt(47092) != 0;
@@ -935,17 +935,17 @@ public class SettingsForm4 : Form
     {
         if (updateInProgress) return;
 
-        string a = "";
+        string selectedMethod = "";
         if (comboBoxColorClassMethod.SelectedItem != null)
         {
-            a = comboBoxColorClassMethod.SelectedItem.ToString();
+            selectedMethod = comboBoxColorClassMethod.SelectedItem.ToString();
         }
 
-        if (Native.Level >= (uint)ConstantTable.GetInt(47256) && a != StringTable.GetText(68174))
+        if (Native.Level >= (uint)ConstantTable.GetInt(47256) && selectedMethod != StringTable.GetText(68174))
         {
             // The name is looked up as an index and truncated to a byte. Indices above the byte
             // range wrap around.
-            settings.ClassIndex = (byte)Native.Channels.GetIndex(a, (uint)ConstantTable.GetInt(47260));
+            settings.ClassIndex = (byte)Native.Channels.GetIndex(selectedMethod, (uint)ConstantTable.GetInt(47260));
         }
         else
         {
@@ -1106,21 +1106,21 @@ public class SettingsForm4 : Form
     {
         if (updateInProgress) return;
 
-        string a = "";
+        string selectedClass = "";
         if (comboBoxColorClass.SelectedItem != null)
         {
-            a = comboBoxColorClass.SelectedItem.ToString();
+            selectedClass = comboBoxColorClass.SelectedItem.ToString();
         }
 
-        if (a == StringTable.GetText(68127))
+        if (selectedClass == StringTable.GetText(68127))
         {
             settings.ClassMode = (byte)ConstantTable.GetInt(47388);
         }
-        else if (a == StringTable.GetText(68136))
+        else if (selectedClass == StringTable.GetText(68136))
         {
             settings.ClassMode = (byte)ConstantTable.GetInt(47392);
         }
-        else if (a == StringTable.GetText(68155))
+        else if (selectedClass == StringTable.GetText(68155))
         {
             settings.ClassMode = (byte)ConstantTable.GetInt(47396);
         }

@@ -114,22 +114,22 @@ namespace App
 			}//end block    
 			// The native store owns this pointer. PtrToStructure copies it into the managed
 			// struct, and the pointer is not freed here.
-			IntPtr p = Native.ArchiveReader.GetSettings(this.objectId);
-			if ( p == new IntPtr(ConstantTable.GetInt(14580)) )
+			IntPtr settingsPtr = Native.ArchiveReader.GetSettings(this.objectId);
+			if ( settingsPtr == new IntPtr(ConstantTable.GetInt(14580)) )
 			{
 				Native.ErrorHandling.ReportInvalidObject();
 				return;
 			}//end block    
 			// The copy depends on ThemeSettings matching the native layout field for field. Any
 			// change to that struct shifts every field after the change.
-			this.settings = (ThemeEditorForm.ThemeSettings) Marshal.PtrToStructure(p,typeof(ThemeEditorForm.ThemeSettings));
-			IntPtr q = Native.ArchiveReader.GetDeviceInfo(this.objectId);
-			if ( q == new IntPtr(ConstantTable.GetInt(14584)) )
+			this.settings = (ThemeEditorForm.ThemeSettings) Marshal.PtrToStructure(settingsPtr,typeof(ThemeEditorForm.ThemeSettings));
+			IntPtr deviceInfoPtr = Native.ArchiveReader.GetDeviceInfo(this.objectId);
+			if ( deviceInfoPtr == new IntPtr(ConstantTable.GetInt(14584)) )
 			{
 				Native.ErrorHandling.ReportInvalidObject();
 				return;
 			}//end block    
-			this.deviceInfo = (Native.ArchiveReader.DeviceInfo) Marshal.PtrToStructure(q,typeof(Native.ArchiveReader.DeviceInfo));
+			this.deviceInfo = (Native.ArchiveReader.DeviceInfo) Marshal.PtrToStructure(deviceInfoPtr,typeof(Native.ArchiveReader.DeviceInfo));
 			// The handler guard takes this value while the controls are filled. Every assignment
 			// below can raise ValueChanged, CheckedChanged or SelectedIndexChanged.
 			this.isUpdating = ConstantTable.GetInt(14588) != 0;
@@ -138,9 +138,9 @@ namespace App
 			// same list of names. Only comboStyle is placed in it here.
 			ComboBox[] combos = new ComboBox[ConstantTable.GetInt(14592)];
 			combos[ConstantTable.GetInt(14596)] = this.comboStyle;
-			for ( int m = ConstantTable.GetInt(14600); m < combos.Length; m += ConstantTable.GetInt(14604) )
+			for ( int comboIndex = ConstantTable.GetInt(14600); comboIndex < combos.Length; comboIndex += ConstantTable.GetInt(14604) )
 			{
-				ComboBox combo = combos[m];
+				ComboBox combo = combos[comboIndex];
 				// The list is rebuilt on each load. The first entry is the no-style text, which
 				// the selection below and comboStyle_SelectedIndexChanged both compare against.
 				combo.Items.Clear();
@@ -164,9 +164,9 @@ namespace App
 					}//end block    
 					if ( name != null && name.Length != 0 )
 					{
-						for ( int o = ConstantTable.GetInt(14624); o < combos.Length; o += ConstantTable.GetInt(14628) )
+						for ( int comboIndex = ConstantTable.GetInt(14624); comboIndex < combos.Length; comboIndex += ConstantTable.GetInt(14628) )
 						{
-							combos[o].Items.Add(name);
+							combos[comboIndex].Items.Add(name);
 						}//end block
 					}//end block
 				}//end block
@@ -221,10 +221,10 @@ namespace App
 			// The four mode texts are added in a fixed order. Loading and
 			// comboMode_SelectedIndexChanged both match on these texts, not on index, so the order
 			// only affects display.
-			int o1 = this.comboMode.Items.Add(StringTable.GetText(27115));
+			this.comboMode.Items.Add(StringTable.GetText(27115));
 			this.comboMode.Items.Add(StringTable.GetText(27134));
-			int o3 = this.comboMode.Items.Add(StringTable.GetText(27159));
-			int o4 = this.comboMode.Items.Add(StringTable.GetText(27182));
+			this.comboMode.Items.Add(StringTable.GetText(27159));
+			this.comboMode.Items.Add(StringTable.GetText(27182));
 			// The render mode is a bit field inside styleFlags. It is masked out and shifted down
 			// to a small number before the compares below.
 			uint mode = (uint)(this.settings.styleFlags & ConstantTable.GetInt(14684)) >> ConstantTable.GetInt(14688);
@@ -416,9 +416,9 @@ namespace App
 			this.UpdateStyleLabel();
 			// StructToPtr returns unmanaged memory. It must be freed with FreeHGlobal after
 			// SetSettings. Freeing it earlier would hand the native side a dangling pointer.
-			IntPtr ptr = Native.StructToPtr((object)this.settings);
-			Native.ArchiveReader.SetSettings(this.objectId,ptr);
-			Marshal.FreeHGlobal(ptr);
+			IntPtr settingsPtr = Native.StructToPtr((object)this.settings);
+			Native.ArchiveReader.SetSettings(this.objectId,settingsPtr);
+			Marshal.FreeHGlobal(settingsPtr);
 			// Redraws happen only after the native store holds the new block, so they show the
 			// saved state.
 			this.mainForm.UpdateDisplay();
@@ -433,31 +433,31 @@ namespace App
 		private void  UpdateStyleLabel (  )
 			
 		{
-			bool a = (byte) ConstantTable.GetInt(14920) != 0;
+			bool styleValid = (byte) ConstantTable.GetInt(14920) != 0;
 
 			if ( this.settings.styleName[ConstantTable.GetInt(14924)] == 0 )
 			{
-				a = (byte) ConstantTable.GetInt(14928) != 0;
+				styleValid = (byte) ConstantTable.GetInt(14928) != 0;
 			}//end block
 			else if ( this.deviceInfo.SourceId == ConstantTable.GetInt(14932) )
 			{
-				a = (byte) ConstantTable.GetInt(14936) != 0;
+				styleValid = (byte) ConstantTable.GetInt(14936) != 0;
 			}//end block
 			else
 			{
 				// Looks the name up by its string form. The value compared with below is the one
 				// this lookup returns for "not found".
-				uint b = Native.Buffers.FindItem(this.deviceInfo.SourceId, Native.CharsToString(this.settings.styleName));
-				if ( (int) b == ConstantTable.GetInt(14940) )
+				uint foundItem = Native.Buffers.FindItem(this.deviceInfo.SourceId, Native.CharsToString(this.settings.styleName));
+				if ( (int) foundItem == ConstantTable.GetInt(14940) )
 				{
-					a = (byte) ConstantTable.GetInt(14944) != 0;
+					styleValid = (byte) ConstantTable.GetInt(14944) != 0;
 				}//end block
 				else
 				{
-					a = (byte) ConstantTable.GetInt(14948) != 0;
+					styleValid = (byte) ConstantTable.GetInt(14948) != 0;
 				}//end block
 			}//end block
-			if ( a )
+			if ( styleValid )
 			{
 				this.labelStyle.ForeColor = SystemColors.ControlText;
 			}//end block
@@ -478,20 +478,20 @@ namespace App
 			{
 				return;
 			}//end block
-			string a = "";
+			string selectedStyle = "";
 			if ( this.comboStyle.SelectedItem != null )
 			{
-				a=this.comboStyle.SelectedItem.ToString();
+				selectedStyle=this.comboStyle.SelectedItem.ToString();
 			}//end block
 			// Either of these two texts means "no style". Only the first char is zeroed, which is
 			// what ApplySettings and UpdateStyleLabel test.
-			if ( (a == StringTable.GetText(1505)) || (a == StringTable.GetText(1476)) )
+			if ( (selectedStyle == StringTable.GetText(1505)) || (selectedStyle == StringTable.GetText(1476)) )
 			{
 				this.settings.styleName[ConstantTable.GetInt(14952)] = (char)ConstantTable.GetInt(14956);
 			}//end block
 			else
 			{
-				Native.StringToChars(a, ref this.settings.styleName);
+				Native.StringToChars(selectedStyle, ref this.settings.styleName);
 			}//end block
 			this.SaveSettings();
 		}//end comboStyle_SelectedIndexChanged method
@@ -580,23 +580,23 @@ namespace App
 			{
 				return;
 			}//end block
-			string a = "";
+			string selectedMode = "";
 			if ( this.comboMode.SelectedItem != null )
 			{
-				a=this.comboMode.SelectedItem.ToString();
+				selectedMode=this.comboMode.SelectedItem.ToString();
 			}//end block
 			this.settings.styleFlags = (byte) (this.settings.styleFlags & ConstantTable.GetInt(14976));
 			// If the text matches none of the three, the bits stay cleared. This is the base mode,
 			// the same one ApplySettings falls back to.
-			if ( a == StringTable.GetText(27182) )
+			if ( selectedMode == StringTable.GetText(27182) )
 			{
 				this.settings.styleFlags = (byte) (this.settings.styleFlags | ConstantTable.GetInt(14980));
 			}//end block
-			else if ( a == StringTable.GetText(27159) )
+			else if ( selectedMode == StringTable.GetText(27159) )
 			{
 				this.settings.styleFlags = (byte) (this.settings.styleFlags | ConstantTable.GetInt(14984));
 			}//end block
-			else if ( a == StringTable.GetText(27134) )
+			else if ( selectedMode == StringTable.GetText(27134) )
 			{
 				this.settings.styleFlags = (byte) (this.settings.styleFlags | ConstantTable.GetInt(14988));
 			}//end block
