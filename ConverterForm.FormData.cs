@@ -155,23 +155,23 @@ namespace App
 
                 // A null selection becomes an empty string, which matches none of the listed
                 // alignments and falls through to the last branch.
-                string x1 = "";
+                string scalingText = "";
                 if (scalingComboBox.SelectedItem != null)
                 {
-                    x1 = scalingComboBox.SelectedItem.ToString();
+                    scalingText = scalingComboBox.SelectedItem.ToString();
                 }
 
-                if (x1 == StringTable.GetText(51463))
+                if (scalingText == StringTable.GetText(51463))
                 {
                     auxRecord.Alignment =
                         (byte) ConstantTable.GetInt(64728);
                 }
-                else if (x1 == StringTable.GetText(27396))
+                else if (scalingText == StringTable.GetText(27396))
                 {
                     auxRecord.Alignment =
                         (byte) ConstantTable.GetInt(64732);
                 }
-                else if (x1 == StringTable.GetText(78671))
+                else if (scalingText == StringTable.GetText(78671))
                 {
                     auxRecord.Alignment =
                         (byte) ConstantTable.GetInt(64736);
@@ -331,39 +331,39 @@ namespace App
 
                 // A missing unit selection is passed to ParseMessageCode as an empty string
                 // instead of null, and its result is narrowed to byte.
-                string x2 = "";
+                string row1UnitText = "";
                 if (row1UnitBox.SelectedItem != null)
                 {
-                    x2 = row1UnitBox.SelectedItem.ToString();
+                    row1UnitText = row1UnitBox.SelectedItem.ToString();
                 }
 
                 secondaryRecord.Row1Unit =
-                    (byte) ParseMessageCode(x2);
-                string x3 = "";
+                    (byte) ParseMessageCode(row1UnitText);
+                string row2UnitText = "";
                 if (row2UnitBox.SelectedItem != null)
                 {
-                    x3 = row2UnitBox.SelectedItem.ToString();
+                    row2UnitText = row2UnitBox.SelectedItem.ToString();
                 }
 
                 secondaryRecord.Row2Unit =
-                    (byte) ParseMessageCode(x3);
+                    (byte) ParseMessageCode(row2UnitText);
 
-                string x4 = "";
+                string row3UnitText = "";
                 if (row3UnitBox.SelectedItem != null)
                 {
-                    x4 = row3UnitBox.SelectedItem.ToString();
+                    row3UnitText = row3UnitBox.SelectedItem.ToString();
                 }
 
                 secondaryRecord.Row3Unit =
-                    (byte) ParseMessageCode(x4);
-                string x5 = "";
+                    (byte) ParseMessageCode(row3UnitText);
+                string row4UnitText = "";
                 if (row4UnitBox.SelectedItem != null)
                 {
-                    x5 = row4UnitBox.SelectedItem.ToString();
+                    row4UnitText = row4UnitBox.SelectedItem.ToString();
                 }
 
                 secondaryRecord.Row4Unit =
-                    (byte) ParseMessageCode(x5);
+                    (byte) ParseMessageCode(row4UnitText);
                 secondaryRecord.Row1Value = float.Parse(row1ValueBox.Text);
                 secondaryRecord.Row2Value = float.Parse(row2ValueBox.Text);
                 secondaryRecord.Row3Value = float.Parse(row3ValueBox.Text);
@@ -378,14 +378,14 @@ namespace App
         /// </summary>
         private void StoreSelectedCode(object selectedItem, ref char[] target)
         {
-            string text = "";
+            string selectedText = "";
             if (selectedItem != null)
             {
-                text = selectedItem.ToString();
+                selectedText = selectedItem.ToString();
             }
 
-            if ((text == StringTable.GetText(1505)) ||
-                (text == StringTable.GetText(86991)))
+            if ((selectedText == StringTable.GetText(1505)) ||
+                (selectedText == StringTable.GetText(86991)))
             {
                 // Only that one element is changed and the method returns at once, so the other
                 // characters already in target are left in place.
@@ -395,7 +395,7 @@ namespace App
             }
 
             // converts string to char array.
-            NativeMethods.CopyToCharArray(text, ref target);
+            NativeMethods.CopyToCharArray(selectedText, ref target);
         }
     }
 }

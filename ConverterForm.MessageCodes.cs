@@ -10,8 +10,8 @@ namespace App
         private string GetMessageText(Native.NativeMethods.MessageCode code)
 		{
 			string result = "";
-			Native.NativeMethods.MessageCode c = code;
-			switch (c)
+			Native.NativeMethods.MessageCode messageCode = code;
+			switch (messageCode)
 			{
 				case Native.NativeMethods.MessageCode.Code1:
 				// Code1 shares the default branch, so any unlisted code shows the first message.
@@ -43,13 +43,13 @@ namespace App
         /// </summary>
         private Native.NativeMethods.MessageCode ParseMessageCode(string text)
 		{
-			string a;
-			if ((a = text) != null)
+			string key;
+			if ((key = text) != null)
 			{
-				bool flag;
+				bool tableMissing;
 			    // The table is built lazily on first use and cached; two threads arriving together
 			    // may each build one, and the last assignment wins.
-			    if ((flag = (LookupHolder.SecondaryCounts == null)) != false)
+			    if ((tableMissing = (LookupHolder.SecondaryCounts == null)) != false)
 				{
 					Dictionary<string, int> lookup = new Dictionary<string, int>(ConstantTable.GetInt(64580));
 					// Dictionary.Add throws if two string-table entries yield the same text, so
@@ -62,11 +62,11 @@ namespace App
 					lookup.Add(StringTable.GetText(87140), ConstantTable.GetInt(64604));
 					LookupHolder.SecondaryCounts = lookup;
 				}
-				int value;
-				bool condition = LookupHolder.SecondaryCounts.TryGetValue(a, out value);
-				if (condition)
+				int index;
+				bool found = LookupHolder.SecondaryCounts.TryGetValue(key, out index);
+				if (found)
 				{
-					switch (value)
+					switch (index)
 					{
 						// The switch cases cover indices 0 to 5, so the values stored in the table
 						// must fall in that range.

@@ -521,16 +521,16 @@ public partial class ConverterForm : System.Windows.Forms.Form
     {
         box.Items.Clear();
         box.Items.AddRange(names.ToArray());
-        string text = NativeMethods.ToText(code);
-        if (text.Length == 0)
+        string codeText = NativeMethods.ToText(code);
+        if (codeText.Length == 0)
         {
-            text = emptyText;
+            codeText = emptyText;
         }
-        if (!box.Items.Contains(text))
+        if (!box.Items.Contains(codeText))
         {
-            box.Items.Add(text);
+            box.Items.Add(codeText);
         }
-        box.SelectedItem = text;
+        box.SelectedItem = codeText;
     }
 }
 }

@@ -363,9 +363,9 @@ namespace App
             UpdateStatusColor();
             // StructToPointer returns unmanaged memory. It is freed right after SetOptions, so the
             // engine must not hold on to this pointer after the call returns.
-            IntPtr vbuffer = NativeMethods.StructToPointer(options);
-            NativeMethods.Options.SetOptions(registrationToken, vbuffer);
-            System.Runtime.InteropServices.Marshal.FreeHGlobal(vbuffer);
+            IntPtr optionsBuffer = NativeMethods.StructToPointer(options);
+            NativeMethods.Options.SetOptions(registrationToken, optionsBuffer);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(optionsBuffer);
             // The main display is redrawn only after the engine has the new options.
             owner.UpdateDisplay();
         }
@@ -389,9 +389,9 @@ namespace App
             {
                 // The profile name is turned from its byte buffer into a string and looked up
                 // under probe.Id. The result is compared with a single value to decide validity.
-                uint num = NativeMethods.ImageLoader.Lookup(probe.Id, NativeMethods.ReadString(options.portChars));
+                uint lookupResult = NativeMethods.ImageLoader.Lookup(probe.Id, NativeMethods.ReadString(options.portChars));
 
-                if ((int)num == Constants.GetValue(41188))
+                if ((int)lookupResult == Constants.GetValue(41188))
                     valid = (byte)Constants.GetValue(41192) != 0;
                 else
                     valid = (byte)Constants.GetValue(41196) != 0;
@@ -419,7 +419,7 @@ namespace App
             // is not used, so saving goes on whatever the user picks.
             if ((uint)NativeMethods.Counter.GetLevel() < (uint)Constants.GetValue(41200))
             {
-                DialogResult dialogResult = MessageBox.Show(string.Concat(Strings.GetString(54057), NativeMethods.Counter.LevelNames[(uint)NativeMethods.Counter.GetLevel()], Strings.GetString(1702)), owner.Caption, (MessageBoxButtons)Constants.GetValue(41204), (MessageBoxIcon)Constants.GetValue(41208));
+                MessageBox.Show(string.Concat(Strings.GetString(54057), NativeMethods.Counter.LevelNames[(uint)NativeMethods.Counter.GetLevel()], Strings.GetString(1702)), owner.Caption, (MessageBoxButtons)Constants.GetValue(41204), (MessageBoxIcon)Constants.GetValue(41208));
             }
 
             // The session is committed and the settings are saved before the follow-up dialog

@@ -48,10 +48,10 @@ namespace App
 			// Every combo in the array gets the complete font list, so an index valid in one box
 			// refers to the same font in the other.
 			for (int index = Constants.GetValue(31420); index < (int)fontBoxes.Length; index += Constants.GetValue(31432)) {
-				ComboBox comboBox = fontBoxes[index];
-				comboBox.Items.Clear();
+				ComboBox fontBox = fontBoxes[index];
+				fontBox.Items.Clear();
 				for (int i = Constants.GetValue(31424); i < Program.fontCount; i += Constants.GetValue(31428)) {
-					comboBox.Items.Add(Program.fontNames[i]);
+					fontBox.Items.Add(Program.fontNames[i]);
 				}
 			}
 			uint deviceId = this.DeviceInfo.deviceId;
@@ -68,7 +68,7 @@ namespace App
 				// Device names are queried slot by slot. Names found before an early stop stay in
 				// the list.
 				for (uint slot = (uint)Constants.GetValue(31456); slot < (uint)Constants.GetValue(31480); slot += (uint)Constants.GetValue(31476)) {
-					string text = NativeMethods.ImageLoader.GetName(deviceId, slot, (uint)Constants.GetValue(31460));
+					string deviceName = NativeMethods.ImageLoader.GetName(deviceId, slot, (uint)Constants.GetValue(31460));
 					// The enumeration is abandoned as soon as the busy indicator reports a lower
 					// state. The remaining slots are not queried after that.
 					if (NativeMethods.BusyIndicator.GetState() < Constants.GetValue(31464)) {
@@ -76,10 +76,10 @@ namespace App
 					}
 					// Null or empty names mark unused slots and are skipped, so the lists contain
 					// only real devices.
-					if (text != null && text.Length != 0) {
+					if (deviceName != null && deviceName.Length != 0) {
 						for (int i = Constants.GetValue(31468); i < (int)deviceBoxes.Length; i += Constants.GetValue(31472)) {
-							ComboBox comboBox2 = deviceBoxes[i];
-							comboBox2.Items.Add(text);
+							ComboBox deviceBox = deviceBoxes[i];
+							deviceBox.Items.Add(deviceName);
 						}
 					}
 				}

@@ -59,14 +59,14 @@ namespace App
 			{
 				return;
 			}
-			string text = "";
+			string profileName = "";
 			if (profileCombo.SelectedItem != null)
 			{
-				text = profileCombo.SelectedItem.ToString();
+				profileName = profileCombo.SelectedItem.ToString();
 			}
 			// With no selected item the profile is written as an empty string, so ProfileName
 			// never keeps a stale entry from before.
-			NativeMethods.StringToBuffer(text, ref settings.ProfileName);
+			NativeMethods.StringToBuffer(profileName, ref settings.ProfileName);
 			suppressEvents = Constants.GetValue(33656) != 0;
 			autoSaveCheck.Checked = (Constants.GetValue(33660) != 0);
 			suppressEvents = (Constants.GetValue(33664) != 0);
@@ -290,11 +290,11 @@ namespace App
 			if ((int)openDialog.ShowDialog() != Constants.GetValue(33808) && openDialog.FileName.Length != 0)
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				int num = NativeMethods.Options.Load(documentHandle, openDialog.FileName, (uint)Constants.GetValue(33812));
+				int loadResult = NativeMethods.Options.Load(documentHandle, openDialog.FileName, (uint)Constants.GetValue(33812));
 				Cursor.Current = Cursors.Default;
 				// A failed load is reported, but the configuration is still reapplied and
 				// committed from whatever the handle now holds.
-				if (num != 0)
+				if (loadResult != 0)
 				{
 					NativeMethods.BusyIndicator.ShowLastError();
 				}
@@ -327,9 +327,9 @@ namespace App
 			if ((int)saveDialog.ShowDialog() != Constants.GetValue(33836) && saveDialog.FileName.Length != 0)
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				int num = NativeMethods.Options.Save(documentHandle, saveDialog.FileName);
+				int saveResult = NativeMethods.Options.Save(documentHandle, saveDialog.FileName);
 				Cursor.Current = Cursors.Default;
-				if (num != 0)
+				if (saveResult != 0)
 				{
 					NativeMethods.BusyIndicator.ShowLastError();
 				}

@@ -82,9 +82,9 @@ namespace App
 
 			// The block is marshalled to unmanaged memory only for the Apply call and freed right
 			// after, so the native side must not keep the pointer.
-			IntPtr pStackPrev = NativeMethods.ToHGlobal(settings);
-			NativeMethods.Options.Apply(documentHandle, pStackPrev);
-			Marshal.FreeHGlobal(pStackPrev);
+			IntPtr settingsBuffer = NativeMethods.ToHGlobal(settings);
+			NativeMethods.Options.Apply(documentHandle, settingsBuffer);
+			Marshal.FreeHGlobal(settingsBuffer);
 
 			tickEnabled = ConstantTable.GetInt(32444) != 0;
 		}
@@ -114,11 +114,11 @@ namespace App
 			{
 				// The port name is looked up in the category source, and the result of that lookup
 				// decides the colour.
-				uint cat = NativeMethods.ImageLoader.FindCategory(
+				uint category = NativeMethods.ImageLoader.FindCategory(
 										DeviceInfo.categorySource,
 										NativeMethods.ReadString(
 												settings.portChars));
-				if ((int)cat == ConstantTable.GetInt(32472))
+				if ((int)category == ConstantTable.GetInt(32472))
 					normalColor = (byte)ConstantTable.GetInt(32476) != 0;
 				else
 					normalColor = (byte)ConstantTable.GetInt(32480) != 0;
@@ -151,16 +151,16 @@ namespace App
 				return;
 
 			// A missing selection is treated as an empty string, not as null.
-			string string_pattern = "";
+			string selectedPort = "";
 			if(portComboBox.SelectedItem != null)
-				string_pattern = portComboBox.SelectedItem.ToString();
+				selectedPort = portComboBox.SelectedItem.ToString();
 
 			// The special list entry clears the port by writing one terminating character rather
 			// than copying its text.
-			if (string_pattern == StringTable.GetText(1505))
+			if (selectedPort == StringTable.GetText(1505))
 				settings.portChars[ConstantTable.GetInt(32484)] = (char)ConstantTable.GetInt(32488);
 			else
-				NativeMethods.WriteString(string_pattern, ref settings.portChars);
+				NativeMethods.WriteString(selectedPort, ref settings.portChars);
 
 			CommitSettings2();
 		}
@@ -170,14 +170,14 @@ namespace App
 			if (suppressEvents)
 				return;
 			
-			string string_pattern = "";
+			string selectedMode = "";
 			if(modeComboBox.SelectedItem != null)
-				string_pattern = modeComboBox.SelectedItem.ToString();
+				selectedMode = modeComboBox.SelectedItem.ToString();
 
 			// Any entry other than the two known texts falls back to a third mode value.
-			if (string_pattern == StringTable.GetText(1360))
+			if (selectedMode == StringTable.GetText(1360))
 				settings.mode = (byte)ConstantTable.GetInt(32492);
-			else if (string_pattern == StringTable.GetText(1383))
+			else if (selectedMode == StringTable.GetText(1383))
 				settings.mode = (byte)ConstantTable.GetInt(32496);
 			else
 				settings.mode = (byte)ConstantTable.GetInt(32500);
@@ -292,9 +292,9 @@ namespace App
 			if (suppressEvents)
 				return;
 
-			string string_pattern = "";
+			string selectedScope = "";
 			if (scopeComboBox.SelectedItem != null)
-                string_pattern = scopeComboBox.SelectedItem.ToString();
+                selectedScope = scopeComboBox.SelectedItem.ToString();
 
 			// The defaults apply to any scope text other than the two handled below.
 			bool blurEnabled = ConstantTable.GetInt(32532) != 0;
@@ -304,14 +304,14 @@ namespace App
             // The scope bits are cleared first so that only the bits of the newly chosen scope
             // stay set.
             settings.flagBits &= (byte)ConstantTable.GetInt(32548);
-			if (string_pattern == StringTable.GetText(53797))
+			if (selectedScope == StringTable.GetText(53797))
 			{
 				settings.flagBits |= (byte)ConstantTable.GetInt(32552);
 				blurEnabled = ConstantTable.GetInt(32556) != 0;
 				timeoutEnabled = ConstantTable.GetInt(32560) != 0;
 				groupEnabled = ConstantTable.GetInt(32564) != 0;
 			}
-			else if (string_pattern == StringTable.GetText(53786))
+			else if (selectedScope == StringTable.GetText(53786))
 			{
 				settings.flagBits |= (byte)ConstantTable.GetInt(32568);
 				blurEnabled = ConstantTable.GetInt(32572) != 0;

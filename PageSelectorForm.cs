@@ -49,12 +49,12 @@ namespace App
             {
                 for (uint field = 0; field < 256; field++)
                 {
-                    string text = NativeMethods.ImageLoader.GetName(Kind, field, 0);
-                    if (text == null || text.Length == 0)
+                    string pageName = NativeMethods.ImageLoader.GetName(Kind, field, 0);
+                    if (pageName == null || pageName.Length == 0)
                     {
                         break;
                     }
-                    pageComboBox.Items.Add(text);
+                    pageComboBox.Items.Add(pageName);
                 }
             }
             pageComboBox.SelectedIndex = 0;
