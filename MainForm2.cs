@@ -520,7 +520,7 @@ namespace App
             bool missing = false;
             for (uint slot = 0; slot < count; slot++)
             {
-                string selection = "";
+                string selection = null;
                 if (combos[slot].SelectedItem != null)
                 {
                     selection = combos[slot].SelectedItem.ToString();

@@ -22,6 +22,11 @@ namespace App
     private Native.ArchiveReader.PageSettings pageSettings;
     private Native.ArchiveReader.DeviceInfo deviceInfo;
     private uint handle = (uint)ConstantTable.GetInt(30616);
+    /// <summary>
+    /// True only after LoadFromHandle has read both structures for handle, so an early return
+    /// there never lets SaveChanges write stale settings through the new handle.
+    /// </summary>
+    private bool loaded;
     public PageSettingsForm(MainForm form, MainForm5 form5) {
       mainForm = form;
       mainForm5 = form5;
@@ -30,10 +35,12 @@ namespace App
     }
     /// <summary>
     /// Reads both structures for newHandle and fills every control from them. With a zero handle,
-    /// or if either read fails, the fields and controls keep their previous contents.
+    /// or if either read fails, the fields and controls keep their previous contents, and
+    /// SaveChanges writes nothing until a later load succeeds.
     /// </summary>
     public void LoadFromHandle(uint newHandle) {
       handle = newHandle;
+      loaded = false;
       if (handle == 0) {
         return;
       }
@@ -188,6 +195,7 @@ namespace App
 
       // update done, allow updates from the controls again
       updating = false;
+      loaded = true;
 
       // Runs after updating is cleared. It only recolours labelCarId and raises no control events.
       ValidateCarId();
@@ -198,7 +206,7 @@ namespace App
     /// refreshes both main windows.
     /// </summary>
     public void SaveChanges() {
-      if (updating) {
+      if (updating || !loaded) {
         // ignore .CheckedChanged triggered by program during .Checked update
         return;
       }

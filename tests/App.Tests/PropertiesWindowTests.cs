@@ -134,7 +134,8 @@ namespace App.Tests
 		/// the object comes from the template browser's shipped type-35 template): a ticked colour
 		/// box reloads ticked and an unticked one unticked, positions and red lines above 255 keep
 		/// their value, a typed red line above the box's range is clamped, and an unticked gas tank
-		/// reloads unticked.
+		/// reloads unticked, and a ticked custom-data box reloads ticked and leaves the language as
+		/// it was.
 		/// </summary>
 		[Fact]
 		public void PageSettingsReloadTicksAndValuesAbove255()
@@ -157,6 +158,7 @@ namespace App.Tests
 				TypeIn(redline, "20000");
 				Get<CheckBox>(page, "checkGasTank").Checked = true;
 				Get<CheckBox>(page, "checkGasTank").Checked = false;
+				Get<CheckBox>(page, "checkCustomData").Checked = true;
 				window.Close();
 
 				page = Get<PageSettingsForm>(OpenProperties(main, dash), "pageSettingsForm");
@@ -165,6 +167,8 @@ namespace App.Tests
 				Assert.Equal(1000m, Get<NumericUpDown>(page, "numericGaugePosition").Value);
 				Assert.Equal(16000m, Get<NumericUpDown>(page, "numericRedline").Value);
 				Assert.False(Get<CheckBox>(page, "checkGasTank").Checked);
+				Assert.True(Get<CheckBox>(page, "checkCustomData").Checked);
+				Assert.Equal("Englis&h", Get<ComboBox>(page, "comboLanguage").SelectedItem);
 			});
 		}
 
